@@ -78,13 +78,13 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             // 
             // otoklavButton
             // 
-            this.otoklavButton.Enabled = false;
             this.otoklavButton.Location = new System.Drawing.Point(12, 242);
             this.otoklavButton.Name = "otoklavButton";
             this.otoklavButton.Size = new System.Drawing.Size(260, 40);
             this.otoklavButton.TabIndex = 5;
             this.otoklavButton.Text = "Otoklav";
             this.otoklavButton.UseVisualStyleBackColor = true;
+            this.otoklavButton.Click += new System.EventHandler(this.otoklavButton_Click);
             // 
             // vakumButton
             // 

@@ -88,13 +88,13 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             // 
             // vakumButton
             // 
-            this.vakumButton.Enabled = false;
             this.vakumButton.Location = new System.Drawing.Point(12, 288);
             this.vakumButton.Name = "vakumButton";
             this.vakumButton.Size = new System.Drawing.Size(260, 40);
             this.vakumButton.TabIndex = 6;
             this.vakumButton.Text = "Vakum";
             this.vakumButton.UseVisualStyleBackColor = true;
+            this.vakumButton.Click += new System.EventHandler(this.vakumButton_Click);
             // 
             // AnaForm
             // 

@@ -25,5 +25,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
         }
 
         private void otoklavButton_Click(object sender, EventArgs e) { new Otoklav().Show(); }
+
+        private void vakumButton_Click(object sender, EventArgs e) { new Vakum().Show(); }
     }
 }

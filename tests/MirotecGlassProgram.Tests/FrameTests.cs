@@ -1,0 +1,69 @@
+using System.IO;
+using System.Windows.Forms;
+using VeltaFen._2_MirotecGlassProgram.Forms;
+using Xunit;
+
+namespace MirotecGlassProgram.Tests
+{
+    public class FrameTests
+    {
+        private const string Admin = "USE [User]\nGO\nINSERT INTO UserLogInfo (UserName, UserPassword, yetki) VALUES (N'sef', N'9876', N'admin')";
+
+        [Fact]
+        public void PermissionFormConfirmsAnAdminAndKeepsTheTypedNameAndPassword()
+        {
+            using var db = StandIn.Start(Admin);
+            Ui.Run(() =>
+            {
+                var dialog = new PermissionForm();
+                Ui.Answer<PermissionForm>(p =>
+                {
+                    p.Get<TextBox>("yetkilika").Text = "sef";
+                    p.Get<TextBox>("yetkilipw").Text = "9876";
+                    p.Press("onayla");
+                });
+                dialog.ShowDialog();
+                Assert.True(AnaForm.IsConfirmed);
+                Assert.Equal("sef", dialog.ya);
+                Assert.Equal("9876", dialog.yp);
+                Assert.Empty(Ui.Messages);
+            });
+        }
+
+        [Fact]
+        public void PermissionFormRefusesAWrongPasswordWithItsMessage()
+        {
+            using var db = StandIn.Start(Admin);
+            AnaForm.IsConfirmed = true;
+            Ui.Run(() =>
+            {
+                Ui.Answer<PermissionForm>(p =>
+                {
+                    p.Get<TextBox>("yetkilika").Text = "sef";
+                    p.Get<TextBox>("yetkilipw").Text = "1111";
+                    p.Press("onayla");
+                });
+                new PermissionForm().ShowDialog();
+                Assert.False(AnaForm.IsConfirmed);
+                Assert.Equal(new[] { "Yetkili Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
+            });
+        }
+
+        [Fact]
+        public void TheViewersAreHandedTheDrawingAndTheClipTheyName()
+        {
+            Ui.Run(() =>
+            {
+                AnaForm.dosyaismi = "LM-4410";
+                var drawing = new TeknikResimFormu();
+                drawing.Show();
+                Assert.Equal("LM-4410.pdf", Path.GetFileName(drawing.Get<AxAcroPDFLib.AxAcroPDF>("axAcroPDF1").src));
+
+                AnaForm.WmpCode = "kesim1";
+                var help = new HelpViewerForm();
+                help.Show();
+                Assert.Equal("kesim1.mp4", Path.GetFileName(help.Get<AxWMPLib.AxWindowsMediaPlayer>("axWindowsMediaPlayer1").URL));
+            });
+        }
+    }
+}

@@ -199,7 +199,7 @@ class Engine
             if (!head.Is("SELECT"))
             {
                 int n = Sqlite(() => { using var c = Cmd(sql); return c.ExecuteNonQuery(); });
-                reply.Done(true, n);
+                reply.Done(true, n, cmd: head.Is("INSERT") ? 0xC3 : head.Is("DELETE") ? 0xC4 : 0xC5);
                 return;
             }
             var (cols, rows) = Sqlite(() => Query(sql));
@@ -561,7 +561,7 @@ static class Values
     /// <summary>The SQL Server type of a result column, from the column's declared type or else from its values.</summary>
     public static Col ResultType(string name, string decl, IEnumerable<object> values)
     {
-        string b = (decl ?? "").ToLowerInvariant();
+        string b = decl is null or "INTEGER" or "REAL" or "TEXT" or "BLOB" ? "" : decl.ToLowerInvariant();
         string kind = b switch
         {
             "int" or "integer" or "smallint" or "tinyint" => values.Any(v => v is long l && (l > int.MaxValue || l < int.MinValue)) ? "bigint" : "int",
@@ -571,7 +571,8 @@ static class Values
             "bit" => "bit",
             "datetime" or "smalldatetime" or "datetime2" or "date" => "datetime",
             "char" or "varchar" or "nchar" or "nvarchar" or "text" or "ntext" => "nvarchar",
-            _ => values.Any(v => v is string || v is byte[]) ? "nvarchar" : values.Any(v => v is double) ? "float"
+            _ => values.Any(v => v != null) && values.All(v => v == null || v is string s && DateText.IsMatch(s) && s.Length > 10) ? "datetime"
+                : values.Any(v => v is string || v is byte[]) ? "nvarchar" : values.Any(v => v is double) ? "float"
                 : values.Any(v => v is long l && (l > int.MaxValue || l < int.MinValue)) ? "bigint" : "int",
         };
         int scale = kind != "decimal" ? 0 : Math.Min(10, values.Select(v => v == null ? 0 : ((decimal)System.Convert.ToDouble(v)).Scale).DefaultIfEmpty(0).Max());
@@ -604,7 +605,7 @@ static class Values
         string Last(string x) => x[(x.LastIndexOf(' ') + 1)..];
         Match g;
         if ((g = Regex.Match(m, @"no such table: (?:\w+\.)?(.+)$")).Success) return new TsqlError(208, $"Invalid object name '{g.Groups[1].Value}'.");
-        if ((g = Regex.Match(m, @"no such column: (.+)$")).Success) return new TsqlError(207, $"Invalid column name '{g.Groups[1].Value.Split('.')[^1]}'.");
+        if ((g = Regex.Match(m, @"no such column: ""?([^""\s]+)")).Success) return new TsqlError(207, $"Invalid column name '{g.Groups[1].Value.Split('.')[^1]}'.");
         if ((g = Regex.Match(m, @"ambiguous column name: (.+)$")).Success) return new TsqlError(209, $"Ambiguous column name '{g.Groups[1].Value.Split('.')[^1]}'.");
         if ((g = Regex.Match(m, @"near ""(.*)"": syntax error")).Success) return new TsqlError(102, $"Incorrect syntax near '{g.Groups[1].Value}'.");
         if ((g = Regex.Match(m, @"NOT NULL constraint failed: (\w+)\.(\w+)")).Success)

@@ -6,7 +6,8 @@
 //
 // --port: 1433 by default, 0 for a free port; --data: the folder of the catalogs' files (a new
 // temporary folder by default). Each file is run first, as batches split on lines holding only
-// GO; then "listening on 127.0.0.1:<port>" is printed.
+// GO, in one session (a USE holds for the files after it); then "listening on 127.0.0.1:<port>"
+// is printed.
 using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
@@ -24,9 +25,9 @@ for (int i = 0; i < args.Length; i++)
 data ??= Directory.CreateTempSubdirectory("SqlServerStub").FullName;
 var engine = new Engine(data);
 
+var session = new Session("master");
 foreach (var file in files)
 {
-    var session = new Session("master");
     var batches = Regex.Split(File.ReadAllText(file), @"^[ \t]*GO[ \t]*\r?$", RegexOptions.Multiline | RegexOptions.IgnoreCase);
     foreach (var batch in batches)
     {

@@ -285,22 +285,43 @@ class Translator
         if (Kw("DISTINCT")) b.Append("DISTINCT ");
         string limit = null;
         if (Kw("TOP")) limit = Cur != null && Cur.IsOp("(") ? Inner(Or) : Num();
-        b.Append(Clauses());
+        var names = new List<string>();
+        do
+        {
+            if (names.Count > 0) b.Append(',');
+            int st = p;
+            if (Op("*")) { b.Append('*'); names.Add(null); continue; }
+            b.Append(Or());
+            string name = t.Skip(st).Take(p - st).All(x => x.IsName || x.IsOp(".")) ? t[p - 1].S : null;
+            if (Kw("AS") || Cur != null && Cur.IsName && !(Cur.K == TK.Id && Clause.Contains(Cur.S)))
+            {
+                name = Name1();
+                b.Append(" AS ").Append(Q(name));
+            }
+            else if (name == null) b.Append(" AS \"\"");
+            names.Add(name);
+        } while (Op(","));
+        b.Append(Clauses(names));
         if (limit != null) b.Append(" LIMIT ").Append(limit);
         return b.ToString();
     }
 
     string Num() { var n = Cur; if (n?.K != TK.Num) throw TsqlError.Syntax(n); p++; return n.S; }
 
-    /// <summary>Clause keywords, commas, stars and expressions, as they come, up to the end of the range.</summary>
-    string Clauses()
+    /// <summary>Clause keywords, commas, stars and expressions, as they come, up to the end of the
+    /// range; in ORDER BY, a name of the select list (names) stands for that column, as in SQL Server.</summary>
+    string Clauses(List<string> names = null)
     {
         var b = new StringBuilder();
+        bool orderBy = false;
         while (Cur != null && !Cur.IsOp(";"))
         {
             var c = Cur;
-            if (c.K == TK.Id && Clause.Contains(c.S)) { b.Append(' ').Append(c.S.ToUpperInvariant()); p++; }
+            if (c.Is("ORDER") && p + 1 < end && t[p + 1].Is("BY")) { orderBy = names != null; b.Append(" ORDER BY"); p += 2; }
+            else if (c.K == TK.Id && Clause.Contains(c.S)) { b.Append(' ').Append(c.S.ToUpperInvariant()); p++; }
             else if (c.IsOp(",") || c.IsOp("*")) { b.Append(c.S); p++; }
+            else if (orderBy && c.IsName && !(p + 1 < end && (t[p + 1].IsOp(".") || t[p + 1].IsOp("("))) && names.FindIndex(n => c.S.Equals(n, StringComparison.OrdinalIgnoreCase)) is var i && i >= 0)
+            { b.Append(' ').Append(i + 1); p++; }
             else b.Append(' ').Append(Or());
         }
         return b.ToString();
@@ -519,7 +540,7 @@ class Translator
         }
         string args = Inner(() => Cur == null ? "" : Op("*") ? "*" : (Kw("DISTINCT") ? "DISTINCT " : "") + List());
         string r = $"{name}({args})";
-        if (Kw("OVER")) r += " OVER (" + Inner(Clauses) + ")";
+        if (Kw("OVER")) r += " OVER (" + Inner(() => Clauses()) + ")";
         return r;
     }
 }

@@ -278,6 +278,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 }
                                 SqlCom5.ExecuteNonQuery();
                                 SqlCon5.Close();
+                                objCon.Close();
+                                continue;
                             }
 
                             #endregion otoklav_Uretim Database Processes
@@ -289,8 +291,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             // Stok Tablosuna Veri Ekleme
                             if (objCon.State == ConnectionState.Closed)
                             {
-                                // The stock step runs even when the production insert above
-                                // failed, because that catch does not return.
                                 objCon.Open(); //Opening connection
                             }
                             try
@@ -441,8 +441,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             #endregion
 
                             #region ----------------------------VERI GIRIS KISMINDAKILERI TEMIZLEME--------------------
-                            // The inputs are cleared inside the row loop, so any further selected
-                            // row runs with empty inputs. Converting null gives 0 for both counts.
+                            // The inputs are cleared and the lists reloaded once, after the last
+                            // selected row, so every selected row gets the same counts.
+                            if (row != dataGridView5.SelectedRows[dataGridView5.SelectedRows.Count - 1]) continue;
                             uretimadedi.Text = null;
                             fireadedi.Text = null;
                             firekodu.Text = null;
@@ -789,6 +790,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         }
                         SqlCom5.ExecuteNonQuery();
                         SqlCon5.Close();
+                        objCon.Close();
+                        return;
                     }
 
                     #endregion otoklav_Uretim Database Processes

@@ -316,6 +316,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             komutCam.CommandType = CommandType.Text;
             baglanCam.Open();
             SqlDataReader okuCam = komutCam.ExecuteReader();
+            comboBox2.Items.Clear();
             while (okuCam.Read())
             {
                 comboBox2.Items.Add(okuCam["CamKodu"]);
@@ -453,8 +454,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 baglantiLogger.Close();
             }
             bagla.Close();
-            ka.Text = null;
-            pw.Text = null;
+            yetkilika.Text = null;
+            yetkilipw.Text = null;
             SqlConnection baglanCam;
             baglanCam = new SqlConnection();
             baglanCam.ConnectionString = "Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'";
@@ -464,6 +465,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             komutCam.CommandType = CommandType.Text;
             baglanCam.Open();
             SqlDataReader okuCam = komutCam.ExecuteReader();
+            comboBox2.Items.Clear();
             while (okuCam.Read())
             {
                 comboBox2.Items.Add(okuCam["CamKodu"]);

@@ -1,0 +1,339 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using VeltaFen._2_MirotecGlassProgram.Forms;
+using Xunit;
+
+namespace MirotecGlassProgram.Tests
+{
+    public class OtoklavTests
+    {
+        private const string Rows = @"USE [User]
+GO
+INSERT INTO UserLogInfo (UserName, UserPassword, yetki, bolum) VALUES (N'oto', N'1234', N'kullanici', N'otoklav'), (N'vak', N'1234', N'kullanici', N'vakum'), (N'sef', N'9876', N'admin', N'Yönetim')
+GO
+INSERT INTO [Yonerge].[dbo].[otoklav_Yonerge] (Tarih, Yonerge) VALUES (GETDATE(), N'Program 3 kullanılacak.')
+GO
+USE [Mirotec Glass Factory]
+GO
+INSERT INTO otoklav_MesajIstekBildiri (Tarih, Bolum, Mesaj) VALUES (GETDATE(), N'Otoklav', N'Bakım cuma.')
+INSERT INTO CamOzellikleri (CamKodu, DisCam_En, DisCam_Boy) VALUES (N'MRT-1', 1000, 500), (N'MRT-2', 2000, 1000)
+INSERT INTO IsEmri (IsEmri, UrunKodu, Siparis_Adedi) VALUES (N'IE-1', N'MRT-1', 50), (N'IE-2', N'MRT-2', 30)
+INSERT INTO HataKodlari (HataKodu, HataAdi, HataAciklama, vakum, otoklav) VALUES (N'O01', N'Delaminasyon', N'Katman ayrıldı', 0, 1), (N'V01', N'Kaçak', N'Vakum tutmadı', 1, 0)
+INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Adet) VALUES (N'vak', GETDATE(), N'1', N'IE-1', N'MRT-1', 10), (N'vak', GETDATE(), N'2', N'IE-2', N'MRT-2', 10)
+INSERT INTO vakum_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'vak', GETDATE(), N'IE-1', N'MRT-1', 10), (N'vak', GETDATE(), N'IE-2', N'MRT-2', 10)
+";
+        // Two records of today on IE-1 and one of yesterday on IE-2.
+        private const string Produced = Rows + @"GO
+INSERT INTO otoklav_Uretim (Kullanici, Tarih, IsEmri, UrunKodu, Yeniden_Islem_Adedi, Uretim_Adedi, Fire_Adedi, Fire_Kodu) VALUES (N'oto', GETDATE(), N'IE-1', N'MRT-1', 0, 5, 0, N''), (N'oto', GETDATE(), N'IE-1', N'MRT-1', 0, 3, 1, N'O01'), (N'oto', GETDATE()-1, N'IE-2', N'MRT-2', 0, 4, 0, N'')
+INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'oto', GETDATE(), N'IE-1', N'MRT-1', 20)
+";
+
+        private static Otoklav Open(string user = "oto", string password = "1234")
+        {
+            var f = Ui.OpenStation<Otoklav>("otoklavButton");
+            f.Get<TextBox>("ka").Text = user;
+            f.Get<TextBox>("pw").Text = password;
+            f.Press("loginuser");
+            return f;
+        }
+
+        private static Otoklav OpenAsAdmin()
+        {
+            var f = Ui.OpenStation<Otoklav>("otoklavButton");
+            f.Press("loginprofile");
+            f.Get<TextBox>("yetkilika").Text = "sef";
+            f.Get<TextBox>("yetkilipw").Text = "9876";
+            f.Press("loginyetkili");
+            return f;
+        }
+
+        private static void Fill(Form f, string isemri, string uretim, string fire = "")
+        {
+            if (isemri != null) f.Get<TextBox>("isemri").Text = isemri;
+            f.Get<TextBox>("uretimadedi").Text = uretim;
+            f.Get<TextBox>("fireadedi").Text = fire;
+            var kod = f.Get<ComboBox>("firekodu");
+            kod.Text = fire == "" ? "" : (string)kod.Items[0];
+        }
+
+        private static void Select(DataGridView grid, params int[] rows)
+        {
+            grid.ClearSelection();
+            foreach (int i in rows) grid.Rows[i].Selected = true;
+        }
+
+        private static object[] Column(StandIn db, string sql) =>
+            db.Query("Mirotec Glass Factory", sql).Rows.Cast<DataRow>().Select(r => r[0]).ToArray();
+
+        private static void PermitAs(string password) => Ui.Answer<PermissionForm>(p =>
+        {
+            p.Get<TextBox>("yetkilika").Text = "sef";
+            p.Get<TextBox>("yetkilipw").Text = password;
+            p.Press("onayla");
+        });
+
+        [Fact]
+        public void OperatorSwitchesLoginSetsAndLogsInAfterAWrongPassword()
+        {
+            using var db = StandIn.Start(Produced);
+            Ui.Run(() =>
+            {
+                var f = Ui.OpenStation<Otoklav>("otoklavButton");
+                f.Press("loginprofile");
+                Assert.True(f.Get<TextBox>("yetkilika").Visible && !f.Get<TextBox>("ka").Visible);
+                f.Press("loginprofiley");
+                Assert.True(f.Get<TextBox>("ka").Visible && !f.Get<TextBox>("yetkilika").Visible);
+                f.Get<TextBox>("ka").Text = "oto";
+                f.Get<TextBox>("pw").Text = "0000";
+                f.Press("loginuser");
+                Assert.Equal(new[] { "Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
+                Assert.False(f.Get<GroupBox>("UretimBox").Enabled);
+                f.Get<TextBox>("ka").Text = "oto";
+                f.Get<TextBox>("pw").Text = "1234";
+                f.Press("loginuser");
+                Assert.False(f.Get<Panel>("LoginScreen").Visible);
+                Assert.True(f.Get<GroupBox>("UretimBox").Enabled && f.Get<GroupBox>("IletisimPanel").Enabled);
+                Assert.False(AnaForm.activeadmin);
+                Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
+                Assert.Equal(1, f.Get<DataGridView>("dataGridView4").Rows.Count - 1);
+                Assert.Equal("Program 3 kullanılacak.", f.Get<DataGridView>("dataGridView3").Rows[0].Cells["Yonerge"].Value);
+                Assert.Equal("Bakım cuma.", f.Get<DataGridView>("dataGridView2").Rows[0].Cells["Mesaj"].Value);
+                Assert.Equal(new object[] { "O01 - Delaminasyon : Katman ayrıldı" }, f.Get<ComboBox>("firekodu").Items.Cast<object>());
+                Assert.Equal(new object[] { "MRT-1", "MRT-2" }, f.Get<ComboBox>("comboBox2").Items.Cast<object>());
+                Assert.Equal(new object[] { "Kullanıcı olarak Otoklav prosesine hatalı giriş yapıldı.", "Kullanıcı olarak Otoklav prosesine giriş yapıldı." },
+                    Column(db, "SELECT Aciklama FROM LOGGER WHERE Kullanici = 'oto' ORDER BY ID"));
+            });
+        }
+
+        [Fact]
+        public void SupervisorLogsInAfterAWrongPasswordWhichItsBoxesNoLongerHold()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Ui.OpenStation<Otoklav>("otoklavButton");
+                f.Press("loginprofile");
+                f.Get<TextBox>("yetkilika").Text = "sef";
+                f.Get<TextBox>("yetkilipw").Text = "1111";
+                f.Press("loginyetkili");
+                Assert.Equal(new[] { "Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
+                Assert.Equal("", f.Get<TextBox>("yetkilipw").Text);
+                Assert.False(AnaForm.activeadmin);
+                f.Get<TextBox>("yetkilika").Text = "sef";
+                f.Get<TextBox>("yetkilipw").Text = "9876";
+                f.Press("loginyetkili");
+                Assert.True(AnaForm.activeadmin);
+                Assert.True(f.Get<RadioButton>("radioButton3").Enabled && f.Get<GroupBox>("UretimBox").Enabled);
+                Assert.Equal(2, f.Get<ComboBox>("comboBox2").Items.Count);
+                Assert.Single(f.Get<ComboBox>("firekodu").Items);
+                Assert.Equal(new object[] { "Yönetici olarak Otoklav prosesine hatalı giriş yapıldı.", "Yönetici olarak Otoklav prosesine giriş yapıldı." },
+                    Column(db, "SELECT Aciklama FROM LOGGER WHERE Kullanici = 'sef' ORDER BY ID"));
+            });
+        }
+
+        [Fact]
+        public void EntryModeEnablesTheWorkOrderBoxAndTheProductCodeSwitchOnlyByHand()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Open();
+                var isemri = f.Get<TextBox>("isemri");
+                var urunKodu = f.Get<CheckBox>("checkBox1");
+                Assert.True(f.Get<RadioButton>("otomatik").Checked);
+                Assert.False(isemri.Enabled || f.Get<Button>("button2").Enabled || urunKodu.Visible);
+                f.Get<RadioButton>("elilegiris").Checked = true;
+                Assert.True(isemri.Enabled && f.Get<Button>("button2").Enabled && urunKodu.Visible);
+                urunKodu.Checked = true;
+                Assert.Equal("Ürün Kodu", f.Get<Label>("label1").Text);
+                urunKodu.Checked = false;
+                Assert.Equal("İş Emri", f.Get<Label>("label1").Text);
+                f.Get<RadioButton>("otomatik").Checked = true;
+                Assert.False(isemri.Enabled || urunKodu.Visible);
+            });
+        }
+
+        [Fact]
+        public void AutomaticEntryRecordsEachSelectedToDoRowWithTheSameCounts()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Open();
+                f.Get<TabControl>("tabControl1").SelectedTab = f.Get<TabPage>("tabPage4");
+                f.Press("button11");
+                var todo = f.Get<DataGridView>("dataGridView5");
+                Assert.Equal(2, todo.Rows.Count - 1);
+                Select(todo, 0, 1);
+                Fill(f, null, "3", "1");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
+                var made = db.Query("Mirotec Glass Factory", "SELECT IsEmri, UrunKodu, Uretim_Adedi, Fire_Adedi, Fire_Kodu, UretimM2, FireM2, Kullanici FROM otoklav_Uretim ORDER BY IsEmri");
+                Assert.Equal(new object[] { "IE-1", "MRT-1", 3, 1, "O01 - Delaminasyon : Katman ayrıldı", 1.5, 0.5, "oto" }, made.Rows[0].ItemArray);
+                Assert.Equal(new object[] { "IE-2", "MRT-2", 3, 1, "O01 - Delaminasyon : Katman ayrıldı", 6.0, 2.0, "oto" }, made.Rows[1].ItemArray);
+                Assert.Equal(new object[] { 3, 3 }, Column(db, "SELECT Adet FROM otoklav_Stok ORDER BY IsEmri"));
+                Assert.Equal(new object[] { 7, 7 }, Column(db, "SELECT Adet FROM vakum_Stok ORDER BY IsEmri"));
+                Assert.Equal(new object[] { 6, 6 }, Column(db, "SELECT Adet FROM Otoklav_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal(2, Column(db, "SELECT Monitor FROM Monitor WHERE Monitor LIKE 'Otoklav (oto) - IE-%'").Length);
+                Assert.Equal(2, Column(db, "SELECT ID FROM LOGGER WHERE Aciklama LIKE 'Otoklav_Uretime veri girişi yapıldı.%'").Length);
+                Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
+                Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
+            });
+        }
+
+        [Fact]
+        public void EntryByHandAddsTwoRecordsOneAfterTheOther()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Open();
+                f.Get<RadioButton>("elilegiris").Checked = true;
+                Fill(f, "IE-1", "2");
+                f.Press("EkleButon");
+                Fill(f, "IE-1", "3", "1");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
+                Assert.Equal(new object[] { 2, 3 }, Column(db, "SELECT Uretim_Adedi FROM otoklav_Uretim ORDER BY ID"));
+                Assert.Equal(new object[] { 5 }, Column(db, "SELECT Adet FROM otoklav_Stok"));
+                Assert.Equal(new object[] { 5, 10 }, Column(db, "SELECT Adet FROM vakum_Stok ORDER BY IsEmri"));
+                Assert.Equal(new object[] { 4, 10 }, Column(db, "SELECT Adet FROM Otoklav_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
+            });
+        }
+
+        [Fact]
+        public void AnEntryThatBreaksARuleShowsItsMessageAndMovesNothing()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Open();
+                f.Get<RadioButton>("elilegiris").Checked = true;
+                Fill(f, "IE", "2");
+                f.Press("EkleButon");
+                Fill(f, "IE-1", "2", "1");
+                f.Get<ComboBox>("firekodu").Text = "";
+                f.Press("EkleButon");
+                Fill(f, "IE-1", "11");
+                f.Press("EkleButon");
+                Fill(f, "IE-1", "2", "x");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Lütfen tabloya girilmesi gereken verileri boş bırakmayınız.", "Lütfen tabloya girilmesi gereken verileri boş bırakmayınız.",
+                    "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 10", "Veri eklenirken sorun oluştu." }, Ui.Messages);
+                Assert.Empty(Column(db, "SELECT ID FROM otoklav_Uretim"));
+                Assert.Empty(Column(db, "SELECT ID FROM otoklav_Stok"));
+                Assert.Equal(new object[] { 10, 10 }, Column(db, "SELECT Adet FROM vakum_Stok"));
+                Assert.Equal(new object[] { 10, 10 }, Column(db, "SELECT Adet FROM Otoklav_Yapilacaklar"));
+            });
+        }
+
+        [Fact]
+        public void UpdateOfSelectedRecordsByAnAdminAndByAnOperatorWithPermission()
+        {
+            using var db = StandIn.Start(Produced);
+            Ui.Run(() =>
+            {
+                var f = OpenAsAdmin();
+                f.Get<RadioButton>("elilegiris").Checked = true;
+                Select(f.Get<DataGridView>("dataGridView1"), 0);
+                Fill(f, "IE-1", "6");
+                f.Press("button2");
+                Assert.Equal(new[] { "Updated with Admin Login" }, Ui.Messages);
+                Assert.Equal(new object[] { 5, 6, 4 }, Column(db, "SELECT Uretim_Adedi FROM otoklav_Uretim ORDER BY ID"));
+                AnaForm.activeadmin = false;
+                Ui.Messages.Clear();
+                PermitAs("9876");
+                Select(f.Get<DataGridView>("dataGridView1"), 0, 1);
+                Fill(f, "IE-1", "7");
+                f.Press("button2");
+                Assert.Equal(new[] { "Updated with Admin Authentication", "Updated with Admin Authentication" }, Ui.Messages);
+                Assert.Equal(new object[] { 7, 7, 4 }, Column(db, "SELECT Uretim_Adedi FROM otoklav_Uretim ORDER BY ID"));
+            });
+        }
+
+        [Fact]
+        public void DeleteOfSelectedRecordsByAnOperatorWithPermissionAndByAnAdmin()
+        {
+            using var db = StandIn.Start(Produced);
+            Ui.Run(() =>
+            {
+                var f = Open();
+                var grid = f.Get<DataGridView>("dataGridView1");
+                PermitAs("1111");
+                Select(grid, 0, 1);
+                f.Press("button3");
+                Assert.Equal(new[] { "Yetkili Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
+                Assert.Equal(3, Column(db, "SELECT ID FROM otoklav_Uretim").Length);
+                Ui.Messages.Clear();
+                PermitAs("9876");
+                Select(grid, 0);
+                f.Press("button3");
+                Assert.Equal(new[] { "Deleted with Admin Authentication" }, Ui.Messages);
+                Assert.Equal(new object[] { 5 }, Column(db, "SELECT Uretim_Adedi FROM otoklav_Uretim WHERE Tarih > GETDATE()-0.5"));
+                Assert.Equal(new object[] { 17 }, Column(db, "SELECT Adet FROM otoklav_Stok"));
+                AnaForm.activeadmin = true;
+                Ui.Messages.Clear();
+                Select(grid, 0);
+                f.Press("button3");
+                Assert.Equal(new[] { "Deleted with Admin Login" }, Ui.Messages);
+                Assert.Equal(new object[] { 12 }, Column(db, "SELECT Adet FROM otoklav_Stok"));
+                Assert.Equal(0, grid.Rows.Count - 1);
+            });
+        }
+
+        [Fact]
+        public void ListsShowTodayYesterdayAndTheToDoWhichTheTimerRefreshes()
+        {
+            using var db = StandIn.Start(Produced);
+            Ui.Run(() =>
+            {
+                var f = Open();
+                var grid = f.Get<DataGridView>("dataGridView1");
+                f.Press("radioButton2");
+                Assert.Equal(new object[] { "IE-2" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["IsEmri"].Value));
+                f.Press("radioButton1");
+                Assert.Equal(2, grid.Rows.Count - 1);
+                Assert.Equal(System.Drawing.Color.Red, grid.Rows[0].DefaultCellStyle.BackColor);
+                f.Get<TabControl>("tabControl1").SelectedTab = f.Get<TabPage>("tabPage4");
+                f.Press("button11");
+                var todo = f.Get<DataGridView>("dataGridView5");
+                Assert.Equal(new object[] { "IE-1", "IE-2" }, todo.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["IsEmri"].Value));
+                Assert.Equal(System.Drawing.Color.Orange, todo.Rows[0].DefaultCellStyle.BackColor);
+                f.Get<TabControl>("tabControl1").SelectedTab = f.Get<TabPage>("tabPage1");
+                var timer = (Timer)typeof(Otoklav).GetField("UpdateTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                f.Press("button13");
+                Assert.True(timer.Enabled);
+                Assert.Equal("Otomatik Tablo Yenilemeyi Kapat", f.Get<Button>("button13").Text);
+                db.Execute("Mirotec Glass Factory", "DELETE FROM Otoklav_Yapilacaklar WHERE IsEmri = 'IE-1'");
+                typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(timer, new object[] { EventArgs.Empty });
+                Assert.Equal(1, todo.Rows.Count - 1);
+                f.Press("button13");
+                Assert.False(timer.Enabled);
+            });
+        }
+
+        [Fact]
+        public void HelpButtonsExplainAndOpenTheirClips()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Open();
+                foreach (var b in new[] { "button16", "button17", "button18", "button19", "button20", "button21", "button22", "button23" })
+                {
+                    if (f.Get<Button>(b).Parent is TabPage page) f.Get<TabControl>("tabControl1").SelectedTab = page;
+                    else if (f.Get<Button>(b).Parent.Parent is TabPage box) f.Get<TabControl>("tabControl1").SelectedTab = box;
+                    f.Press(b);
+                }
+                Assert.Equal(8, Ui.Messages.Count);
+                Assert.StartsWith("'İş Emirleri' sekmesindeki", Ui.Messages[0]);
+                Assert.Equal(7, Application.OpenForms.OfType<HelpViewerForm>().Count());
+                Assert.Equal("7", AnaForm.WmpCode);
+            });
+        }
+    }
+}

@@ -501,7 +501,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             #region SonEklemeHazirligi
                             // The inputs are cleared only after all steps have run, whether each
                             // step succeeded or not. Focus returns to the work order box for the
-                            // next entry.
+                            // next entry. With several selected rows that is once, after the last one,
+                            // so every selected row gets the same counts.
+                            if (item != dataGridView5.SelectedRows[dataGridView5.SelectedRows.Count - 1]) continue;
                             uretimadedi.Text = null;
                             fireadedi.Text = null;
                             firekodu.Text = null;

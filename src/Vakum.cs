@@ -297,6 +297,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             command2.CommandType = CommandType.Text;
             conn2.Open();
             SqlDataReader dr = command2.ExecuteReader();
+            comboBox2.Items.Clear();
             while (dr.Read())
             {
                 comboBox2.Items.Add(dr["CamKodu"]);
@@ -428,8 +429,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 loggerbaglan.Close();
             }
             ygb2.Close();
-            userNameBox.Text = null;
-            userPasswordBox.Text = null;
+            adminNameBox.Text = null;
+            adminPasswordBox.Text = null;
             SqlConnection conn2 = new SqlConnection();
             conn2.ConnectionString = "Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'";
             SqlCommand command2 = new SqlCommand();
@@ -438,6 +439,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             command2.CommandType = CommandType.Text;
             conn2.Open();
             SqlDataReader dr = command2.ExecuteReader();
+            comboBox2.Items.Clear();
             while (dr.Read())
             {
                 comboBox2.Items.Add(dr["CamKodu"]);

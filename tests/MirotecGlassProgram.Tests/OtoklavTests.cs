@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using VeltaFen._2_MirotecGlassProgram.Forms;
 using Xunit;
+using static MirotecGlassProgram.Tests.Station;
 
 namespace MirotecGlassProgram.Tests
 {
@@ -31,49 +32,9 @@ INSERT INTO otoklav_Uretim (Kullanici, Tarih, IsEmri, UrunKodu, Yeniden_Islem_Ad
 INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'oto', GETDATE(), N'IE-1', N'MRT-1', 20)
 ";
 
-        private static Otoklav Open(string user = "oto", string password = "1234")
-        {
-            var f = Ui.OpenStation<Otoklav>("otoklavButton");
-            f.Get<TextBox>("ka").Text = user;
-            f.Get<TextBox>("pw").Text = password;
-            f.Press("loginuser");
-            return f;
-        }
+        private static Otoklav Open() => LogIn<Otoklav>("otoklavButton", "ka", "pw", "loginuser", "oto", "1234");
 
-        private static Otoklav OpenAsAdmin()
-        {
-            var f = Ui.OpenStation<Otoklav>("otoklavButton");
-            f.Press("loginprofile");
-            f.Get<TextBox>("yetkilika").Text = "sef";
-            f.Get<TextBox>("yetkilipw").Text = "9876";
-            f.Press("loginyetkili");
-            return f;
-        }
-
-        private static void Fill(Form f, string isemri, string uretim, string fire = "")
-        {
-            if (isemri != null) f.Get<TextBox>("isemri").Text = isemri;
-            f.Get<TextBox>("uretimadedi").Text = uretim;
-            f.Get<TextBox>("fireadedi").Text = fire;
-            var kod = f.Get<ComboBox>("firekodu");
-            kod.Text = fire == "" ? "" : (string)kod.Items[0];
-        }
-
-        private static void Select(DataGridView grid, params int[] rows)
-        {
-            grid.ClearSelection();
-            foreach (int i in rows) grid.Rows[i].Selected = true;
-        }
-
-        private static object[] Column(StandIn db, string sql) =>
-            db.Query("Mirotec Glass Factory", sql).Rows.Cast<DataRow>().Select(r => r[0]).ToArray();
-
-        private static void PermitAs(string password) => Ui.Answer<PermissionForm>(p =>
-        {
-            p.Get<TextBox>("yetkilika").Text = "sef";
-            p.Get<TextBox>("yetkilipw").Text = password;
-            p.Press("onayla");
-        });
+        private static Otoklav OpenAsAdmin() => LogIn<Otoklav>("otoklavButton", "yetkilika", "yetkilipw", "loginyetkili", "sef", "9876", "loginprofile");
 
         [Fact]
         public void OperatorSwitchesLoginSetsAndLogsInAfterAWrongPassword()
@@ -163,7 +124,7 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
             Ui.Run(() =>
             {
                 var f = Open();
-                f.Get<TabControl>("tabControl1").SelectedTab = f.Get<TabPage>("tabPage4");
+                ShowTab(f, "tabPage4");
                 f.Press("button11");
                 var todo = f.Get<DataGridView>("dataGridView5");
                 Assert.Equal(2, todo.Rows.Count - 1);
@@ -298,18 +259,18 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
                 f.Press("radioButton1");
                 Assert.Equal(2, grid.Rows.Count - 1);
                 Assert.Equal(System.Drawing.Color.Red, grid.Rows[0].DefaultCellStyle.BackColor);
-                f.Get<TabControl>("tabControl1").SelectedTab = f.Get<TabPage>("tabPage4");
+                ShowTab(f, "tabPage4");
                 f.Press("button11");
                 var todo = f.Get<DataGridView>("dataGridView5");
                 Assert.Equal(new object[] { "IE-1", "IE-2" }, todo.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["IsEmri"].Value));
                 Assert.Equal(System.Drawing.Color.Orange, todo.Rows[0].DefaultCellStyle.BackColor);
-                f.Get<TabControl>("tabControl1").SelectedTab = f.Get<TabPage>("tabPage1");
-                var timer = (Timer)typeof(Otoklav).GetField("UpdateTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                ShowTab(f, "tabPage1");
+                var timer = UpdateTimer(f);
                 f.Press("button13");
                 Assert.True(timer.Enabled);
                 Assert.Equal("Otomatik Tablo Yenilemeyi Kapat", f.Get<Button>("button13").Text);
                 db.Execute("Mirotec Glass Factory", "DELETE FROM Otoklav_Yapilacaklar WHERE IsEmri = 'IE-1'");
-                typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(timer, new object[] { EventArgs.Empty });
+                Tick(timer);
                 Assert.Equal(1, todo.Rows.Count - 1);
                 f.Press("button13");
                 Assert.False(timer.Enabled);
@@ -323,17 +284,68 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
             Ui.Run(() =>
             {
                 var f = Open();
-                foreach (var b in new[] { "button16", "button17", "button18", "button19", "button20", "button21", "button22", "button23" })
-                {
-                    if (f.Get<Button>(b).Parent is TabPage page) f.Get<TabControl>("tabControl1").SelectedTab = page;
-                    else if (f.Get<Button>(b).Parent.Parent is TabPage box) f.Get<TabControl>("tabControl1").SelectedTab = box;
-                    f.Press(b);
-                }
+                PressEveryHelpButton(f);
                 Assert.Equal(8, Ui.Messages.Count);
                 Assert.StartsWith("'İş Emirleri' sekmesindeki", Ui.Messages[0]);
                 Assert.Equal(7, Application.OpenForms.OfType<HelpViewerForm>().Count());
                 Assert.Equal("7", AnaForm.WmpCode);
             });
         }
+    }
+
+    /// Steps that the station tests share: log in, type an entry, select grid rows, answer the
+    /// permission dialog, read a column of the factory catalog.
+    internal static class Station
+    {
+        public static T LogIn<T>(string anaFormButton, string userBox, string passwordBox, string loginButton, string user, string password, string switchButton = null) where T : Form
+        {
+            var f = Ui.OpenStation<T>(anaFormButton);
+            if (switchButton != null) f.Press(switchButton);
+            f.Get<TextBox>(userBox).Text = user;
+            f.Get<TextBox>(passwordBox).Text = password;
+            f.Press(loginButton);
+            return f;
+        }
+
+        public static void Fill(Form f, string isemri, string uretim, string fire = "")
+        {
+            if (isemri != null) f.Get<TextBox>("isemri").Text = isemri;
+            f.Get<TextBox>("uretimadedi").Text = uretim;
+            f.Get<TextBox>("fireadedi").Text = fire;
+            var kod = f.Get<ComboBox>("firekodu");
+            kod.Text = fire == "" ? "" : (string)kod.Items[0];
+        }
+
+        public static void Select(DataGridView grid, params int[] rows)
+        {
+            grid.ClearSelection();
+            foreach (int i in rows) grid.Rows[i].Selected = true;
+        }
+
+        public static void ShowTab(Form f, string page) => f.Get<TabControl>("tabControl1").SelectedTab = f.Get<TabPage>(page);
+
+        public static object[] Column(StandIn db, string sql) =>
+            db.Query("Mirotec Glass Factory", sql).Rows.Cast<DataRow>().Select(r => r[0]).ToArray();
+
+        public static void PermitAs(string password) => Ui.Answer<PermissionForm>(p =>
+        {
+            p.Get<TextBox>("yetkilika").Text = "sef";
+            p.Get<TextBox>("yetkilipw").Text = password;
+            p.Press("onayla");
+        });
+
+        public static void PressEveryHelpButton(Form f)
+        {
+            foreach (var b in new[] { "button16", "button17", "button18", "button19", "button20", "button21", "button22", "button23" })
+            {
+                for (Control c = f.Get<Button>(b); c != null; c = c.Parent)
+                    if (c is TabPage page) f.Get<TabControl>("tabControl1").SelectedTab = page;
+                f.Press(b);
+            }
+        }
+
+        public static Timer UpdateTimer(Form f) => (Timer)f.GetType().GetField("UpdateTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+
+        public static void Tick(Timer timer) => typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(timer, new object[] { EventArgs.Empty });
     }
 }

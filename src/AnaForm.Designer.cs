@@ -28,13 +28,13 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             // 
             // kesimButton
             // 
-            this.kesimButton.Enabled = false;
             this.kesimButton.Location = new System.Drawing.Point(12, 12);
             this.kesimButton.Name = "kesimButton";
             this.kesimButton.Size = new System.Drawing.Size(260, 40);
             this.kesimButton.TabIndex = 0;
             this.kesimButton.Text = "Kesim";
             this.kesimButton.UseVisualStyleBackColor = true;
+            this.kesimButton.Click += new System.EventHandler(this.kesimButton_Click);
             // 
             // rodajButton
             // 

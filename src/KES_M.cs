@@ -261,6 +261,11 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 dataGridView4.DataSource = DSATAMAYMec.Tables["Kesim_Stok"];
                 SQLBaglantiACIK.Close();
 
+                SqlDataAdapter DAISEMRI = new SqlDataAdapter("SELECT * From Kesim_IsEmri ORDER BY Oncelik ASC", SQLBaglantiACIK);
+                DataSet DSISEMRI = new DataSet();
+                DAISEMRI.Fill(DSISEMRI, "Kesim_IsEmri");
+                dataGridView5.DataSource = DSISEMRI.Tables["Kesim_IsEmri"];
+
                 SqlConnection additem;
                 additem = new SqlConnection();
                 additem.ConnectionString = "Data Source="+AnaForm.DATABASENAME+ ";" +
@@ -279,7 +284,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 categorydr = command.ExecuteReader();
                 while (categorydr.Read())
                 {
-                    firekodu.Items.Add(categorydr["HataKodu"].ToString()+" / "+ categorydr["HataAdi"].ToString() + " : " + categorydr["HataAciklama"].ToString());
+                    firekodu.Items.Add(categorydr["HataKodu"].ToString()+" - "+ categorydr["HataAdi"].ToString() + " : " + categorydr["HataAciklama"].ToString());
                 }
                 additem.Close();
 
@@ -362,8 +367,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 sqllogkesim.Close();
             }
             connection.Close();
-            kesimka.Text = null;
-            kesimpw.Text = null;
+            yetkilika.Text = null;
+            yetkilipw.Text = null;
 
             SqlConnection SQLBaglantiPROSES = new SqlConnection();
             SqlCommand SQLKomutPROSES = new SqlCommand();
@@ -379,6 +384,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             SQLBaglantiPROSES.Open();
             SqlDataReader kamyon;
             kamyon = SQLKomutPROSES.ExecuteReader();
+            comboBox2.Items.Clear();
             while (kamyon.Read())
             {
                 comboBox2.Items.Add(kamyon["CamKodu"]);
@@ -461,6 +467,11 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 DASTOK.Fill(DSSTOK, "Kesim_Stok");
                 dataGridView4.DataSource = DSSTOK.Tables["Kesim_Stok"];
                 SQLBaglantiSTOK.Close();
+
+                SqlDataAdapter DAISEMRI = new SqlDataAdapter("SELECT * From Kesim_IsEmri ORDER BY Oncelik ASC", SQLBaglantiSTOK);
+                DataSet DSISEMRI = new DataSet();
+                DAISEMRI.Fill(DSISEMRI, "Kesim_IsEmri");
+                dataGridView5.DataSource = DSISEMRI.Tables["Kesim_IsEmri"];
 
                 SqlConnection SQLBaglantiYONERGE = new SqlConnection("Data Source="+AnaForm.DATABASENAME+ ";" +
                                                                                     "Initial Catalog=Yonerge;" +
@@ -602,6 +613,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             SQLBaglantiPROSES.Open();
             SqlDataReader kamyon;
             kamyon = SQLKomutPROSES.ExecuteReader();
+            comboBox2.Items.Clear();
             while (kamyon.Read())
             {
                 comboBox2.Items.Add(kamyon["CamKodu"]);

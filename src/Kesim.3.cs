@@ -232,8 +232,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         uadedi = Convert.ToInt32(row.Cells[8].Value);
                         fadedi = Convert.ToInt32(row.Cells[9].Value);
                         camtarafi = Convert.ToString(row.Cells[5].Value);
-                        // label4 is left showing the glass side of the last row handled.
-                        label4.Text = camtarafi;
 
                         if (myConnection.State == System.Data.ConnectionState.Closed)
                             myConnection.Open();

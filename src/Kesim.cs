@@ -23,8 +23,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             if (otomatik.Checked)
             {
                 // Each selected row is saved as its own record, with the same quantity, fire and
-                // lot text boxes, because those boxes are only cleared once a row has been
-                // written.
+                // lot text boxes, because those boxes are only cleared once the last selected row
+                // has been written.
                 foreach (DataGridViewRow row in dataGridView5.SelectedRows)
                 {
                     if (row.Selected)
@@ -110,7 +110,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         {
                             toplam_uretim_adedi_bt = toplam_uretim_adedi_bt + Convert.ToInt32(reader_Isemri_Kontrol_Top[7]);
                         }
-                        conn_Isemri_Kontrol_BT.Close();
+                        conn_Isemri_Kontrol_Top.Close();
                         // Rejects a single entry larger than the remaining order amount. For
                         // example, with 30 left, an entry of 31 sets hata_sayisi and nothing is
                         // saved.
@@ -138,7 +138,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         {
                             toplam_uretim_adedi = toplam_uretim_adedi + Convert.ToInt32(reader_Isemri_Kontrol_Ic_Top[7]);
                         }
-                        conn_Isemri_Kontrol_Top.Close();
+                        conn_Isemri_Kontrol_Ic_Top.Close();
                         #endregion
 
                         #region İş emrinde Büyük Cam (Dış) olanlar ile üretim miktarı denetleme
@@ -158,7 +158,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         {
                             toplam_uretim_adedi_dis = toplam_uretim_adedi_dis + Convert.ToInt32(reader_Isemri_Kontrol_Dis_Top[7]);
                         }
-                        conn_Isemri_Kontrol_Ic_Top.Close();
+                        conn_Isemri_Kontrol_Dis_Top.Close();
                         #endregion
 
                         // Compares totals that were already recorded before this entry with the
@@ -478,6 +478,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                             #endregion
 
+                            // Clearing and reloading wait for the last selected row.
+                            if (row != dataGridView5.SelectedRows[dataGridView5.SelectedRows.Count - 1]) continue;
                             #region Text kısımların temizlenmesi
                             // The inputs are cleared after all four writes because each write
                             // reads them. Clearing earlier would send empty counts to the later
@@ -659,7 +661,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         {
                             toplam_uretim_adedi_bt = toplam_uretim_adedi_bt + Convert.ToInt32(reader_Isemri_Kontrol_Top[7]);
                         }
-                        conn_Isemri_Kontrol_BT.Close();
+                        conn_Isemri_Kontrol_Top.Close();
                         if (Convert.ToInt32(uretimadedi.Text) > is_adedi_karsilastirma_bt)
                         {
                             hata_sayisi = true;
@@ -682,7 +684,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         {
                             toplam_uretim_adedi = toplam_uretim_adedi + Convert.ToInt32(reader_Isemri_Kontrol_Ic_Top[7]);
                         }
-                        conn_Isemri_Kontrol_Top.Close();
+                        conn_Isemri_Kontrol_Ic_Top.Close();
                         #endregion
 
                         #region İş emrinde Büyük Cam (Dış) olanlar ile üretim miktarı denetleme
@@ -700,7 +702,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         {
                             toplam_uretim_adedi_dis = toplam_uretim_adedi_dis + Convert.ToInt32(reader_Isemri_Kontrol_Dis_Top[7]);
                         }
-                        conn_Isemri_Kontrol_Ic_Top.Close();
+                        conn_Isemri_Kontrol_Dis_Top.Close();
                         #endregion
 
                         if (toplam_uretim_adedi > is_adedi_karsilastirma)
@@ -1167,7 +1169,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     {
                         toplam_uretim_adedi_bt = toplam_uretim_adedi_bt + Convert.ToInt32(reader_Isemri_Kontrol_Top[7]);
                     }
-                    conn_Isemri_Kontrol_BT.Close();
+                    conn_Isemri_Kontrol_Top.Close();
                     // An empty production box throws here, before the later empty-means-zero
                     // default can take effect.
                     if (Convert.ToInt32(uretimadedi.Text) > is_adedi_karsilastirma_bt)
@@ -1192,7 +1194,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     {
                         toplam_uretim_adedi = toplam_uretim_adedi + Convert.ToInt32(reader_Isemri_Kontrol_Ic_Top[7]);
                     }
-                    conn_Isemri_Kontrol_Top.Close();
+                    conn_Isemri_Kontrol_Ic_Top.Close();
                     #endregion
 
                     #region İş emrinde Büyük Cam (Dış) olanlar ile üretim miktarı denetleme
@@ -1210,7 +1212,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     {
                         toplam_uretim_adedi_dis = toplam_uretim_adedi_dis + Convert.ToInt32(reader_Isemri_Kontrol_Dis_Top[7]);
                     }
-                    conn_Isemri_Kontrol_Ic_Top.Close();
+                    conn_Isemri_Kontrol_Dis_Top.Close();
                     #endregion
 
                     if (toplam_uretim_adedi > is_adedi_karsilastirma)

@@ -104,7 +104,31 @@ class Engine
 
         public Exec(Engine e, Session s, Dictionary<string, Var> vars, Reply reply) { this.e = e; this.s = s; this.vars = vars; this.reply = reply; }
 
-        public TsqlError Run(List<Stmt> stmts) { foreach (var st in stmts) Do(st); return lastError; }
+        public TsqlError Run(List<Stmt> stmts)
+        {
+            foreach (var st in stmts) Declare(st);
+            foreach (var st in stmts) Do(st);
+            return lastError;
+        }
+
+        /// <summary>A DECLARE holds for the rest of the batch even where its branch does not run,
+        /// so every variable of the batch exists (as NULL) before the first statement runs.</summary>
+        void Declare(Stmt st)
+        {
+            switch (st)
+            {
+                case Block b: foreach (var x in b.Body) Declare(x); break;
+                case IfStmt i: Declare(i.Then); if (i.Else != null) Declare(i.Else); break;
+                case DeclareStmt d:
+                    foreach (var (name, type, _) in d.Vars)
+                    {
+                        if (vars.ContainsKey(name.ToLowerInvariant())) throw new TsqlError(134, $"The variable name '{name}' has already been declared. Variable names must be unique within a query batch or stored procedure.");
+                        Values.Check(type);
+                        vars[name.ToLowerInvariant()] = new Var(type, null);
+                    }
+                    break;
+            }
+        }
 
         void Do(Stmt st)
         {
@@ -117,13 +141,7 @@ class Engine
                     break;
                 case DeclareStmt d:
                     foreach (var (name, type, init) in d.Vars)
-                    {
-                        if (vars.ContainsKey(name.ToLowerInvariant())) throw new TsqlError(134, $"The variable name '{name}' has already been declared. Variable names must be unique within a query batch or stored procedure.");
-                        Values.Check(type);
-                        var v = new Var(type, null);
-                        if (init != null) v.Value = Values.Conv(Eval(init, false), type, null);
-                        vars[name.ToLowerInvariant()] = v;
-                    }
+                        if (init != null) vars[name.ToLowerInvariant()].Value = Values.Conv(Eval(init, false), type, null);
                     break;
                 case SetStmt set:
                     if (!vars.TryGetValue(set.Var.ToLowerInvariant(), out var target)) throw new TsqlError(137, $"Must declare the scalar variable \"{set.Var}\".");

@@ -87,6 +87,11 @@ class Engine
                 failed = new Exec(this, session, vars ?? new(), reply).Run(stmts);
             }
             catch (TsqlError e) { failed = e; reply.Message(true, e.Number, e.Message); }
+            catch (Exception e) when (e is SqliteException or InvalidCastException or FormatException or OverflowException or ArgumentException)
+            {
+                failed = new TsqlError(50000, e.Message);
+                reply.Message(true, failed.Number, failed.Message);
+            }
             if (reply.InProc) reply.ReturnStatus(failed == null ? 0 : 1);
             reply.Done(false, null, failed != null, true);
             return failed;

@@ -50,6 +50,7 @@ class Engine
         var c = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = FileOf(catalog), Pooling = false }.ToString());
         c.Open();
         Values.Register(c);
+        Pragmas(c, "main");
         foreach (var other in conns.Keys) { Attach(c, other); Attach(conns[other], catalog); }
         conns[catalog] = c;
     }
@@ -59,6 +60,15 @@ class Engine
         using var cmd = c.CreateCommand();
         cmd.CommandText = $"ATTACH DATABASE @f AS {Translator.Q(catalog)}";
         cmd.Parameters.AddWithValue("@f", FileOf(catalog));
+        cmd.ExecuteNonQuery();
+        Pragmas(c, catalog);
+    }
+
+    /// <summary>No syncing to disk: the stand-in's data is a test's or a trial's.</summary>
+    static void Pragmas(SqliteConnection c, string schema)
+    {
+        using var cmd = c.CreateCommand();
+        cmd.CommandText = $"PRAGMA {Translator.Q(schema)}.synchronous=OFF; PRAGMA {Translator.Q(schema)}.journal_mode=MEMORY";
         cmd.ExecuteNonQuery();
     }
 

@@ -313,13 +313,27 @@ class Translator
     string Clauses(List<string> names = null)
     {
         var b = new StringBuilder();
-        bool orderBy = false;
+        bool orderBy = false, inFrom = false, tableNext = false;
         while (Cur != null && !Cur.IsOp(";"))
         {
             var c = Cur;
-            if (c.Is("ORDER") && p + 1 < end && t[p + 1].Is("BY")) { orderBy = names != null; b.Append(" ORDER BY"); p += 2; }
-            else if (c.K == TK.Id && Clause.Contains(c.S)) { b.Append(' ').Append(c.S.ToUpperInvariant()); p++; }
-            else if (c.IsOp(",") || c.IsOp("*")) { b.Append(c.S); p++; }
+            if (tableNext && c.IsName && !(c.K == TK.Id && Clause.Contains(c.S)))
+            {
+                // A table of FROM or JOIN: qualified, so that it is looked up in the session's catalog only.
+                var (db, table, _) = TableName();
+                b.Append(' ').Append(Q(db)).Append('.').Append(Q(table));
+                tableNext = false;
+                continue;
+            }
+            tableNext = false;
+            if (c.Is("ORDER") && p + 1 < end && t[p + 1].Is("BY")) { orderBy = names != null; inFrom = false; b.Append(" ORDER BY"); p += 2; }
+            else if (c.K == TK.Id && Clause.Contains(c.S))
+            {
+                b.Append(' ').Append(c.S.ToUpperInvariant()); p++;
+                if (c.Is("FROM") || c.Is("JOIN")) inFrom = tableNext = true;
+                else if (c.S.ToUpperInvariant() is "WHERE" or "GROUP" or "HAVING" or "UNION" or "ON") inFrom = false;
+            }
+            else if (c.IsOp(",") || c.IsOp("*")) { b.Append(c.S); p++; tableNext = inFrom && c.IsOp(","); }
             else if (orderBy && c.IsName && !(p + 1 < end && (t[p + 1].IsOp(".") || t[p + 1].IsOp("("))) && names.FindIndex(n => c.S.Equals(n, StringComparison.OrdinalIgnoreCase)) is var i && i >= 0)
             { b.Append(' ').Append(i + 1); p++; }
             else b.Append(' ').Append(Or());

@@ -180,6 +180,7 @@ class BatchParser
             else if (c.IsOp(")")) depth--;
             else if (c.Is("CASE")) cases++;
             else if (c.Is("END") && cases > 0) cases--;
+            else if (c.Is("VALUES")) insert = false;
             else if (depth == 0 && cases == 0 && (c.IsOp(";") || c.K == TK.Id && Starts.Contains(c.S)))
             {
                 if (updateSet && c.Is("SET")) { updateSet = false; continue; }

@@ -381,6 +381,8 @@ static class Values
         c.CreateFunction("tsql_now", () => DateTime.Now.ToString(Iso, Inv), false);
         c.CreateFunction<object, object, object>("tsql_add", (a, b) => Guard(() => Arith(Norm(a), Norm(b), 1)), true);
         c.CreateFunction<object, object, object>("tsql_sub", (a, b) => Guard(() => Arith(Norm(a), Norm(b), -1)), true);
+        c.CreateFunction<long, object, object>("tsql_single", (n, v) => Guard(() => n <= 1 ? Norm(v)
+            : throw new TsqlError(512, "Subquery returned more than 1 value. This is not permitted when the subquery follows =, !=, <, <= , >, >= or when the subquery is used as an expression.")), true);
         c.CreateFunction<object, object, object>("tsql_like", (pat, v) => Guard(() => Like(Norm(pat), Norm(v))), true);
         c.CreateFunction<object, string, string, object>("tsql_conv", (v, type, col) => Guard(() => Conv(Norm(v), type, col)), true);
         c.CreateFunction<string, object, object, object>("tsql_convert", (type, v, style) => Guard(() => Convert(type, Norm(v), Norm(style))), true);

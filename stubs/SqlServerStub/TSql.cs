@@ -326,6 +326,12 @@ class Translator
                 tableNext = false;
                 continue;
             }
+            if (tableNext && c.IsOp("(") && p + 1 < end && t[p + 1].Is("SELECT"))
+            {
+                b.Append(" (").Append(Inner(Select)).Append(')');
+                tableNext = false;
+                continue;
+            }
             tableNext = false;
             if (c.Is("ORDER") && p + 1 < end && t[p + 1].Is("BY")) { orderBy = names != null; inFrom = false; b.Append(" ORDER BY"); p += 2; }
             else if (c.K == TK.Id && Clause.Contains(c.S))
@@ -491,7 +497,10 @@ class Translator
                 if (!vars.Contains(c.S.ToLowerInvariant())) throw new TsqlError(137, $"Must declare the scalar variable \"{c.S}\".");
                 return "@" + ParamName(c.S);
             case TK.Op when c.S == "(":
-                return "(" + Inner(() => Cur != null && Cur.Is("SELECT") ? Select() : Or()) + ")";
+                if (p + 1 >= end || !t[p + 1].Is("SELECT")) return "(" + Inner(Or) + ")";
+                // A subquery used as a value must give at most one row (error 512).
+                string sub = Inner(Select);
+                return $"tsql_single((SELECT COUNT(*) FROM ({sub})),({sub}))";
         }
         if (c.Is("NULL")) { p++; return "NULL"; }
         if (c.Is("EXISTS")) { p++; return "EXISTS (" + Inner(Select) + ")"; }

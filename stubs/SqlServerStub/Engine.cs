@@ -383,6 +383,7 @@ static class Values
         c.CreateFunction<object, object, object>("tsql_sub", (a, b) => Guard(() => Arith(Norm(a), Norm(b), -1)), true);
         c.CreateFunction<long, object, object>("tsql_single", (n, v) => Guard(() => n <= 1 ? Norm(v)
             : throw new TsqlError(512, "Subquery returned more than 1 value. This is not permitted when the subquery follows =, !=, <, <= , >, >= or when the subquery is used as an expression.")), true);
+        c.CreateFunction<object, object, object>("tsql_cmp", (a, b) => Guard(() => Cmp(Norm(a), Norm(b))), true);
         c.CreateFunction<object, object, object>("tsql_like", (pat, v) => Guard(() => Like(Norm(pat), Norm(v))), true);
         c.CreateFunction<object, string, string, object>("tsql_conv", (v, type, col) => Guard(() => Conv(Norm(v), type, col)), true);
         c.CreateFunction<string, object, object, object>("tsql_convert", (type, v, style) => Guard(() => Convert(type, Norm(v), Norm(style))), true);
@@ -464,6 +465,18 @@ static class Values
         if (b is string) b = Conv(b, a is long ? "int" : "float", null);
         if (a is long la && b is long lb) return sign > 0 ? la + lb : la - lb;
         return System.Convert.ToDouble(a) + sign * System.Convert.ToDouble(b);
+    }
+
+    /// <summary>-1, 0 or 1 as a is below, equal to or above b (NULL with a NULL): text by the TR
+    /// collation, text meeting a number converted to that number.</summary>
+    static object Cmp(object a, object b)
+    {
+        if (a == null || b == null) return null;
+        if (a is string sa && b is string sb) return (long)Math.Sign(Compare(sa, sb));
+        if (a is string) a = Conv(a, b is long ? "int" : "float", null);
+        if (b is string) b = Conv(b, a is long ? "int" : "float", null);
+        if (a is long la && b is long lb) return (long)la.CompareTo(lb);
+        return (long)System.Convert.ToDouble(a).CompareTo(System.Convert.ToDouble(b));
     }
 
     static (string Base, int Len, int Scale) Parse(string type)

@@ -227,8 +227,8 @@ class BatchParser
 
 /// <summary>Translates T-SQL queries, DML and expressions into SQLite's dialect. Variables become
 /// SQLite parameters; + and - go through tsql_add/tsql_sub (string joining, date arithmetic,
-/// SQL Server's conversions); comparisons use the TR collation; values written to a column are
-/// converted to its type by tsql_conv.</summary>
+/// SQL Server's conversions), comparisons through tsql_cmp (the TR collation, text meeting a
+/// number converted to it); values written to a column are converted to its type by tsql_conv.</summary>
 class Translator
 {
     static readonly HashSet<string> Clause = new(StringComparer.OrdinalIgnoreCase)
@@ -446,7 +446,7 @@ class Translator
             {
                 p++;
                 string op = c.S switch { "!>" => "<=", "!<" => ">=", _ => c.S };
-                l = $"{l} {op} ({Add()}) COLLATE TR";
+                l = $"tsql_cmp({l},{Add()}) {op} 0";
             }
             else if (c.Is("IS")) { p++; bool not = Kw("NOT"); if (!Kw("NULL")) throw TsqlError.Syntax(Cur); l = $"{l} IS {(not ? "NOT " : "")}NULL"; }
             else if (c.Is("LIKE") || c.Is("NOT") && p + 1 < end && t[p + 1].Is("LIKE"))

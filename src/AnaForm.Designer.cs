@@ -68,13 +68,13 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             // 
             // lamineFirinButton
             // 
-            this.lamineFirinButton.Enabled = false;
             this.lamineFirinButton.Location = new System.Drawing.Point(12, 196);
             this.lamineFirinButton.Name = "lamineFirinButton";
             this.lamineFirinButton.Size = new System.Drawing.Size(260, 40);
             this.lamineFirinButton.TabIndex = 4;
             this.lamineFirinButton.Text = "Lamine Fırın";
             this.lamineFirinButton.UseVisualStyleBackColor = true;
+            this.lamineFirinButton.Click += new System.EventHandler(this.lamineFirinButton_Click);
             // 
             // otoklavButton
             // 

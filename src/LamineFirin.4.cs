@@ -204,8 +204,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 izinDL.ShowDialog();
                 
 
-               bool ya= izinDL.ya;
-                bool yp = izinDL.yp;
+               string ya= izinDL.ya;
+                string yp = izinDL.yp;
 
                 // Without confirmation nothing is updated, logged or reloaded.
                 if (AnaForm.IsConfirmed)

@@ -534,7 +534,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 MessageBox.Show("Proses_Yapilacaklar dan Veri Silinirken hata oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
 
-                            // Resets the form for the next load. The count goes back to 1, not 0.
+                            // After the last selected row only, resets the form for the next load and
+                            // reloads the grids. The count goes back to 1, not 0.
+                            if (selectedrow != dataGridView5.SelectedRows[dataGridView5.SelectedRows.Count - 1]) continue;
                             uretimadedi.Text = "1";
                             fireadedi.Text = null;
                             firekodu.Text = null;

@@ -456,7 +456,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             // saat
             // 
             this.saat.Location = new System.Drawing.Point(112, 220);
-            this.saat.Mask = "00:00";
             this.saat.Name = "saat";
             this.saat.Size = new System.Drawing.Size(250, 20);
             this.saat.TabIndex = 15;

@@ -344,6 +344,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             condeger.CommandType = CommandType.Text;
             baglanticamozellik.Open();
             SqlDataReader okudeger = condeger.ExecuteReader();
+            comboBox2.Items.Clear();
             while (okudeger.Read())
             {
                 comboBox2.Items.Add(okudeger["CamKodu"]);
@@ -495,8 +496,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
             }
             baglantiyt.Close();
-            UserNameBox.Text = null;
-            UserPasswordBox.Text = null;
+            AdminNameBox.Text = null;
+            AdminPasswordBox.Text = null;
 
             SqlConnection baglanticamozelliky;
             baglanticamozelliky = new SqlConnection();
@@ -507,6 +508,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             condegery.CommandType = CommandType.Text;
             baglanticamozelliky.Open();
             SqlDataReader okudegery = condegery.ExecuteReader();
+            comboBox2.Items.Clear();
             while (okudegery.Read())
             {
                 comboBox2.Items.Add(okudegery["CamKodu"]);

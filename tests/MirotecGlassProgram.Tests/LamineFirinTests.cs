@@ -1,0 +1,362 @@
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using VeltaFen._2_MirotecGlassProgram.Forms;
+using Xunit;
+
+namespace MirotecGlassProgram.Tests
+{
+    public class LamineFirinTests
+    {
+        private const string Rows = @"USE [User]
+GO
+INSERT INTO UserLogInfo (UserName,UserPassword,yetki,bolum) VALUES (N'ali',N'1',N'kullanici',N'LFirin'),(N'sef',N'9',N'admin',N'Yönetim')
+GO
+USE [Mirotec Glass Factory]
+GO
+INSERT INTO CamOzellikleri (CamKodu,DisCam_En,DisCam_Boy) VALUES (N'PR1',1000,2000),(N'PR2',500,1000)
+INSERT INTO IsEmri (IsEmri,UrunKodu,Siparis_Adedi,Serigrafi) VALUES (N'IE1',N'PR1',20,N'Yok'),(N'IE2',N'PR1',20,N'Var')
+INSERT INTO LFirin_Yapilacaklar (Oncelik,IsEmri,Adet,CamTarafi) VALUES (N'1',N'IE1',10,N'Takım'),(N'2',N'IE2',10,N'Takım')
+INSERT INTO Rodaj_Stok (IsEmri,CamTarafi,Adet) VALUES (N'IE1',N'Büyük Cam (Dış)',10),(N'IE2',N'Büyük Cam (Dış)',10),(N'IE2',N'Küçük Cam (İç)',10)
+INSERT INTO Serigrafi_Stok (IsEmri,Adet) VALUES (N'IE2',10)
+INSERT INTO HataKodlari (HataKodu,HataAdi,HataAciklama,LFirin) VALUES (N'L01',N'Kabarcık',N'Hava',1)";
+
+        // Two loads of IE1 made today, with the oven stock and the PVB queue they left.
+        private const string Loads = Rows + @"
+INSERT INTO LFirin_Uretim (Kullanici,Tarih,Vardiya,VagonNO,IsEmri,Sol,Orta,Sag,Saat,Durum,Uretim_Adedi,Fire_Adedi) VALUES
+    (N'ali',GETDATE(),N'Gündüz Vardiyası',N'V1',N'IE1',N'a',N'b',N'c',N'08:00',N'',2,0),(N'ali',GETDATE(),N'Gündüz Vardiyası',N'V2',N'IE1',N'a',N'b',N'c',N'09:00',N'',3,1)
+INSERT INTO LFirin_Stok (IsEmri,Adet) VALUES (N'IE1',9)
+INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
+
+        private static LamineFirin Open(string user, string password, bool admin = false)
+        {
+            var f = Ui.OpenStation<LamineFirin>("lamineFirinButton");
+            if (admin) f.Press("loginprofile");
+            f.Get<TextBox>(admin ? "AdminNameBox" : "UserNameBox").Text = user;
+            f.Get<TextBox>(admin ? "AdminPasswordBox" : "UserPasswordBox").Text = password;
+            f.Press(admin ? "loginyetkili" : "loginuser");
+            return f;
+        }
+
+        private static void Fill(Form f, string shift, string count)
+        {
+            f.Get<TextBox>("vagon").Text = "V7";
+            f.Get<ComboBox>("comboBox1").Text = shift;
+            f.Get<TextBox>("sol").Text = "s";
+            f.Get<TextBox>("orta").Text = "o";
+            f.Get<TextBox>("sag").Text = "g";
+            f.Get<MaskedTextBox>("saat").Text = "12:30";
+            f.Get<TextBox>("uretimadedi").Text = count;
+        }
+
+        private static DataGridView Select(Form f, string grid, params int[] rows)
+        {
+            var g = f.Get<DataGridView>(grid);
+            g.ClearSelection();
+            foreach (int r in rows) g.Rows[r].Selected = true;
+            return g;
+        }
+
+        private static void Help(Form f, string button)
+        {
+            for (Control c = f.Get<Button>(button); c != null; c = c.Parent)
+                if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
+            f.Press(button);
+        }
+
+        private static string Cells(StandIn db, string sql)
+        {
+            return string.Join(";", db.Query("Mirotec Glass Factory", sql).Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
+        }
+
+        [Fact]
+        public void TheProfileButtonsSwitchBetweenTheOperatorAndTheSupervisorLogin()
+        {
+            Ui.Run(() =>
+            {
+                var f = Ui.OpenStation<LamineFirin>("lamineFirinButton");
+                f.Press("loginprofile");
+                Assert.True(f.Get<Button>("loginyetkili").Visible && f.Get<TextBox>("AdminNameBox").Visible);
+                Assert.False(f.Get<Button>("loginuser").Visible || f.Get<TextBox>("UserNameBox").Visible);
+                f.Press("loginprofiley");
+                Assert.True(f.Get<Button>("loginuser").Visible && f.Get<TextBox>("UserPasswordBox").Visible);
+                Assert.False(f.Get<Button>("loginyetkili").Visible);
+            });
+        }
+
+        [Fact]
+        public void OperatorLogsInAfterAWrongPasswordAndSeesTheListsAndPickers()
+        {
+            using var db = StandIn.Start(Rows + "\nINSERT INTO LFirin_Stok (IsEmri,Adet) VALUES (N'IE1',4)");
+            Ui.Run(() =>
+            {
+                var f = Open("ali", "yanlis");
+                Assert.Equal(new[] { "Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
+                Assert.True(f.Get<Panel>("LoginScreen").Visible);
+                Assert.False(f.Get<GroupBox>("UretimBox").Enabled);
+                Assert.Equal("", f.Get<TextBox>("UserPasswordBox").Text);
+                f.Get<TextBox>("UserNameBox").Text = "ali";
+                f.Get<TextBox>("UserPasswordBox").Text = "1";
+                f.Press("loginuser");
+                Assert.False(f.Get<Panel>("LoginScreen").Visible);
+                Assert.True(f.Get<GroupBox>("UretimBox").Enabled && f.Get<GroupBox>("IletisimPanel").Enabled);
+                Assert.Equal("IE1", f.Get<DataGridView>("dataGridView4").Rows[0].Cells["IsEmri"].Value);
+                Assert.Equal(new object[] { "L01 - Kabarcık : Hava" }, f.Get<ComboBox>("firekodu").Items.Cast<object>());
+                Assert.Equal(new object[] { "PR1", "PR2" }, f.Get<ComboBox>("comboBox2").Items.Cast<object>());
+                Assert.Equal("ali", LamineFirin.kullanici);
+                Assert.Contains("Lamine Fırın prosesine giriş yapıldı", Cells(db, "SELECT Aciklama FROM LOGGER"));
+            });
+        }
+
+        [Fact]
+        public void SupervisorLogsInAfterAWrongPasswordAndBecomesTheActiveAdmin()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Open("ali", "1", admin: true);
+                Assert.Equal(new[] { "Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
+                Assert.Equal("", f.Get<TextBox>("AdminNameBox").Text + f.Get<TextBox>("AdminPasswordBox").Text);
+                Assert.False(AnaForm.activeadmin);
+                f.Get<TextBox>("AdminNameBox").Text = "sef";
+                f.Get<TextBox>("AdminPasswordBox").Text = "9";
+                f.Press("loginyetkili");
+                Assert.True(AnaForm.activeadmin);
+                Assert.False(f.Get<Panel>("LoginScreen").Visible);
+                Assert.True(f.Get<RadioButton>("radioButton3").Enabled && f.Get<GroupBox>("UretimBox").Enabled);
+                Assert.Equal(2, f.Get<ComboBox>("comboBox2").Items.Count);
+            });
+        }
+
+        [Fact]
+        public void EntryModeOpensTheTypedOrderBoxTheUpdateButtonAndTheProductCodeSwitch()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Open("ali", "1");
+                Assert.False(f.Get<TextBox>("isemri").Enabled || f.Get<Button>("button2").Enabled || f.Get<CheckBox>("checkBox1").Visible);
+                f.Get<RadioButton>("elilegiris").Checked = true;
+                Assert.True(f.Get<TextBox>("isemri").Enabled && f.Get<Button>("button2").Enabled && f.Get<CheckBox>("checkBox1").Visible);
+                f.Get<CheckBox>("checkBox1").Checked = true;
+                Assert.Equal("Ürün Kodu", f.Get<Label>("label1").Text);
+                f.Get<CheckBox>("checkBox1").Checked = false;
+                Assert.Equal("İş Emri", f.Get<Label>("label1").Text);
+                f.Get<RadioButton>("otomatik").Checked = true;
+                Assert.False(f.Get<TextBox>("isemri").Enabled || f.Get<CheckBox>("checkBox1").Visible);
+            });
+        }
+
+        [Fact]
+        public void AutomaticEntryRecordsALoadForEverySelectedToDoRowAndMovesTheCounts()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Open("ali", "1");
+                f.Get<TabControl>("tabControl1").SelectedIndex = 1;
+                f.Press("button13");
+                Select(f, "dataGridView5", 0, 1);
+                Fill(f, "Gündüz Vardiyası", "3");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
+                Assert.Equal("IE1,V7,s,o,g,12:30,3,6;IE2,V7,s,o,g,12:30,3,6", Cells(db, "SELECT IsEmri,VagonNO,Sol,Orta,Sag,Saat,Uretim_Adedi,UretimM2 FROM LFirin_Uretim ORDER BY IsEmri"));
+                Assert.Equal("IE1,3;IE2,3", Cells(db, "SELECT IsEmri,Adet FROM LFirin_Stok ORDER BY IsEmri"));
+                Assert.Equal("IE1,7;IE2,7", Cells(db, "SELECT IsEmri,Adet FROM LFirin_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal("IE1,3,1;IE2,3,2", Cells(db, "SELECT IsEmri,Adet,Oncelik FROM Pvb_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal("IE1,7;IE2,7;IE2,10", Cells(db, "SELECT IsEmri,Adet FROM Rodaj_Stok ORDER BY IsEmri,Adet"));
+                Assert.Equal("7", Cells(db, "SELECT Adet FROM Serigrafi_Stok"));
+                Assert.Equal(2, db.Query("Mirotec Glass Factory", "SELECT * FROM Monitor").Rows.Count);
+                Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
+                Assert.Equal("1", f.Get<TextBox>("uretimadedi").Text);
+                Assert.Equal("", f.Get<TextBox>("sol").Text);
+            });
+        }
+
+        [Fact]
+        public void TypedEntryRecordsTwoLoadsOneAfterTheOtherAndRefusesAMissingWagon()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Open("ali", "1");
+                f.Get<RadioButton>("elilegiris").Checked = true;
+                f.Get<TextBox>("isemri").Text = "IE1";
+                Fill(f, "Gündüz Vardiyası", "2");
+                f.Get<TextBox>("vagon").Text = "";
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Lütfen tabloya girilmesi gereken verileri boş bırakmayınız." }, Ui.Messages);
+                Assert.Equal(0, db.Query("Mirotec Glass Factory", "SELECT * FROM LFirin_Uretim").Rows.Count);
+                Fill(f, "Gündüz Vardiyası", "2");
+                f.Get<TextBox>("fireadedi").Text = "1";
+                f.Get<ComboBox>("firekodu").Text = "L01 - Kabarcık : Hava";
+                f.Press("EkleButon");
+                Fill(f, "Gece Vardiyası", "4");
+                f.Press("EkleButon");
+                Assert.Equal("Gündüz Vardiyası,2,1,L01 - Kabarcık : Hava,4,2;Gece Vardiyası,4,0,,8,0", Cells(db, "SELECT Vardiya,Uretim_Adedi,Fire_Adedi,Fire_Kodu,UretimM2,FireM2 FROM LFirin_Uretim ORDER BY ID"));
+                Assert.Equal("6", Cells(db, "SELECT Adet FROM LFirin_Stok WHERE IsEmri='IE1'"));
+                Assert.Equal("3", Cells(db, "SELECT Adet FROM LFirin_Yapilacaklar WHERE IsEmri='IE1'"));
+                Assert.Equal("6", Cells(db, "SELECT Adet FROM Pvb_Yapilacaklar WHERE IsEmri='IE1'"));
+                var grid = f.Get<DataGridView>("dataGridView1");
+                Assert.Equal(System.Drawing.Color.Red, grid.Rows[1].DefaultCellStyle.BackColor);
+            });
+        }
+
+        [Fact]
+        public void ProductCodeEntryRecordsTheCodeAsTheOrderWithItsArea()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Open("ali", "1");
+                f.Get<RadioButton>("elilegiris").Checked = true;
+                f.Get<CheckBox>("checkBox1").Checked = true;
+                f.Get<TextBox>("isemri").Text = "PR2";
+                Fill(f, "Gece Vardiyası", "4");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Veri Tabloya Eklendi." }, Ui.Messages);
+                Assert.Equal("PR2,PR2,Gece Vardiyası,4,2", Cells(db, "SELECT IsEmri,UrunKodu,Vardiya,Uretim_Adedi,UretimM2 FROM LFirin_Uretim"));
+                Assert.Equal("PR2,4", Cells(db, "SELECT IsEmri,Adet FROM LFirin_Stok"));
+            });
+        }
+
+        [Fact]
+        public void MoreThanTheToDoCountIsRefusedWithItsMessageAndNothingIsWritten()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Open("ali", "1");
+                f.Get<RadioButton>("elilegiris").Checked = true;
+                f.Get<TextBox>("isemri").Text = "IE2";
+                Fill(f, "Gündüz Vardiyası", "11");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 10" }, Ui.Messages);
+                Assert.Equal("", Cells(db, "SELECT * FROM LFirin_Uretim") + Cells(db, "SELECT * FROM LFirin_Stok"));
+                Assert.Equal("10", Cells(db, "SELECT Adet FROM LFirin_Yapilacaklar WHERE IsEmri='IE2'"));
+            });
+        }
+
+        [Fact]
+        public void NoShiftChosenGetsItsMessageAndNoLoad()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Open("ali", "1");
+                f.Get<RadioButton>("elilegiris").Checked = true;
+                f.Get<TextBox>("isemri").Text = "IE1";
+                Fill(f, "Vardiya", "1");
+                f.Press("EkleButon");
+                Assert.Equal("Lütfen vardiya seçimi yapınız.", Ui.Messages.First());
+                Assert.Equal("", Cells(db, "SELECT * FROM LFirin_Uretim"));
+            });
+        }
+
+        [Fact]
+        public void AnOperatorUpdatesTheSelectedLoadsAfterASupervisorsApproval()
+        {
+            using var db = StandIn.Start(Loads);
+            Ui.Run(() =>
+            {
+                var f = Open("ali", "1");
+                f.Get<RadioButton>("elilegiris").Checked = true;
+                f.Get<TextBox>("isemri").Text = "IE1";
+                Fill(f, "Gece Vardiyası", "4");
+                Select(f, "dataGridView1", 0, 1);
+                Ui.Answer<PermissionForm>(p => { p.Get<TextBox>("yetkilika").Text = "sef"; p.Get<TextBox>("yetkilipw").Text = "9"; p.Press("onayla"); });
+                f.Press("button2");
+                Assert.Equal("Gece Vardiyası,V7,4;Gece Vardiyası,V7,4", Cells(db, "SELECT Vardiya,VagonNO,Uretim_Adedi FROM LFirin_Uretim WHERE Guncellenme_Tarihi IS NOT NULL"));
+                Assert.Equal("4", Cells(db, "SELECT Adet FROM LFirin_Stok"));
+                Assert.Equal("4", f.Get<DataGridView>("dataGridView1").Rows[0].Cells["Uretim_Adedi"].Value.ToString());
+            });
+        }
+
+        [Fact]
+        public void UpdateAndDeleteWithoutApprovalChangeNothing()
+        {
+            using var db = StandIn.Start(Loads);
+            Ui.Run(() =>
+            {
+                var f = Open("ali", "1");
+                f.Get<RadioButton>("elilegiris").Checked = true;
+                Fill(f, "Gece Vardiyası", "4");
+                Select(f, "dataGridView1", 0);
+                Ui.Answer<PermissionForm>(p => { p.Get<TextBox>("yetkilika").Text = "sef"; p.Get<TextBox>("yetkilipw").Text = "0"; p.Press("onayla"); });
+                f.Press("button2");
+                Ui.Answer<PermissionForm>(p => p.Close());
+                f.Press("button3");
+                Assert.Equal("Yetkili Kullanıcı Adı veya Şifre Yanlış!", Ui.Messages.Single());
+                Assert.Equal("2,3", Cells(db, "SELECT Uretim_Adedi FROM LFirin_Uretim ORDER BY ID").Replace(";", ","));
+            });
+        }
+
+        [Fact]
+        public void TheSupervisorDeletesTheSelectedLoadsAndTheirStockAndPvbCounts()
+        {
+            using var db = StandIn.Start(Loads);
+            Ui.Run(() =>
+            {
+                var f = Open("sef", "9", admin: true);
+                Select(f, "dataGridView1", 0, 1);
+                f.Press("button3");
+                Assert.Equal(new[] { "Deleted with Admin Login", "Deleted with Admin Login" }, Ui.Messages);
+                Assert.Equal("", Cells(db, "SELECT * FROM LFirin_Uretim"));
+                Assert.Equal("4,4", Cells(db, "SELECT s.Adet,p.Adet FROM LFirin_Stok s, Pvb_Yapilacaklar p"));
+                Assert.Equal(1, f.Get<DataGridView>("dataGridView1").Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void TheListsReloadByHandAndByTheAutoRefreshThatTheButtonToggles()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Open("ali", "1");
+                db.Execute("Mirotec Glass Factory", "INSERT INTO LFirin_Uretim (IsEmri,Tarih,Uretim_Adedi,Fire_Adedi) VALUES (N'IE2',GETDATE(),1,2)");
+                f.Press("radioButton1");
+                var production = f.Get<DataGridView>("dataGridView1");
+                Assert.Equal("IE2", production.Rows[0].Cells["IsEmri"].Value);
+                Assert.Equal(System.Drawing.Color.Red, production.Rows[0].DefaultCellStyle.BackColor);
+                f.Get<TabControl>("tabControl1").SelectedIndex = 1;
+                f.Press("button13");
+                var todo = f.Get<DataGridView>("dataGridView5");
+                Assert.Equal(new object[] { "IE1", "IE2" }, todo.Rows.Cast<DataGridViewRow>().Take(2).Select(r => r.Cells["IsEmri"].Value));
+                Assert.Equal(System.Drawing.Color.Orange, todo.Rows[0].DefaultCellStyle.BackColor);
+
+                f.Get<TabControl>("tabControl1").SelectedIndex = 0;
+                var timer = (Timer)typeof(LamineFirin).GetField("UpdateTimer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                Assert.False(timer.Enabled);
+                f.Press("button16");
+                Assert.True(timer.Enabled);
+                db.Execute("Mirotec Glass Factory", "INSERT INTO LFirin_Stok (IsEmri,Adet) VALUES (N'IE2',5) INSERT INTO LFirin_Yapilacaklar (Oncelik,IsEmri,Adet) VALUES (N'Acil',N'IE3',1)");
+                typeof(LamineFirin).GetMethod("UpdateTimer_Tick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { timer, System.EventArgs.Empty });
+                Assert.Equal("IE2", f.Get<DataGridView>("dataGridView4").Rows[0].Cells["IsEmri"].Value);
+                Assert.Equal(3, todo.Rows.Count - 1);
+                f.Press("button16");
+                Assert.False(timer.Enabled);
+            });
+        }
+
+        [Fact]
+        public void TheHelpButtonsShowTheirTextsAndOpenTheViewerOnTheirClip()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Open("ali", "1");
+                var clips = new[] { ("button23", "lfirin1"), ("button17", "2"), ("button18", "3"), ("button19", "4"), ("button21", "5"), ("button22", "6"), ("button11", "7") };
+                foreach (var (button, clip) in clips)
+                {
+                    Help(f, button);
+                    Assert.Equal(clip, AnaForm.WmpCode);
+                }
+                Help(f, "button20");
+                Assert.Equal(8, Ui.Messages.Count);
+                Assert.Contains("Stok Durumum", Ui.Messages.Last());
+                Assert.Equal(7, Application.OpenForms.OfType<HelpViewerForm>().Count());
+            });
+        }
+    }
+}

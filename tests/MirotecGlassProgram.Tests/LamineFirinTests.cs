@@ -238,6 +238,24 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
         }
 
         [Fact]
+        public void MoreThanTheOrderSoFarIsWarnedAndLoggedButTheLoadIsSaved()
+        {
+            using var db = StandIn.Start(Rows + "\nINSERT INTO LFirin_Uretim (IsEmri,Uretim_Adedi) VALUES (N'IE1',21)");
+            Ui.Run(() =>
+            {
+                var f = Open("ali", "1");
+                f.Get<RadioButton>("elilegiris").Checked = true;
+                f.Get<TextBox>("isemri").Text = "IE1";
+                Fill(f, "Gündüz Vardiyası", "1");
+                f.Press("EkleButon");
+                Assert.StartsWith("Toplamda üretilmesi gerekenden fazla üretim yapıldı.", Ui.Messages[0]);
+                Assert.Equal("Veri Tabloya Eklendi.", Ui.Messages[1]);
+                Assert.Contains("Toplamda üretilen adet = 21", Cells(db, "SELECT Aciklama FROM LOGGER"));
+                Assert.Equal(2, db.Query("Mirotec Glass Factory", "SELECT * FROM LFirin_Uretim").Rows.Count);
+            });
+        }
+
+        [Fact]
         public void NoShiftChosenGetsItsMessageAndNoLoad()
         {
             using var db = StandIn.Start(Rows);

@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using VeltaFen._2_MirotecGlassProgram.Forms;
 using Xunit;
@@ -8,6 +10,19 @@ namespace MirotecGlassProgram.Tests
     public class FrameTests
     {
         private const string Admin = "USE [User]\nGO\nINSERT INTO UserLogInfo (UserName, UserPassword, yetki) VALUES (N'sef', N'9876', N'admin')";
+
+        [Theory]
+        [InlineData("lamineFirinButton", typeof(LamineFirin))]
+        public void TheMainWindowOpensEachStationFromItsButton(string button, Type station)
+        {
+            Ui.Run(() =>
+            {
+                var main = new AnaForm();
+                main.Show();
+                main.Press(button);
+                Assert.Single(Application.OpenForms.Cast<Form>(), f => f.GetType() == station && f.Visible);
+            });
+        }
 
         [Fact]
         public void PermissionFormConfirmsAnAdminAndKeepsTheTypedNameAndPassword()

@@ -25,5 +25,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
         }
 
         private void kesimButton_Click(object sender, EventArgs e) { new Kesim().Show(); }
+
+        private void lamineFirinButton_Click(object sender, EventArgs e) { new LamineFirin().Show(); }
     }
 }

@@ -12,6 +12,7 @@ namespace MirotecGlassProgram.Tests
         private const string Admin = "USE [User]\nGO\nINSERT INTO UserLogInfo (UserName, UserPassword, yetki) VALUES (N'sef', N'9876', N'admin')";
 
         [Theory]
+        [InlineData("kesimButton", typeof(Kesim))]
         [InlineData("lamineFirinButton", typeof(LamineFirin))]
         public void TheMainWindowOpensEachStationFromItsButton(string button, Type station)
         {

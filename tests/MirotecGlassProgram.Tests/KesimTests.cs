@@ -159,6 +159,7 @@ GO
                 Assert.Equal(new[] { "2.5", "1.6" }, Column(saved, "UretimM2"));
                 Assert.Equal(new[] { "5", "4" }, Column(db.Query(Factory, "SELECT Adet FROM Kesim_Stok ORDER BY ID"), "Adet"));
                 Assert.Equal(new[] { "5", "4" }, Column(db.Query(Factory, "SELECT Adet FROM Rodaj_Yapilacaklar ORDER BY ID"), "Adet"));
+                Assert.Equal(new[] { "25", "26" }, Column(db.Query(Factory, "SELECT Siparis_Miktari FROM Kesim_IsEmri ORDER BY ID"), "Siparis_Miktari"));
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
                 Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
             });
@@ -205,6 +206,7 @@ GO
                 Assert.Equal(new[] { "1.2", "1.5" }, Column(saved, "UretimM2"));
                 Assert.Equal(new[] { "IE-1", "IE-1" }, Column(saved, "IsEmri"));
                 Assert.Equal(new[] { "3", "3" }, Column(db.Query(Factory, "SELECT Adet FROM Kesim_Stok"), "Adet"));
+                Assert.Equal(new[] { "27", "27" }, Column(db.Query(Factory, "SELECT Siparis_Miktari FROM Kesim_IsEmri"), "Siparis_Miktari"));
                 Assert.Equal(2, db.Query(Factory, "SELECT * FROM Monitor").Rows.Count);
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
             });

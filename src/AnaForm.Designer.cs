@@ -48,13 +48,13 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             // 
             // serigrafiButton
             // 
-            this.serigrafiButton.Enabled = false;
             this.serigrafiButton.Location = new System.Drawing.Point(12, 104);
             this.serigrafiButton.Name = "serigrafiButton";
             this.serigrafiButton.Size = new System.Drawing.Size(260, 40);
             this.serigrafiButton.TabIndex = 2;
             this.serigrafiButton.Text = "Serigrafi";
             this.serigrafiButton.UseVisualStyleBackColor = true;
+            this.serigrafiButton.Click += new System.EventHandler(this.serigrafiButton_Click);
             // 
             // pvbButton
             // 

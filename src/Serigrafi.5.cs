@@ -260,8 +260,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             {
                 PermissionForm frm = new PermissionForm();
                 frm.ShowDialog();
-                bool a = frm.ya;
-                bool b = frm.yp;
+                string a = frm.ya;
+                string b = frm.yp;
                 // Whether to proceed is read from AnaForm.IsConfirmed once the modal dialog
                 // returns, not from the dialog's own fields. If it is false, nothing is deleted
                 // and the grids are not reloaded.

@@ -29,8 +29,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 // UrunKodu, Serigrafi_Rengi and Adet, in that order. That order is why cells 3, 4
                 // and 5 are read below as the work order, product code and print colour. Changing
                 // the column list of that query shifts these indexes.
+                int kalan = dataGridView5.SelectedRows.Count;
                 foreach (DataGridViewRow row in dataGridView5.SelectedRows)
                 {
+                    kalan--;
                     if (!row.Selected)
                         continue;
 
@@ -554,9 +556,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                         //EKLEME SONRASI TEXT'LERİ TEMİZLEME
 
+                        // The inputs are cleared and the grids reloaded after the last selected
+                        // row only, so every selected row is entered with the same typed counts.
+                        if (kalan > 0) continue;
                         uretimadedi.Text = null;
-                        // The inputs are cleared only after every step above has run. In automatic
-                        // mode the next selected row then sees empty counts.
                         fireadedi.Text = null;
                         firekodu.Text = null; 
                         Boyapartino.Text = null;

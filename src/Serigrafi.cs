@@ -246,6 +246,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 }
                 baglanti9.Close();
                 AnaForm.activeadmin = true;
+                UpdateTimer_Tick(sender, e); // fills the to-do grid too, which the loads above leave empty
                 kullanici = yetkilika.Text;
                 SqlConnection baglanti7 = new SqlConnection("Data Source="+AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");
                 if (baglanti7.State == System.Data.ConnectionState.Open){ baglanti7.Close(); }
@@ -287,6 +288,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             baglanti2.Open();
             SqlDataReader rdr = komut.ExecuteReader();
 
+            comboBox2.Items.Clear();
             while (rdr.Read())
             {
                 comboBox2.Items.Add(rdr["CamKodu"]);
@@ -400,6 +402,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     BaskiRengi.Items.Add(rdr9["Renk"]);
                 }
                 baglanti9.Close();
+                UpdateTimer_Tick(sender, e); // fills the to-do grid too, which the loads above leave empty
 
                 kullanici = ka.Text;
                 SqlConnection baglanti7 = new SqlConnection("Data Source="+AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");
@@ -443,6 +446,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             baglanti2.Open();
             SqlDataReader rdr = komut.ExecuteReader();
 
+            comboBox2.Items.Clear();
             while (rdr.Read())
             {
                 comboBox2.Items.Add(rdr["CamKodu"]);

@@ -25,5 +25,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
         }
 
         private void serigrafiButton_Click(object sender, EventArgs e) { new Serigrafi().Show(); }
+        private void lamineFirinButton_Click(object sender, EventArgs e) { new LamineFirin().Show(); }
     }
 }

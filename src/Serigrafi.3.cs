@@ -885,6 +885,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 };
                             komut4.Parameters.AddWithValue("@pKullanici", kullanici ?? "");
                             komut4.Parameters.AddWithValue("@pIsEmri", isemri.Text);
+                            // The line names the product as @urunkodu, which this command must be given.
+                            var komutUrunKodu = new SqlCommand("SELECT UrunKodu FROM IsEmri WHERE IsEmri=@pIsEmri", baglanti);
+                            komutUrunKodu.Parameters.AddWithValue("@pIsEmri", isemri.Text);
+                            komut4.Parameters.AddWithValue("@urunkodu", Convert.ToString(komutUrunKodu.ExecuteScalar()));
                             komut4.Parameters.AddWithValue("@pUretimAdedi", uretimadedi.Text);
                             komut4.Parameters.AddWithValue("@pFireAdedi", fireadedi.Text);
                             komut4.ExecuteNonQuery();

@@ -40,7 +40,7 @@ GO
         // Two of today's records of IE-1 (3 and 2 printed), one of yesterday's with scrap, and the stock of IE-1.
         private const string Printed = Rows + @"INSERT INTO Serigrafi_Uretim (Kullanici, Tarih, IsEmri, UrunKodu, BaskiRengi, Uretim_Adedi, Fire_Adedi) VALUES (N'ayse', GETDATE(), N'IE-1', N'MRT-1', N'Siyah', 3, 0), (N'ayse', GETDATE(), N'IE-1', N'MRT-1', N'Siyah', 2, 0), (N'ayse', GETDATE()-1, N'IE-2', N'MRT-2', N'Beyaz', 4, 1)
 GO
-INSERT INTO Serigrafi_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ayse', GETDATE(), N'IE-1', N'MRT-1', 9)
+INSERT INTO Serigrafi_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ayse', GETDATE(), N'IE-1', N'MRT-1', 5)
 GO";
 
         private const string Factory = "Mirotec Glass Factory";
@@ -158,6 +158,7 @@ GO";
                 Assert.Equal("IE-1 4,IE-2 4", Column(db, "SELECT IsEmri, Adet FROM Serigrafi_Stok ORDER BY IsEmri"));
                 Assert.Equal("IE-1 6,IE-2 6", Column(db, "SELECT IsEmri, Adet FROM Rodaj_Stok ORDER BY IsEmri"));
                 Assert.Equal("IE-1 5,IE-2 5", Column(db, "SELECT IsEmri, Adet FROM Serigrafi_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal("IE-1 4 Küçük Cam (İç),IE-2 4 Küçük Cam (İç)", Column(db, "SELECT IsEmri, Adet, CamTarafi FROM LFirin_Yapilacaklar ORDER BY IsEmri"));
                 Assert.Equal(2, db.Query(Factory, "SELECT * FROM Monitor").Rows.Count);
                 Assert.Equal(2, db.Query(Factory, "SELECT * FROM LOGGER WHERE Aciklama LIKE 'Serigrafi_Uretime veri girişi yapıldı.%'").Rows.Count);
                 Assert.Equal(2, DataRows(f.Get<DataGridView>("dataGridView1")));
@@ -189,6 +190,8 @@ GO";
                 Assert.Equal("IE-1 5", Column(db, "SELECT IsEmri, Adet FROM Serigrafi_Stok"));
                 Assert.Equal("IE-1 5,IE-2 10", Column(db, "SELECT IsEmri, Adet FROM Rodaj_Stok ORDER BY IsEmri"));
                 Assert.Equal("IE-1 5,IE-2 10", Column(db, "SELECT IsEmri, Adet FROM Serigrafi_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal("IE-1 5", Column(db, "SELECT IsEmri, Adet FROM LFirin_Yapilacaklar"));
+                Assert.Equal("Serigrafi (ayse) - IE-1 / MRT-1 / Üretim ad. : 3 / Fire ad. : ,Serigrafi (ayse) - IE-1 / MRT-1 / Üretim ad. : 2 / Fire ad. : ", Column(db, "SELECT Monitor FROM Monitor ORDER BY ID"));
                 Assert.Equal(2, DataRows(f.Get<DataGridView>("dataGridView1")));
             });
         }
@@ -233,7 +236,7 @@ GO";
 
                 Assert.Equal(new[] { "Deleted with Admin Login", "Deleted with Admin Login" }, Ui.Messages);
                 Assert.Equal("IE-2 4", Column(db, "SELECT IsEmri, Uretim_Adedi FROM Serigrafi_Uretim"));
-                Assert.Equal("4", Column(db, "SELECT Adet FROM Serigrafi_Stok"));
+                Assert.Equal("", Column(db, "SELECT Adet FROM Serigrafi_Stok"));
                 Assert.Equal(0, DataRows(f.Get<DataGridView>("dataGridView1")));
             });
         }
@@ -256,7 +259,7 @@ GO";
 
                 Assert.Equal(new[] { "Yetkili Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
                 Assert.Equal(3, db.Query(Factory, "SELECT * FROM Serigrafi_Uretim").Rows.Count);
-                Assert.Equal("9", Column(db, "SELECT Adet FROM Serigrafi_Stok"));
+                Assert.Equal("5", Column(db, "SELECT Adet FROM Serigrafi_Stok"));
             });
         }
 

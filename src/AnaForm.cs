@@ -26,6 +26,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
         private void kesimButton_Click(object sender, EventArgs e) { new Kesim().Show(); }
 
+        private void serigrafiButton_Click(object sender, EventArgs e) { new Serigrafi().Show(); }
+
         private void lamineFirinButton_Click(object sender, EventArgs e) { new LamineFirin().Show(); }
     }
 }

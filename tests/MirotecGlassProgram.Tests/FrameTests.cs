@@ -13,6 +13,7 @@ namespace MirotecGlassProgram.Tests
 
         [Theory]
         [InlineData("kesimButton", typeof(Kesim))]
+        [InlineData("serigrafiButton", typeof(Serigrafi))]
         [InlineData("lamineFirinButton", typeof(LamineFirin))]
         public void TheMainWindowOpensEachStationFromItsButton(string button, Type station)
         {

@@ -829,15 +829,16 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 try//log
                                 {
                                     SqlCommand cmdsocket = new SqlCommand();
-                                    // @urunkodu is not among this command's parameters, so the
-                                    // insert raises an error, the empty catch swallows it, and no
-                                    // Monitor line is written.
                                     cmdsocket.CommandText = "INSERT INTO Monitor(Monitor) Values('Kesim (' + @p_kullanici + ') - ' + @p_isemri + ' / '+@urunkodu+' / Üretim ad. : ' + @p_uretim + ' / Fire ad. : ' + @p_fire)";
                                     cmdsocket.Parameters.AddWithValue("@p_kullanici", kullanici ?? "");
                                     cmdsocket.Parameters.AddWithValue("@p_isemri", isemri.Text);
                                     cmdsocket.Parameters.AddWithValue("@p_uretim", uretimadedi.Text);
                                     cmdsocket.Parameters.AddWithValue("@p_fire", fireadedi.Text);
                                     cmdsocket.Connection = GlassConn;
+                                    // The line names the product as @urunkodu, which this command must be given.
+                                    var komutUrunKodu = new SqlCommand("SELECT UrunKodu FROM IsEmri WHERE IsEmri=@pIsEmri", GlassConn);
+                                    komutUrunKodu.Parameters.AddWithValue("@pIsEmri", isemri.Text);
+                                    cmdsocket.Parameters.AddWithValue("@urunkodu", Convert.ToString(komutUrunKodu.ExecuteScalar()));
                                     cmdsocket.ExecuteNonQuery();
                                     GlassConn.Close();
                                 }
@@ -1337,6 +1338,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 cmdsocket.Parameters.AddWithValue("@p_uretim", uretimadedi.Text);
                                 cmdsocket.Parameters.AddWithValue("@p_fire", fireadedi.Text);
                                 cmdsocket.Connection = GlassConn;
+                                // The line names the product as @urunkodu, which this command must be given.
+                                var komutUrunKodu = new SqlCommand("SELECT UrunKodu FROM IsEmri WHERE IsEmri=@pIsEmri", GlassConn);
+                                komutUrunKodu.Parameters.AddWithValue("@pIsEmri", isemri.Text);
+                                cmdsocket.Parameters.AddWithValue("@urunkodu", Convert.ToString(komutUrunKodu.ExecuteScalar()));
                                 cmdsocket.ExecuteNonQuery();
                                 GlassConn.Close();
                             }

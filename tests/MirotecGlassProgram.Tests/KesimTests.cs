@@ -160,6 +160,8 @@ GO
                 Assert.Equal(new[] { "5", "4" }, Column(db.Query(Factory, "SELECT Adet FROM Kesim_Stok ORDER BY ID"), "Adet"));
                 Assert.Equal(new[] { "5", "4" }, Column(db.Query(Factory, "SELECT Adet FROM Rodaj_Yapilacaklar ORDER BY ID"), "Adet"));
                 Assert.Equal(new[] { "25", "26" }, Column(db.Query(Factory, "SELECT Siparis_Miktari FROM Kesim_IsEmri ORDER BY ID"), "Siparis_Miktari"));
+                Assert.Equal(new[] { "Kesim (kesim) - IE-1 / MRT-1 / Üretim ad. : 5 / Fire ad. : 1", "Kesim (kesim) - IE-1 / MRT-1 / Üretim ad. : 4 / Fire ad. : " },
+                             Column(db.Query(Factory, "SELECT Monitor FROM Monitor ORDER BY ID"), "Monitor"));
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
                 Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
             });

@@ -789,6 +789,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             ekllle.Parameters.AddWithValue("@pUretimAdedi", uretimadedi.Text);
                             ekllle.Parameters.AddWithValue("@pFireAdedi", fireadedi.Text);
                             ekllle.Connection = baglanti;
+                            // The line names the product as @urunkodu, which this command must be given.
+                            var komutUrunKodu = new SqlCommand("SELECT UrunKodu FROM IsEmri WHERE IsEmri=@pIsEmri", baglanti);
+                            komutUrunKodu.Parameters.AddWithValue("@pIsEmri", isemri.Text);
+                            ekllle.Parameters.AddWithValue("@urunkodu", Convert.ToString(komutUrunKodu.ExecuteScalar()));
 
                             ekllle.ExecuteNonQuery();
                             baglanti.Close();

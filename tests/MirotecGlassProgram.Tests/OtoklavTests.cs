@@ -13,7 +13,7 @@ namespace MirotecGlassProgram.Tests
     {
         private const string Rows = @"USE [User]
 GO
-INSERT INTO UserLogInfo (UserName, UserPassword, yetki, bolum) VALUES (N'oto', N'1234', N'kullanici', N'otoklav'), (N'vak', N'1234', N'kullanici', N'vakum'), (N'sef', N'9876', N'admin', N'Yönetim')
+INSERT INTO UserLogInfo (UserName, UserPassword, yetki, bolum) VALUES (N'oto', N'1234', N'kullanici', N'otoklav'), (N'sef', N'9876', N'admin', N'Yönetim')
 GO
 INSERT INTO [Yonerge].[dbo].[otoklav_Yonerge] (Tarih, Yonerge) VALUES (GETDATE(), N'Program 3 kullanılacak.')
 GO
@@ -159,6 +159,7 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
                 f.Press("EkleButon");
                 Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
                 Assert.Equal(new object[] { 2, 3 }, Column(db, "SELECT Uretim_Adedi FROM otoklav_Uretim ORDER BY ID"));
+                Assert.Equal("Otoklav (oto) - IE-1 / MRT-1 / Üretim ad. : 2 / Fire ad. : ", Column(db, "SELECT Monitor FROM Monitor ORDER BY ID")[0]);
                 Assert.Equal(new object[] { 5 }, Column(db, "SELECT Adet FROM otoklav_Stok"));
                 Assert.Equal(new object[] { 5, 10 }, Column(db, "SELECT Adet FROM vakum_Stok ORDER BY IsEmri"));
                 Assert.Equal(new object[] { 4, 10 }, Column(db, "SELECT Adet FROM Otoklav_Yapilacaklar ORDER BY IsEmri"));

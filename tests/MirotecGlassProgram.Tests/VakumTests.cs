@@ -150,6 +150,7 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
                 f.Press("EkleButon");
                 Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
                 Assert.Equal(new object[] { 2, 3 }, Column(db, "SELECT Uretim_Adedi FROM vakum_Uretim ORDER BY ID"));
+                Assert.Equal("Pvb (vak) - IE-1 / MRT-1 / Üretim ad. : 2 / Fire ad. : ", Column(db, "SELECT Monitor FROM Monitor ORDER BY ID")[0]);
                 Assert.Equal(new object[] { 5 }, Column(db, "SELECT Adet FROM vakum_Stok"));
                 Assert.Equal(new object[] { 5, 10 }, Column(db, "SELECT Adet FROM Pvb_Stok ORDER BY IsEmri"));
                 Assert.Equal(new object[] { 4, 10 }, Column(db, "SELECT Adet FROM Vakum_Yapilacaklar ORDER BY IsEmri"));

@@ -261,6 +261,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     firekodu.Items.Add(oku["HataKodu"] + " - " + oku["HataAdi"] + " : " + oku["HataAciklama"]);
                 }
                 baglandKodu.Close();
+                button11_Click(sender, e); // fills the to-do list too, which the loads above leave empty
 
                 kullanici = ka.Text;
                 SqlConnection baglantiLogger = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");
@@ -408,6 +409,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     firekodu.Items.Add(oku["HataKodu"] + " - " + oku["HataAdi"] + " : " + oku["HataAciklama"]);
                 }
                 baglanKodu.Close();
+                button11_Click(sender, e); // fills the to-do list too, which the loads above leave empty
                 AnaForm.activeadmin = true;
 
                 //kullanıcı olarak kullanıcı adını tutarız

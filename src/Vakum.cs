@@ -245,6 +245,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     firekodu.Items.Add(da["HataKodu"]?.ToString() + " - " + da["HataAdi"]?.ToString() + " : " + da["HataAciklama"]?.ToString());
                 }
                 hatakodlari.Close();
+                button11_Click(sender, e); // fills the to-do list too, which the loads above leave empty
                 kullanici = userNameBox.Text;
                 SqlConnection loggerbaglan = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");
                 if (loggerbaglan.State == ConnectionState.Open)
@@ -386,6 +387,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     firekodu.Items.Add(da["HataKodu"]?.ToString() + " - " + da["HataAdi"]?.ToString() + " : " + da["HataAciklama"]?.ToString());
                 }
                 hatakodlari.Close();
+                button11_Click(sender, e); // fills the to-do list too, which the loads above leave empty
                 AnaForm.activeadmin = true;
                 kullanici = adminNameBox.Text;
                 SqlConnection loggerbaglan = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");

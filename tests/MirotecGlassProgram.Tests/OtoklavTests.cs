@@ -60,6 +60,7 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
                 Assert.False(AnaForm.activeadmin);
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
                 Assert.Equal(1, f.Get<DataGridView>("dataGridView4").Rows.Count - 1);
+                Assert.Equal(2, f.Get<DataGridView>("dataGridView5").Rows.Count - 1);
                 Assert.Equal("Program 3 kullanılacak.", f.Get<DataGridView>("dataGridView3").Rows[0].Cells["Yonerge"].Value);
                 Assert.Equal("Bakım cuma.", f.Get<DataGridView>("dataGridView2").Rows[0].Cells["Mesaj"].Value);
                 Assert.Equal(new object[] { "O01 - Delaminasyon : Katman ayrıldı" }, f.Get<ComboBox>("firekodu").Items.Cast<object>());
@@ -125,9 +126,7 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
             {
                 var f = Open();
                 ShowTab(f, "tabPage4");
-                f.Press("button11");
                 var todo = f.Get<DataGridView>("dataGridView5");
-                Assert.Equal(2, todo.Rows.Count - 1);
                 Select(todo, 0, 1);
                 Fill(f, null, "3", "1");
                 f.Press("EkleButon");
@@ -260,10 +259,12 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
                 f.Press("radioButton1");
                 Assert.Equal(2, grid.Rows.Count - 1);
                 Assert.Equal(System.Drawing.Color.Red, grid.Rows[0].DefaultCellStyle.BackColor);
+                db.Execute("Mirotec Glass Factory", "INSERT INTO Otoklav_Yapilacaklar (Oncelik, IsEmri, Adet) VALUES (N'Özel', N'IE-3', 5)");
                 ShowTab(f, "tabPage4");
                 f.Press("button11");
                 var todo = f.Get<DataGridView>("dataGridView5");
-                Assert.Equal(new object[] { "IE-1", "IE-2" }, todo.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["IsEmri"].Value));
+                Assert.Equal(new object[] { "IE-1", "IE-2", "IE-3" }, todo.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["IsEmri"].Value));
+                Assert.Equal(System.Drawing.Color.Red, todo.Rows[2].DefaultCellStyle.BackColor);
                 Assert.Equal(System.Drawing.Color.Orange, todo.Rows[0].DefaultCellStyle.BackColor);
                 ShowTab(f, "tabPage1");
                 var timer = UpdateTimer(f);
@@ -272,7 +273,7 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
                 Assert.Equal("Otomatik Tablo Yenilemeyi Kapat", f.Get<Button>("button13").Text);
                 db.Execute("Mirotec Glass Factory", "DELETE FROM Otoklav_Yapilacaklar WHERE IsEmri = 'IE-1'");
                 Tick(timer);
-                Assert.Equal(1, todo.Rows.Count - 1);
+                Assert.Equal(2, todo.Rows.Count - 1);
                 f.Press("button13");
                 Assert.False(timer.Enabled);
             });

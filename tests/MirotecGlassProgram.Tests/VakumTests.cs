@@ -58,6 +58,7 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
                 Assert.False(AnaForm.activeadmin);
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
                 Assert.Equal(1, f.Get<DataGridView>("dataGridView4").Rows.Count - 1);
+                Assert.Equal(2, f.Get<DataGridView>("dataGridView5").Rows.Count - 1);
                 Assert.Equal("Torbalar kontrol edilecek.", f.Get<DataGridView>("dataGridView3").Rows[0].Cells["Yonerge"].Value);
                 Assert.Equal("Torba istendi.", f.Get<DataGridView>("dataGridView2").Rows[0].Cells["Mesaj"].Value);
                 Assert.Equal(new object[] { "V01 - Kaçak : Vakum tutmadı" }, f.Get<ComboBox>("firekodu").Items.Cast<object>());
@@ -116,7 +117,6 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
             {
                 var f = Open();
                 ShowTab(f, "tabPage4");
-                f.Press("button11");
                 Select(f.Get<DataGridView>("dataGridView5"), 0, 1);
                 Fill(f, null, "3", "1");
                 f.Press("EkleButon");
@@ -251,10 +251,12 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
                 f.Press("radioButton1");
                 Assert.Equal(2, grid.Rows.Count - 1);
                 Assert.Equal(System.Drawing.Color.Red, grid.Rows[0].DefaultCellStyle.BackColor);
+                db.Execute("Mirotec Glass Factory", "INSERT INTO Vakum_Yapilacaklar (Oncelik, IsEmri, Adet) VALUES (N'Özel', N'IE-3', 5)");
                 ShowTab(f, "tabPage4");
                 f.Press("button11");
                 var todo = f.Get<DataGridView>("dataGridView5");
-                Assert.Equal(new object[] { "IE-1", "IE-2" }, todo.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["IsEmri"].Value));
+                Assert.Equal(new object[] { "IE-1", "IE-2", "IE-3" }, todo.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["IsEmri"].Value));
+                Assert.Equal(System.Drawing.Color.Red, todo.Rows[2].DefaultCellStyle.BackColor);
                 Assert.Equal(System.Drawing.Color.Yellow, todo.Rows[1].DefaultCellStyle.BackColor);
                 ShowTab(f, "tabPage1");
                 var timer = UpdateTimer(f);
@@ -262,7 +264,7 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
                 Assert.True(timer.Enabled);
                 db.Execute("Mirotec Glass Factory", "DELETE FROM Vakum_Yapilacaklar WHERE IsEmri = 'IE-1'");
                 Tick(timer);
-                Assert.Equal(1, todo.Rows.Count - 1);
+                Assert.Equal(2, todo.Rows.Count - 1);
                 f.Press("button13");
                 Assert.False(timer.Enabled);
             });

@@ -58,13 +58,13 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             // 
             // pvbButton
             // 
-            this.pvbButton.Enabled = false;
             this.pvbButton.Location = new System.Drawing.Point(12, 150);
             this.pvbButton.Name = "pvbButton";
             this.pvbButton.Size = new System.Drawing.Size(260, 40);
             this.pvbButton.TabIndex = 3;
             this.pvbButton.Text = "PVB";
             this.pvbButton.UseVisualStyleBackColor = true;
+            this.pvbButton.Click += new System.EventHandler(this.pvbButton_Click);
             // 
             // lamineFirinButton
             // 

@@ -24,9 +24,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             string camtipi = duzlamine.Text;
             if (otomatik.Checked == true)
             {
-                // Each selected row runs the whole sequence on its own. The input boxes are
-                // cleared at the end of the first successful row, so any later selected row reads
-                // empty quantity text.
+                // Each selected row runs the whole sequence on its own, with the same input boxes;
+                // they are cleared and the grids reloaded after the last selected row.
                 foreach (DataGridViewRow selectdatagrid in dataGridView5.SelectedRows)
                 {
                     if (selectdatagrid.Selected == true)
@@ -414,6 +413,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 MessageBox.Show("Proses_Yapilacaklar dan Veri Silinirken hata oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
 
+                            if (selectdatagrid != dataGridView5.SelectedRows[dataGridView5.SelectedRows.Count - 1]) continue;
                             // The inputs are cleared only after every step has been tried, even if
                             // some steps failed.
                             uretimadedi.Text = null;

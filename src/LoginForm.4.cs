@@ -44,7 +44,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         cmd.Parameters.AddWithValue("@PVB_En", pvben.Text);
                         cmd.Parameters.AddWithValue("@Renk_Bandi", renkbandi.Text);
                         cmd.Parameters.AddWithValue("@PVB_PartiNO", pvbpartino.Text);
-                        cmd.Parameters.AddWithValue("@Cam_Tipi", duzlamine.SelectedText);
+                        cmd.Parameters.AddWithValue("@Cam_Tipi", duzlamine.Text);
                         cmd.Parameters.AddWithValue("@Uretim_Adedi", uretimadedi.Text);
                         cmd.Parameters.AddWithValue("@Fire_Adedi", fireadedi.Text);
                         cmd.Parameters.AddWithValue("@Fire_Kodu", firekodu.Text);
@@ -223,7 +223,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             cmd.Parameters.AddWithValue("@PVB_En", pvben.Text);
                             cmd.Parameters.AddWithValue("@Renk_Bandi", renkbandi.Text);
                             cmd.Parameters.AddWithValue("@PVB_PartiNO", pvbpartino.Text);
-                            cmd.Parameters.AddWithValue("@Cam_Tipi", duzlamine.SelectedText);
+                            cmd.Parameters.AddWithValue("@Cam_Tipi", duzlamine.Text);
                             cmd.Parameters.AddWithValue("@Uretim_Adedi", uretimadedi.Text);
                             cmd.Parameters.AddWithValue("@Fire_Adedi", fireadedi.Text);
                             cmd.Parameters.AddWithValue("@Fire_Kodu", firekodu.Text);

@@ -395,6 +395,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             con2.Open();
             sdr = sorgu.ExecuteReader();
 
+            comboBox2.Items.Clear();
             while (sdr.Read())
             {
                 comboBox2.Items.Add(sdr["CamKodu"]);

@@ -24,6 +24,12 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             InitializeComponent();
         }
 
+        private void kesimButton_Click(object sender, EventArgs e) { new Kesim().Show(); }
+
+        private void serigrafiButton_Click(object sender, EventArgs e) { new Serigrafi().Show(); }
+
+        private void lamineFirinButton_Click(object sender, EventArgs e) { new LamineFirin().Show(); }
+
         private void pvbButton_Click(object sender, EventArgs e) { new LoginForm().Show(); }
     }
 }

@@ -123,7 +123,9 @@ namespace MirotecGlassProgram.Tests
                 Assert.Equal(new object[] { 7, 7 }, Column(db, "SELECT Adet FROM LFirin_Stok"));
                 Assert.Equal(new object[] { 3, 3 }, Column(db, "SELECT Adet FROM Vakum_Yapilacaklar"));
                 Assert.Equal(new object[] { 6, 6 }, Column(db, "SELECT Adet FROM Pvb_Yapilacaklar"));
-                Assert.Equal(2, Column(db, "SELECT Monitor FROM Monitor").Length);
+                Assert.Equal(new object[] { "Pvb (sef) - IE-1 / MRT-1 / Üretim ad. : 3 / Fire ad. : 1", "Pvb (sef) - IE-2 / MRT-1 / Üretim ad. : 3 / Fire ad. : 1" },
+                             Column(db, "SELECT Monitor FROM Monitor ORDER BY Monitor"));
+                Assert.Contains("Pvb_Uretime veri girişi yapıldı. İş Emri=IE-2", Column(db, "SELECT Aciklama FROM LOGGER"));
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
                 Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
             });
@@ -148,6 +150,9 @@ namespace MirotecGlassProgram.Tests
                 Assert.Equal(new object[] { "IE-2", "Temperli Cam", 2 }, made.Rows[1].ItemArray);
                 Assert.Equal(new object[] { 8, 8 }, Column(db, "SELECT Adet FROM Pvb_Yapilacaklar ORDER BY IsEmri"));
                 Assert.Equal(new object[] { 2, 2 }, Column(db, "SELECT Adet FROM Pvb_Stok ORDER BY IsEmri"));
+                Assert.Equal(new object[] { 8, 8 }, Column(db, "SELECT Adet FROM LFirin_Stok ORDER BY IsEmri"));
+                Assert.Equal(new object[] { 2, 2 }, Column(db, "SELECT Adet FROM Vakum_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal("Pvb (sef) - IE-2 / MRT-1 / Üretim ad. : 2 / Fire ad. : ", Column(db, "SELECT Monitor FROM Monitor ORDER BY ID")[1]);
             });
         }
 

@@ -233,7 +233,7 @@ namespace MirotecGlassProgram.Tests
         }
 
         [Fact]
-        public void DeleteByAnOperatorIsRefusedWithoutTheAdminsApproval()
+        public void DeleteByAnOperatorNeedsTheAdminsApproval()
         {
             using var db = StandIn.Start(Rows + Made);
             Ui.Run(() =>
@@ -245,6 +245,12 @@ namespace MirotecGlassProgram.Tests
                 f.Press("button3");
                 Assert.Equal(new[] { "Yetkili Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
                 Assert.Equal(2, Column(db, "SELECT ID FROM Pvb_Uretim").Length);
+                Ui.Answer<PermissionForm>(p => { Fill(p, "yetkilika", "sef", "yetkilipw", "9876"); p.Press("onayla"); });
+                f.Press("button3");
+                Assert.Equal("Deleted with Admin Authentication", Ui.Messages.Last());
+                Assert.Equal(new object[] { "IE-1" }, Column(db, "SELECT IsEmri FROM Pvb_Uretim"));
+                Assert.Equal(new object[] { "IE-1" }, Column(db, "SELECT IsEmri FROM Pvb_Stok"));
+                Assert.Equal(new object[] { "IE-1" }, Column(db, "SELECT IsEmri FROM Vakum_Yapilacaklar"));
             });
         }
 

@@ -14,6 +14,7 @@ namespace MirotecGlassProgram.Tests
         [Theory]
         [InlineData("kesimButton", typeof(Kesim))]
         [InlineData("serigrafiButton", typeof(Serigrafi))]
+        [InlineData("pvbButton", typeof(LoginForm))]
         [InlineData("lamineFirinButton", typeof(LamineFirin))]
         public void TheMainWindowOpensEachStationFromItsButton(string button, Type station)
         {

@@ -30,6 +30,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
         private void lamineFirinButton_Click(object sender, EventArgs e) { new LamineFirin().Show(); }
 
+        private void pvbButton_Click(object sender, EventArgs e) { new LoginForm().Show(); }
+
         private void otoklavButton_Click(object sender, EventArgs e) { new Otoklav().Show(); }
 
         private void vakumButton_Click(object sender, EventArgs e) { new Vakum().Show(); }

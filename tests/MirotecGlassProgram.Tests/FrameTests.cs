@@ -16,6 +16,8 @@ namespace MirotecGlassProgram.Tests
         [InlineData("serigrafiButton", typeof(Serigrafi))]
         [InlineData("pvbButton", typeof(LoginForm))]
         [InlineData("lamineFirinButton", typeof(LamineFirin))]
+        [InlineData("otoklavButton", typeof(Otoklav))]
+        [InlineData("vakumButton", typeof(Vakum))]
         public void TheMainWindowOpensEachStationFromItsButton(string button, Type station)
         {
             Ui.Run(() =>

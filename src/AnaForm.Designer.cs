@@ -38,13 +38,13 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             // 
             // rodajButton
             // 
-            this.rodajButton.Enabled = false;
             this.rodajButton.Location = new System.Drawing.Point(12, 58);
             this.rodajButton.Name = "rodajButton";
             this.rodajButton.Size = new System.Drawing.Size(260, 40);
             this.rodajButton.TabIndex = 1;
             this.rodajButton.Text = "Rodaj";
             this.rodajButton.UseVisualStyleBackColor = true;
+            this.rodajButton.Click += new System.EventHandler(this.rodajButton_Click);
             // 
             // serigrafiButton
             // 

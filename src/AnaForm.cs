@@ -23,5 +23,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
         {
             InitializeComponent();
         }
+
+        private void rodajButton_Click(object sender, EventArgs e) { new Rodaj().Show(); }
     }
 }

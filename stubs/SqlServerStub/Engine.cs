@@ -50,6 +50,7 @@ class Engine
         var c = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = FileOf(catalog), Pooling = false }.ToString());
         c.Open();
         Values.Register(c);
+        Pragmas(c, "main");
         foreach (var other in conns.Keys) { Attach(c, other); Attach(conns[other], catalog); }
         conns[catalog] = c;
     }
@@ -59,6 +60,15 @@ class Engine
         using var cmd = c.CreateCommand();
         cmd.CommandText = $"ATTACH DATABASE @f AS {Translator.Q(catalog)}";
         cmd.Parameters.AddWithValue("@f", FileOf(catalog));
+        cmd.ExecuteNonQuery();
+        Pragmas(c, catalog);
+    }
+
+    /// <summary>No syncing to disk: the stand-in's data is a test's or a trial's.</summary>
+    static void Pragmas(SqliteConnection c, string schema)
+    {
+        using var cmd = c.CreateCommand();
+        cmd.CommandText = $"PRAGMA {Translator.Q(schema)}.synchronous=OFF; PRAGMA {Translator.Q(schema)}.journal_mode=MEMORY";
         cmd.ExecuteNonQuery();
     }
 
@@ -87,6 +97,11 @@ class Engine
                 failed = new Exec(this, session, vars ?? new(), reply).Run(stmts);
             }
             catch (TsqlError e) { failed = e; reply.Message(true, e.Number, e.Message); }
+            catch (Exception e) when (e is SqliteException or InvalidCastException or FormatException or OverflowException or ArgumentException)
+            {
+                failed = new TsqlError(50000, e.Message);
+                reply.Message(true, failed.Number, failed.Message);
+            }
             if (reply.InProc) reply.ReturnStatus(failed == null ? 0 : 1);
             reply.Done(false, null, failed != null, true);
             return failed;
@@ -104,7 +119,31 @@ class Engine
 
         public Exec(Engine e, Session s, Dictionary<string, Var> vars, Reply reply) { this.e = e; this.s = s; this.vars = vars; this.reply = reply; }
 
-        public TsqlError Run(List<Stmt> stmts) { foreach (var st in stmts) Do(st); return lastError; }
+        public TsqlError Run(List<Stmt> stmts)
+        {
+            foreach (var st in stmts) Declare(st);
+            foreach (var st in stmts) Do(st);
+            return lastError;
+        }
+
+        /// <summary>A DECLARE holds for the rest of the batch even where its branch does not run,
+        /// so every variable of the batch exists (as NULL) before the first statement runs.</summary>
+        void Declare(Stmt st)
+        {
+            switch (st)
+            {
+                case Block b: foreach (var x in b.Body) Declare(x); break;
+                case IfStmt i: Declare(i.Then); if (i.Else != null) Declare(i.Else); break;
+                case DeclareStmt d:
+                    foreach (var (name, type, _) in d.Vars)
+                    {
+                        if (vars.ContainsKey(name.ToLowerInvariant())) throw new TsqlError(134, $"The variable name '{name}' has already been declared. Variable names must be unique within a query batch or stored procedure.");
+                        Values.Check(type);
+                        vars[name.ToLowerInvariant()] = new Var(type, null);
+                    }
+                    break;
+            }
+        }
 
         void Do(Stmt st)
         {
@@ -117,13 +156,7 @@ class Engine
                     break;
                 case DeclareStmt d:
                     foreach (var (name, type, init) in d.Vars)
-                    {
-                        if (vars.ContainsKey(name.ToLowerInvariant())) throw new TsqlError(134, $"The variable name '{name}' has already been declared. Variable names must be unique within a query batch or stored procedure.");
-                        Values.Check(type);
-                        var v = new Var(type, null);
-                        if (init != null) v.Value = Values.Conv(Eval(init, false), type, null);
-                        vars[name.ToLowerInvariant()] = v;
-                    }
+                        if (init != null) vars[name.ToLowerInvariant()].Value = Values.Conv(Eval(init, false), type, null);
                     break;
                 case SetStmt set:
                     if (!vars.TryGetValue(set.Var.ToLowerInvariant(), out var target)) throw new TsqlError(137, $"Must declare the scalar variable \"{set.Var}\".");
@@ -348,6 +381,9 @@ static class Values
         c.CreateFunction("tsql_now", () => DateTime.Now.ToString(Iso, Inv), false);
         c.CreateFunction<object, object, object>("tsql_add", (a, b) => Guard(() => Arith(Norm(a), Norm(b), 1)), true);
         c.CreateFunction<object, object, object>("tsql_sub", (a, b) => Guard(() => Arith(Norm(a), Norm(b), -1)), true);
+        c.CreateFunction<long, object, object>("tsql_single", (n, v) => Guard(() => n <= 1 ? Norm(v)
+            : throw new TsqlError(512, "Subquery returned more than 1 value. This is not permitted when the subquery follows =, !=, <, <= , >, >= or when the subquery is used as an expression.")), true);
+        c.CreateFunction<object, object, object>("tsql_cmp", (a, b) => Guard(() => Cmp(Norm(a), Norm(b))), true);
         c.CreateFunction<object, object, object>("tsql_like", (pat, v) => Guard(() => Like(Norm(pat), Norm(v))), true);
         c.CreateFunction<object, string, string, object>("tsql_conv", (v, type, col) => Guard(() => Conv(Norm(v), type, col)), true);
         c.CreateFunction<string, object, object, object>("tsql_convert", (type, v, style) => Guard(() => Convert(type, Norm(v), Norm(style))), true);
@@ -429,6 +465,18 @@ static class Values
         if (b is string) b = Conv(b, a is long ? "int" : "float", null);
         if (a is long la && b is long lb) return sign > 0 ? la + lb : la - lb;
         return System.Convert.ToDouble(a) + sign * System.Convert.ToDouble(b);
+    }
+
+    /// <summary>-1, 0 or 1 as a is below, equal to or above b (NULL with a NULL): text by the TR
+    /// collation, text meeting a number converted to that number.</summary>
+    static object Cmp(object a, object b)
+    {
+        if (a == null || b == null) return null;
+        if (a is string sa && b is string sb) return (long)Math.Sign(Compare(sa, sb));
+        if (a is string) a = Conv(a, b is long ? "int" : "float", null);
+        if (b is string) b = Conv(b, a is long ? "int" : "float", null);
+        if (a is long la && b is long lb) return (long)la.CompareTo(lb);
+        return (long)System.Convert.ToDouble(a).CompareTo(System.Convert.ToDouble(b));
     }
 
     static (string Base, int Len, int Scale) Parse(string type)

@@ -180,6 +180,7 @@ class BatchParser
             else if (c.IsOp(")")) depth--;
             else if (c.Is("CASE")) cases++;
             else if (c.Is("END") && cases > 0) cases--;
+            else if (c.Is("VALUES")) insert = false;
             else if (depth == 0 && cases == 0 && (c.IsOp(";") || c.K == TK.Id && Starts.Contains(c.S)))
             {
                 if (updateSet && c.Is("SET")) { updateSet = false; continue; }
@@ -226,8 +227,8 @@ class BatchParser
 
 /// <summary>Translates T-SQL queries, DML and expressions into SQLite's dialect. Variables become
 /// SQLite parameters; + and - go through tsql_add/tsql_sub (string joining, date arithmetic,
-/// SQL Server's conversions); comparisons use the TR collation; values written to a column are
-/// converted to its type by tsql_conv.</summary>
+/// SQL Server's conversions), comparisons through tsql_cmp (the TR collation, text meeting a
+/// number converted to it); values written to a column are converted to its type by tsql_conv.</summary>
 class Translator
 {
     static readonly HashSet<string> Clause = new(StringComparer.OrdinalIgnoreCase)
@@ -313,13 +314,33 @@ class Translator
     string Clauses(List<string> names = null)
     {
         var b = new StringBuilder();
-        bool orderBy = false;
+        bool orderBy = false, inFrom = false, tableNext = false;
         while (Cur != null && !Cur.IsOp(";"))
         {
             var c = Cur;
-            if (c.Is("ORDER") && p + 1 < end && t[p + 1].Is("BY")) { orderBy = names != null; b.Append(" ORDER BY"); p += 2; }
-            else if (c.K == TK.Id && Clause.Contains(c.S)) { b.Append(' ').Append(c.S.ToUpperInvariant()); p++; }
-            else if (c.IsOp(",") || c.IsOp("*")) { b.Append(c.S); p++; }
+            if (tableNext && c.IsName && !(c.K == TK.Id && Clause.Contains(c.S)))
+            {
+                // A table of FROM or JOIN: qualified, so that it is looked up in the session's catalog only.
+                var (db, table, _) = TableName();
+                b.Append(' ').Append(Q(db)).Append('.').Append(Q(table));
+                tableNext = false;
+                continue;
+            }
+            if (tableNext && c.IsOp("(") && p + 1 < end && t[p + 1].Is("SELECT"))
+            {
+                b.Append(" (").Append(Inner(Select)).Append(')');
+                tableNext = false;
+                continue;
+            }
+            tableNext = false;
+            if (c.Is("ORDER") && p + 1 < end && t[p + 1].Is("BY")) { orderBy = names != null; inFrom = false; b.Append(" ORDER BY"); p += 2; }
+            else if (c.K == TK.Id && Clause.Contains(c.S))
+            {
+                b.Append(' ').Append(c.S.ToUpperInvariant()); p++;
+                if (c.Is("FROM") || c.Is("JOIN")) inFrom = tableNext = true;
+                else if (c.S.ToUpperInvariant() is "WHERE" or "GROUP" or "HAVING" or "UNION" or "ON") inFrom = false;
+            }
+            else if (c.IsOp(",") || c.IsOp("*")) { b.Append(c.S); p++; tableNext = inFrom && c.IsOp(","); }
             else if (orderBy && c.IsName && !(p + 1 < end && (t[p + 1].IsOp(".") || t[p + 1].IsOp("("))) && names.FindIndex(n => c.S.Equals(n, StringComparison.OrdinalIgnoreCase)) is var i && i >= 0)
             { b.Append(' ').Append(i + 1); p++; }
             else b.Append(' ').Append(Or());
@@ -425,7 +446,7 @@ class Translator
             {
                 p++;
                 string op = c.S switch { "!>" => "<=", "!<" => ">=", _ => c.S };
-                l = $"{l} {op} ({Add()}) COLLATE TR";
+                l = $"tsql_cmp({l},{Add()}) {op} 0";
             }
             else if (c.Is("IS")) { p++; bool not = Kw("NOT"); if (!Kw("NULL")) throw TsqlError.Syntax(Cur); l = $"{l} IS {(not ? "NOT " : "")}NULL"; }
             else if (c.Is("LIKE") || c.Is("NOT") && p + 1 < end && t[p + 1].Is("LIKE"))
@@ -476,7 +497,10 @@ class Translator
                 if (!vars.Contains(c.S.ToLowerInvariant())) throw new TsqlError(137, $"Must declare the scalar variable \"{c.S}\".");
                 return "@" + ParamName(c.S);
             case TK.Op when c.S == "(":
-                return "(" + Inner(() => Cur != null && Cur.Is("SELECT") ? Select() : Or()) + ")";
+                if (p + 1 >= end || !t[p + 1].Is("SELECT")) return "(" + Inner(Or) + ")";
+                // A subquery used as a value must give at most one row (error 512).
+                string sub = Inner(Select);
+                return $"tsql_single((SELECT COUNT(*) FROM ({sub})),({sub}))";
         }
         if (c.Is("NULL")) { p++; return "NULL"; }
         if (c.Is("EXISTS")) { p++; return "EXISTS (" + Inner(Select) + ")"; }

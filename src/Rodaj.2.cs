@@ -21,7 +21,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             if (otomatik.Checked)
             {
                 // Every selected to-do row is posted with the same count and scrap fields. Those
-                // fields are cleared after the first row, so later rows see blank text.
+                // fields are cleared after the last row.
                 foreach (DataGridViewRow item in dataGridView5.SelectedRows)
                 {
                     if (item.Selected == true)
@@ -124,14 +124,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // block flag.
                         if (Convert.ToInt32(uretimadedi.Text) > varolanadedik && camecetvel == "Küçük Cam (İç)")
                         {
-                            // The flag is set even for orders starting with "D". Those entries are
-                            // still held back from every write below; only the warning is
-                            // suppressed.
-                            buyukmu = true;
-                            // Orders starting with "D" get no warning here, but the block flag
-                            // above is already set.
+                            // Orders starting with "D" are samples: neither flagged nor warned.
                             if (!iselectTaraf.StartsWith("D")) //Numune üretimi hariç tutldu kontrolden
                             {
+                                buyukmu = true;
                                 MessageBox.Show("Küçük Cam (İç) - Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + varolanadedik.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
 
@@ -140,9 +136,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // match just one of these two labels.
                         if (Convert.ToInt32(uretimadedi.Text) > varolanadedib && camecetvel == "Büyük Cam (Dış)")
                         {
-                            buyukmu = true;
                             if (!iselectTaraf.StartsWith("D")) //Numune üretimi hariç tutldu kontrolden
                             {
+                                buyukmu = true;
                                 MessageBox.Show("Büyük Cam (Dış) - Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + varolanadedib.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
                         }
@@ -574,6 +570,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 MessageBox.Show("Yapilacaklar kısmından silinirken hata oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
 
+                            // Only the last selected row clears the inputs and reloads the grids,
+                            // which would drop the selection of the rows still to post.
+                            if (item != dataGridView5.SelectedRows.Cast<DataGridViewRow>().Last()) continue;
                             // The inputs are cleared before the grids reload, so the next scan
                             // starts from an empty order field.
                             uretimadedi.Text = null;

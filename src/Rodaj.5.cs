@@ -401,6 +401,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 BakimBox.Enabled = true;
                 DetayBox.Enabled = true;
                 IletisimPanel.Enabled = true;
+                button6.Enabled = true;
 
                 var cn = new SqlConnection("Data Source=" + AnaForm.DATABASENAME +
                                            ";Initial Catalog=Mirotec Glass Factory;" +
@@ -542,8 +543,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
 
             loginAdminSql.Close();
-            UserNameBox.Text = null;
-            UserPasswordBox.Text = null;
+            SupervisorUserNameBox.Text = null;
+            SupervisorPasswordBox.Text = null;
 
             var connectionEditor = new SqlConnection();
             connectionEditor.ConnectionString = "Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;" +
@@ -554,6 +555,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             commandEditor.CommandType = CommandType.Text;
 
             connectionEditor.Open();
+            comboBox2.Items.Clear();
             var drEditor = commandEditor.ExecuteReader();
 
             while (drEditor.Read())

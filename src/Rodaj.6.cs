@@ -35,6 +35,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 				BakimBox.Enabled = true;
 				DetayBox.Enabled = true;
 				IletisimPanel.Enabled = true;
+				button6.Enabled = true;
 				SqlConnection sqlConnection3 = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
 				SqlDataAdapter sqlDataAdapter = new SqlDataAdapter("SELECT Rodaj_Uretim.Kullanici,Rodaj_Uretim.ID,Rodaj_Uretim.Tarih,Rodaj_Uretim.IsEmri, IsEmri.UrunKodu, Rodaj_Uretim.CamTarafi, Rodaj_Uretim.RodajTipi,Rodaj_Uretim.Uretim_Adedi,Rodaj_Uretim.Fire_Adedi,Rodaj_Uretim.Fire_Kodu,Rodaj_Uretim.UretimM2,Rodaj_Uretim.FireM2 FROM IsEmri RIGHT JOIN Rodaj_Uretim ON IsEmri.IsEmri = Rodaj_Uretim.IsEmri WHERE Rodaj_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND Rodaj_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", sqlConnection3);
 				DataSet dataSet = new DataSet();
@@ -151,6 +152,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 			sqlCommand9.Connection = sqlConnection16;
 			sqlCommand9.CommandType = CommandType.Text;
 			sqlConnection16.Open();
+			comboBox2.Items.Clear();
 			SqlDataReader sqlDataReader4 = sqlCommand9.ExecuteReader();
 			while (sqlDataReader4.Read())
 			{

@@ -1,0 +1,396 @@
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using VeltaFen._2_MirotecGlassProgram.Forms;
+using Xunit;
+
+namespace MirotecGlassProgram.Tests
+{
+    public class RodajTests
+    {
+        private const string Rows = @"USE [User]
+GO
+INSERT INTO UserLogInfo (UserName, UserPassword, yetki, bolum) VALUES (N'rodaj', N'1234', N'kullanici', N'rodaj'), (N'sef', N'9876', N'admin', N'Yönetim')
+GO
+USE [Mirotec Glass Factory]
+GO
+INSERT INTO HataKodlari (HataKodu, HataAdi, HataAciklama, Rodaj) VALUES (N'R01', N'Kenar Kırığı', N'Kırık', 1), (N'K01', N'Kesim', N'Kesim hatası', 0)
+INSERT INTO CamOzellikleri (CamKodu, CamTipi, RodajTipi, Serigrafi, DisCam_En, DisCam_Boy, DisCam_mm, IcCam_En, IcCam_Boy, Srg_Ust) VALUES (N'MRT-1001', N'LAMİNE CAM', N'Düz Rodaj', N'Yok', 1000, 500, 4, 1000, 400, 60)
+INSERT INTO IsEmri (IsEmri, UrunKodu, Siparis_Adedi, CamTipi, RodajTipi, Serigrafi) VALUES (N'IE-1', N'MRT-1001', 10, N'LAMİNE CAM', N'Düz Rodaj', N'Yok'), (N'D-1', N'MRT-1001', 10, N'LAMİNE CAM', N'Düz Rodaj', N'Yok')
+INSERT INTO Rodaj_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, CamTarafi, Adet) VALUES (N'kesim', GETDATE(), N'1', N'IE-1', N'MRT-1001', N'Büyük Cam (Dış)', 10), (N'kesim', GETDATE(), N'2', N'IE-1', N'MRT-1001', N'Küçük Cam (İç)', 10), (N'kesim', GETDATE(), N'3', N'D-1', N'MRT-1001', N'Büyük Cam (Dış)', 2)
+INSERT INTO Kesim_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet, CamTarafi) VALUES (N'kesim', GETDATE(), N'IE-1', N'MRT-1001', 10, N'Büyük Cam (Dış)'), (N'kesim', GETDATE(), N'IE-1', N'MRT-1001', 10, N'Küçük Cam (İç)')";
+
+        private static Rodaj Login(string user = "rodaj", string password = "1234", bool admin = false)
+        {
+            var f = Ui.OpenStation<Rodaj>("rodajButton");
+            if (admin) f.Press("loginprofile");
+            f.Get<TextBox>(admin ? "SupervisorUserNameBox" : "UserNameBox").Text = user;
+            f.Get<TextBox>(admin ? "SupervisorPasswordBox" : "UserPasswordBox").Text = password;
+            f.Press(admin ? "loginyetkili" : "loginuser");
+            return f;
+        }
+
+        private static int Count(StandIn db, string sql) => db.Query("Mirotec Glass Factory", sql).Rows.Count;
+
+
+        private static string[] Col(StandIn db, string sql) =>
+            db.Query("Mirotec Glass Factory", sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
+
+        private static T Field<T>(Rodaj f, string name) =>
+            (T)typeof(Rodaj).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+
+        private static T Show<T>(Rodaj f, string name) where T : Control
+        {
+            var control = f.Get<T>(name);
+            if (control.Parent is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
+            if (control.Parent.Parent is TabPage outer) ((TabControl)outer.Parent).SelectedTab = outer;
+            return control;
+        }
+
+        private static void Press(Rodaj f, string name)
+        {
+            Show<Control>(f, name);
+            f.Press(name);
+        }
+
+        private static void Select(Rodaj f, string grid, params int[] rows)
+        {
+            var g = Show<DataGridView>(f, grid);
+            g.ClearSelection();
+            foreach (int i in rows) g.Rows[i].Selected = true;
+        }
+
+        private static void Fill(Rodaj f, string count, string scrap = "")
+        {
+            f.Get<TextBox>("uretimadedi").Text = count;
+            f.Get<TextBox>("fireadedi").Text = scrap;
+            f.Get<ComboBox>("firekodu").SelectedIndex = scrap == "" ? -1 : 0;
+        }
+
+        [Fact]
+        public void LoginSetsSwitchAndWrongPasswordsGetTheMessage()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Login("rodaj", "0000");
+                Assert.False(f.Get<GroupBox>("UretimBox").Enabled);
+                Press(f, "loginprofile");
+                Assert.True(f.Get<TextBox>("SupervisorUserNameBox").Visible);
+                Assert.False(f.Get<TextBox>("UserNameBox").Visible);
+                f.Get<TextBox>("SupervisorUserNameBox").Text = "sef";
+                f.Get<TextBox>("SupervisorPasswordBox").Text = "0000";
+                Press(f, "loginyetkili");
+                Assert.Equal("", f.Get<TextBox>("SupervisorPasswordBox").Text);
+                Press(f, "loginprofiley");
+                Assert.False(f.Get<TextBox>("SupervisorUserNameBox").Visible);
+                Assert.True(f.Get<TextBox>("UserNameBox").Visible);
+                Assert.Equal(new[] { "Kullanıcı Adı veya Şifre Yanlış!", "Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
+                Assert.False(AnaForm.activeadmin);
+                Assert.Equal(new[] { "rodaj|Kullanıcı olarak Rodaj prosesine hatalı giriş yapıldı.", "sef|Yönetici olarak Rodaj prosesine hatalı giriş yapıldı." },
+                    Col(db, "SELECT Kullanici, Aciklama FROM LOGGER"));
+            });
+        }
+
+        [Fact]
+        public void OperatorLoginFillsTheListsAndPickers()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Login("rodaj", "0000");
+                f.Get<TextBox>("UserNameBox").Text = "rodaj";
+                f.Get<TextBox>("UserPasswordBox").Text = "1234";
+                Press(f, "loginuser");
+                Assert.False(f.Get<Panel>("LoginScreen").Visible);
+                Assert.True(f.Get<GroupBox>("UretimBox").Enabled && f.Get<GroupBox>("IletisimPanel").Enabled && f.Get<Button>("button6").Enabled);
+                Assert.False(f.Get<RadioButton>("radioButton3").Enabled);
+                Assert.Equal(new object[] { "R01 - Kenar Kırığı : Kırık" }, f.Get<ComboBox>("firekodu").Items.Cast<object>());
+                Assert.Equal(new object[] { "Düz Rodaj" }, f.Get<ComboBox>("RodajTipi").Items.Cast<object>());
+                Assert.Equal(new object[] { "MRT-1001" }, f.Get<ComboBox>("comboBox2").Items.Cast<object>());
+                Assert.Single(Ui.Messages);
+                Assert.False(AnaForm.activeadmin);
+            });
+        }
+
+        [Fact]
+        public void SupervisorLoginMakesTheUserAnAdmin()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Login("sef", "9876", admin: true);
+                Assert.True(AnaForm.activeadmin);
+                Assert.False(f.Get<Panel>("LoginScreen").Visible);
+                Assert.True(f.Get<RadioButton>("radioButton3").Enabled && f.Get<Button>("button6").Enabled);
+                Assert.Equal(new object[] { "Düz Rodaj" }, f.Get<ComboBox>("RodajTipi").Items.Cast<object>());
+                Assert.Equal(new[] { "sef|Yönetici olarak Rodaj prosesine giriş yapıldı." }, Col(db, "SELECT Kullanici, Aciklama FROM LOGGER"));
+            });
+        }
+
+        [Fact]
+        public void EntryModeUnlocksTheManualFields()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Login();
+                Assert.False(f.Get<TextBox>("isemri").Enabled || f.Get<CheckBox>("checkBox1").Visible);
+                f.Get<RadioButton>("elilegiris").Checked = true;
+                Assert.True(f.Get<TextBox>("isemri").Enabled && f.Get<ComboBox>("Camtarafi").Enabled && f.Get<CheckBox>("checkBox1").Visible);
+                f.Get<CheckBox>("checkBox1").Checked = true;
+                Assert.Equal("Ürün Kodu", f.Get<Label>("label1").Text);
+                f.Get<CheckBox>("checkBox1").Checked = false;
+                Assert.Equal("İş Emri", f.Get<Label>("label1").Text);
+                f.Get<RadioButton>("otomatik").Checked = true;
+                Assert.False(f.Get<TextBox>("isemri").Enabled || f.Get<ComboBox>("RodajTipi").Enabled || f.Get<CheckBox>("checkBox1").Visible);
+            });
+        }
+
+        [Fact]
+        public void AutomaticEntryPostsEverySelectedToDoRow()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Login();
+                Press(f, "button11");
+                Select(f, "dataGridView5", 0, 1);
+                Fill(f, "4", "1");
+                Press(f, "EkleButon");
+                Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
+                Assert.Equal(new[] { "IE-1|MRT-1001|Büyük Cam (Dış)|Düz Rodaj|4|1|R01 - Kenar Kırığı : Kırık|2|0.5", "IE-1|MRT-1001|Küçük Cam (İç)|Düz Rodaj|4|1|R01 - Kenar Kırığı : Kırık|1.6|0.4" },
+                    Col(db, "SELECT IsEmri, UrunKodu, CamTarafi, RodajTipi, Uretim_Adedi, Fire_Adedi, Fire_Kodu, UretimM2, FireM2 FROM Rodaj_Uretim ORDER BY CamTarafi"));
+                Assert.Equal(new[] { "Büyük Cam (Dış)|4", "Küçük Cam (İç)|4" }, Col(db, "SELECT CamTarafi, Adet FROM Rodaj_Stok ORDER BY CamTarafi"));
+                Assert.Equal(new[] { "Büyük Cam (Dış)|6", "Küçük Cam (İç)|6" }, Col(db, "SELECT CamTarafi, Adet FROM Kesim_Stok ORDER BY CamTarafi"));
+                Assert.Equal(new[] { "IE-1|Büyük Cam (Dış)|6", "IE-1|Küçük Cam (İç)|6", "D-1|Büyük Cam (Dış)|2" }, Col(db, "SELECT IsEmri, CamTarafi, Adet FROM Rodaj_Yapilacaklar ORDER BY ID"));
+                Assert.Equal(new[] { "Büyük Cam (Dış)|4|1", "Küçük Cam (İç)|4|2" }, Col(db, "SELECT CamTarafi, Adet, Oncelik FROM LFirin_Yapilacaklar ORDER BY CamTarafi"));
+                Assert.Equal(2, Count(db, "SELECT * FROM Monitor"));
+                Assert.Equal(2, Count(db, "SELECT * FROM LOGGER WHERE Aciklama LIKE 'Rodaj_Uretime veri girişi%'"));
+                Assert.Equal(3, f.Get<DataGridView>("dataGridView1").Rows.Count);
+                Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
+            });
+        }
+
+        [Fact]
+        public void ManualEntryPostsTwoRecordsOneAfterTheOther()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Login();
+                f.Get<RadioButton>("elilegiris").Checked = true;
+                foreach (var side in new[] { "Büyük Cam (Dış)", "Küçük Cam (İç)" })
+                {
+                    f.Get<TextBox>("isemri").Text = "IE-1";
+                    f.Get<ComboBox>("Camtarafi").Text = side;
+                    f.Get<ComboBox>("RodajTipi").Text = "Düz Rodaj";
+                    Fill(f, "3");
+                    Press(f, "EkleButon");
+                }
+                Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
+                Assert.Equal(new[] { "Büyük Cam (Dış)|3|1.5", "Küçük Cam (İç)|3|1.2" }, Col(db, "SELECT CamTarafi, Uretim_Adedi, UretimM2 FROM Rodaj_Uretim ORDER BY CamTarafi"));
+                Assert.Equal(new[] { "Büyük Cam (Dış)|3", "Küçük Cam (İç)|3" }, Col(db, "SELECT CamTarafi, Adet FROM Rodaj_Stok ORDER BY CamTarafi"));
+                Assert.Equal(new[] { "Büyük Cam (Dış)|7", "Küçük Cam (İç)|7" }, Col(db, "SELECT CamTarafi, Adet FROM Kesim_Stok ORDER BY CamTarafi"));
+                Assert.Equal(new[] { "7", "7", "2" }, Col(db, "SELECT Adet FROM Rodaj_Yapilacaklar ORDER BY ID"));
+                Assert.Equal(new[] { "Büyük Cam (Dış)|3", "Küçük Cam (İç)|3" }, Col(db, "SELECT CamTarafi, Adet FROM LFirin_Yapilacaklar ORDER BY CamTarafi"));
+                Assert.Equal(2, Count(db, "SELECT * FROM Monitor"));
+            });
+        }
+
+        [Fact]
+        public void EntryChecksGiveTheirMessagesAndSampleOrdersAreLeftOutOfTheCountCheck()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Login();
+                Press(f, "button11");
+                Select(f, "dataGridView5", 0);
+                Fill(f, "11");
+                Press(f, "EkleButon");
+                Select(f, "dataGridView5", 2);
+                Fill(f, "3");
+                Press(f, "EkleButon");
+                f.Get<RadioButton>("elilegiris").Checked = true;
+                f.Get<TextBox>("isemri").Text = "IE";
+                Press(f, "EkleButon");
+                Assert.Equal(new[] { "Büyük Cam (Dış) - Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 10", "Veri Tabloya Eklendi.",
+                    "Lütfen tabloya girilmesi gereken verileri boş bırakmayınız." }, Ui.Messages);
+                Assert.Equal(new[] { "D-1|3" }, Col(db, "SELECT IsEmri, Uretim_Adedi FROM Rodaj_Uretim"));
+            });
+        }
+
+        private const string Produced = @"
+INSERT INTO Rodaj_Uretim (Kullanici, Tarih, IsEmri, UrunKodu, CamTarafi, RodajTipi, Uretim_Adedi, Fire_Adedi, Fire_Kodu) VALUES (N'rodaj', GETDATE(), N'IE-1', N'MRT-1001', N'Büyük Cam (Dış)', N'Düz Rodaj', 4, 0, N''), (N'rodaj', GETDATE(), N'IE-1', N'MRT-1001', N'Küçük Cam (İç)', N'Düz Rodaj', 3, 1, N'R01'), (N'rodaj', GETDATE()-1, N'IE-1', N'MRT-1001', N'Küçük Cam (İç)', N'Düz Rodaj', 2, 0, N'')
+INSERT INTO Rodaj_Stok (Kullanici, Tarih, IsEmri, UrunKodu, CamTarafi, Adet) VALUES (N'rodaj', GETDATE(), N'IE-1', N'MRT-1001', N'Büyük Cam (Dış)', 4), (N'rodaj', GETDATE(), N'IE-1', N'MRT-1001', N'Küçük Cam (İç)', 5)
+INSERT INTO LFirin_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Adet, CamTarafi) VALUES (N'rodaj', GETDATE(), N'1', N'IE-1', N'MRT-1001', 4, N'Büyük Cam (Dış)'), (N'rodaj', GETDATE(), N'2', N'IE-1', N'MRT-1001', 5, N'Küçük Cam (İç)')";
+
+        [Fact]
+        public void ProductionListsAndTheToDoListWithItsAutoRefresh()
+        {
+            using var db = StandIn.Start(Rows + Produced);
+            Ui.Run(() =>
+            {
+                var f = Login("sef", "9876", admin: true);
+                var grid = f.Get<DataGridView>("dataGridView1");
+                Assert.Equal(3, grid.Rows.Count);
+                Assert.Equal(Color.Red, grid.Rows[0].DefaultCellStyle.BackColor);
+                Press(f, "radioButton2");
+                Assert.Equal(2, grid.Rows.Count);
+                Press(f, "radioButton3");
+                Assert.Equal(4, grid.Rows.Count);
+                Press(f, "radioButton1");
+                Assert.Equal(3, grid.Rows.Count);
+                Assert.Equal(3, Show<DataGridView>(f, "dataGridView4").Rows.Count);
+                Press(f, "button11");
+                var todo = Show<DataGridView>(f, "dataGridView5");
+                Assert.Equal(4, todo.Rows.Count);
+                Assert.Equal(Color.Orange, todo.Rows[0].DefaultCellStyle.BackColor);
+                db.Execute("Mirotec Glass Factory", "DELETE FROM Rodaj_Yapilacaklar WHERE IsEmri = N'D-1'");
+                Press(f, "button13");
+                Assert.True(Field<Timer>(f, "UpdateTimer").Enabled);
+                Assert.Equal("Otomatik Tablo Yenilemeyi Kapat", f.Get<Button>("button13").Text);
+                Field<Timer>(f, "UpdateTimer").Interval = 100;
+                var until = System.DateTime.Now.AddSeconds(5);
+                while (todo.Rows.Count != 3 && System.DateTime.Now < until) Application.DoEvents();
+                Assert.Equal(3, todo.Rows.Count);
+                Press(f, "button13");
+                Assert.False(Field<Timer>(f, "UpdateTimer").Enabled);
+            });
+        }
+
+        [Fact]
+        public void AnOperatorUpdatesTheSelectedRecordAfterPermission()
+        {
+            using var db = StandIn.Start(Rows + Produced);
+            Ui.Run(() =>
+            {
+                var f = Login();
+                f.Get<RadioButton>("elilegiris").Checked = true;
+                Select(f, "dataGridView1", 0);
+                f.Get<TextBox>("isemri").Text = "IE-1";
+                f.Get<ComboBox>("Camtarafi").Text = "Küçük Cam (İç)";
+                f.Get<ComboBox>("RodajTipi").Text = "Düz Rodaj";
+                Fill(f, "2");
+                Ui.Answer<PermissionForm>(p =>
+                {
+                    p.Get<TextBox>("yetkilika").Text = "sef";
+                    p.Get<TextBox>("yetkilipw").Text = "9876";
+                    p.Press("onayla");
+                });
+                Press(f, "button2");
+                Assert.Equal(new[] { "Updated with Admin Authentication" }, Ui.Messages);
+                Assert.Equal("Küçük Cam (İç)|2", Col(db, "SELECT CamTarafi, Uretim_Adedi FROM Rodaj_Uretim WHERE ID = 2").Single());
+                Assert.Equal(new[] { "Küçük Cam (İç)|2", "Küçük Cam (İç)|2" }, Col(db, "SELECT CamTarafi, Adet FROM Rodaj_Stok"));
+            });
+        }
+
+        [Fact]
+        public void AnAdminDeletesSeveralSelectedRecords()
+        {
+            using var db = StandIn.Start(Rows + Produced);
+            Ui.Run(() =>
+            {
+                var f = Login("sef", "9876", admin: true);
+                Select(f, "dataGridView1", 0, 1);
+                Press(f, "button3");
+                Assert.Equal(new[] { "Deleted with Admin Login", "Deleted with Admin Login" }, Ui.Messages);
+                Assert.Equal(new[] { "3" }, Col(db, "SELECT ID FROM Rodaj_Uretim"));
+                Assert.Equal(new[] { "Küçük Cam (İç)|2" }, Col(db, "SELECT CamTarafi, Adet FROM Rodaj_Stok"));
+                Assert.Equal(new[] { "Küçük Cam (İç)|2" }, Col(db, "SELECT CamTarafi, Adet FROM LFirin_Yapilacaklar"));
+                Assert.Equal(1, f.Get<DataGridView>("dataGridView1").Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void MaintenanceStartsAndStopsAndAShortReasonGetsItsMessage()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Login();
+                f.Get<RichTextBox>("richTextBox1").Text = "Taş";
+                Press(f, "button4");
+                f.Get<RichTextBox>("richTextBox1").Text = "Rodaj taşı kırıldı";
+                Press(f, "button4");
+                Assert.False(f.Get<GroupBox>("UretimBox").Enabled || f.Get<Button>("button4").Enabled);
+                Assert.NotEqual("", f.Get<TextBox>("textBox5").Text);
+                Press(f, "button1");
+                Assert.True(f.Get<GroupBox>("UretimBox").Enabled && f.Get<Button>("button4").Enabled);
+                Assert.Equal(new[] { "Bakım / Arıza Nedeni - 10 karakterden az olamaz.", "Bakım Başladı.", "Bakım / Arıza Kaydı Oluşturuldu." }, Ui.Messages);
+                var row = db.Query("Mirotec Glass Factory", "SELECT * FROM Rodaj_BakimAriza").Rows.Cast<DataRow>().Single();
+                Assert.Equal("Rodaj-1|Rodaj taşı kırıldı", row["Proses"] + "|" + row["Bakim_Nedeni"]);
+                Assert.NotEqual("", row["Bitis"]);
+            });
+        }
+
+        [Fact]
+        public void StaffAndNotesStartTheDayAndThenUpdateIt()
+        {
+            using var db = StandIn.Start(Rows + "\nINSERT INTO Rodaj_CalisanKisilerNot (Tarih, CalisanKisi, Nott) VALUES (GETDATE()-1, N'Dünkü ekip', N'')");
+            AnaForm.button5sayac = 0;
+            Ui.Run(() =>
+            {
+                var f = Login();
+                f.Get<TextBox>("textBox18").Text = "Ahmet";
+                Press(f, "button5");
+                f.Get<TextBox>("textBox18").Text = "Ahmet Yılmaz";
+                f.Get<TextBox>("textBox19").Text = "Taş değişti";
+                Press(f, "button5");
+                f.Get<TextBox>("textBox18").Text = "Ahmet Yılmaz, Ali Kaya";
+                Press(f, "button5");
+                Assert.Equal(new[] { "Çalışan Kişiler - 10 karakterden az olamaz.", "Sisteme günün ilk girişi yapıldı.", "Son girilen veri güncellendi." }, Ui.Messages);
+                Assert.Equal(new[] { "Dünkü ekip|", "Ahmet Yılmaz, Ali Kaya|Taş değişti" }, Col(db, "SELECT CalisanKisi, Nott FROM Rodaj_CalisanKisilerNot ORDER BY ID"));
+                Assert.True(Field<Timer>(f, "timer1").Enabled);
+            });
+        }
+
+        [Fact]
+        public void DirectivesAndMessagesListAndAMessageIsSent()
+        {
+            using var db = StandIn.Start(Rows + "\nINSERT INTO Rodaj_MesajIstekBildiri (Tarih, Bolum, Mesaj) VALUES (GETDATE()-2, N'Rodaj-1', N'Eski')\nGO\nUSE [Yonerge]\nGO\nINSERT INTO Rodaj_Yonerge (Tarih, Yonerge) VALUES (GETDATE(), N'Bugün'), (GETDATE()-2, N'Eski')");
+            Ui.Run(() =>
+            {
+                var f = Login();
+                Press(f, "radioButton4");
+                Assert.Equal(2, f.Get<DataGridView>("dataGridView3").Rows.Count);
+                Press(f, "radioButton6");
+                Assert.Equal(3, f.Get<DataGridView>("dataGridView3").Rows.Count);
+                f.Get<TextBox>("textBox6").Text = "Rodaj taşı lazım";
+                Press(f, "button6");
+                Assert.Equal(new[] { "Mesaj/İstek/Bildiri Gönderildi." }, Ui.Messages);
+                Assert.Equal(3, f.Get<DataGridView>("dataGridView2").Rows.Count);
+                Press(f, "radioButton5");
+                Assert.Equal(2, f.Get<DataGridView>("dataGridView2").Rows.Count);
+                Press(f, "radioButton7");
+                Assert.Equal(3, f.Get<DataGridView>("dataGridView2").Rows.Count);
+                Assert.Equal(new[] { "Rodaj-1|Rodaj taşı lazım" }, Col(db, "SELECT Bolum, Mesaj FROM Rodaj_MesajIstekBildiri WHERE Mesaj <> N'Eski'"));
+            });
+        }
+
+        [Fact]
+        public void ProductDetailsTheDrawingAndTheHelpButtons()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = Login();
+                Press(f, "button7");
+                f.Get<ComboBox>("comboBox2").SelectedIndex = 0;
+                Assert.Equal("4mm", f.Get<TextBox>("textBox8").Text);
+                Assert.Equal("1000mm X 500mm", f.Get<TextBox>("textBox10").Text);
+                Assert.Equal("60mm", f.Get<Label>("label10").Text);
+                Press(f, "button7");
+                Assert.Equal("MRT-1001", AnaForm.dosyaismi);
+                Assert.Single(Application.OpenForms.OfType<TeknikResimFormu>());
+                foreach (var b in new[] { "button16", "button17", "button18", "button19", "button20", "button21", "button22", "button23" }) Press(f, b);
+                Assert.Equal(9, Ui.Messages.Count);
+                Assert.Equal("Ürün Kodu Seçiniz.", Ui.Messages[0]);
+                Assert.Equal(7, Application.OpenForms.OfType<HelpViewerForm>().Count());
+                Assert.Equal("7", AnaForm.WmpCode);
+            });
+        }
+    }
+}

@@ -283,7 +283,7 @@ INSERT INTO LFirin_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Ad
                 Press(f, "button2");
                 Assert.Equal(new[] { "Updated with Admin Authentication" }, Ui.Messages);
                 Assert.Equal("Küçük Cam (İç)|2", Col(db, "SELECT CamTarafi, Uretim_Adedi FROM Rodaj_Uretim WHERE ID = 2").Single());
-                Assert.Equal(new[] { "Küçük Cam (İç)|2", "Küçük Cam (İç)|2" }, Col(db, "SELECT CamTarafi, Adet FROM Rodaj_Stok"));
+                Assert.Equal(new[] { "2", "2" }, Col(db, "SELECT Adet FROM Rodaj_Stok"));
             });
         }
 

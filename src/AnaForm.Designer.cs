@@ -28,13 +28,13 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             // 
             // kesimButton
             // 
-            this.kesimButton.Enabled = false;
             this.kesimButton.Location = new System.Drawing.Point(12, 12);
             this.kesimButton.Name = "kesimButton";
             this.kesimButton.Size = new System.Drawing.Size(260, 40);
             this.kesimButton.TabIndex = 0;
             this.kesimButton.Text = "Kesim";
             this.kesimButton.UseVisualStyleBackColor = true;
+            this.kesimButton.Click += new System.EventHandler(this.kesimButton_Click);
             // 
             // rodajButton
             // 
@@ -48,13 +48,13 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             // 
             // serigrafiButton
             // 
-            this.serigrafiButton.Enabled = false;
             this.serigrafiButton.Location = new System.Drawing.Point(12, 104);
             this.serigrafiButton.Name = "serigrafiButton";
             this.serigrafiButton.Size = new System.Drawing.Size(260, 40);
             this.serigrafiButton.TabIndex = 2;
             this.serigrafiButton.Text = "Serigrafi";
             this.serigrafiButton.UseVisualStyleBackColor = true;
+            this.serigrafiButton.Click += new System.EventHandler(this.serigrafiButton_Click);
             // 
             // pvbButton
             // 
@@ -68,13 +68,13 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             // 
             // lamineFirinButton
             // 
-            this.lamineFirinButton.Enabled = false;
             this.lamineFirinButton.Location = new System.Drawing.Point(12, 196);
             this.lamineFirinButton.Name = "lamineFirinButton";
             this.lamineFirinButton.Size = new System.Drawing.Size(260, 40);
             this.lamineFirinButton.TabIndex = 4;
             this.lamineFirinButton.Text = "Lamine Fırın";
             this.lamineFirinButton.UseVisualStyleBackColor = true;
+            this.lamineFirinButton.Click += new System.EventHandler(this.lamineFirinButton_Click);
             // 
             // otoklavButton
             // 

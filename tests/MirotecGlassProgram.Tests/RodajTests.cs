@@ -330,7 +330,7 @@ INSERT INTO LFirin_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Ad
         public void StaffAndNotesStartTheDayAndThenUpdateIt()
         {
             using var db = StandIn.Start(Rows + "\nINSERT INTO Rodaj_CalisanKisilerNot (Tarih, CalisanKisi, Nott) VALUES (GETDATE()-1, N'Dünkü ekip', N'')");
-            AnaForm.button5sayac = 0;
+            AnaForm.button5sayac = AnaForm.saniye = 0;
             Ui.Run(() =>
             {
                 var f = Login();
@@ -343,7 +343,9 @@ INSERT INTO LFirin_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Ad
                 Press(f, "button5");
                 Assert.Equal(new[] { "Çalışan Kişiler - 10 karakterden az olamaz.", "Sisteme günün ilk girişi yapıldı.", "Son girilen veri güncellendi." }, Ui.Messages);
                 Assert.Equal(new[] { "Dünkü ekip|", "Ahmet Yılmaz, Ali Kaya|Taş değişti" }, Col(db, "SELECT CalisanKisi, Nott FROM Rodaj_CalisanKisilerNot ORDER BY ID"));
-                Assert.True(Field<Timer>(f, "timer1").Enabled);
+                var until = System.DateTime.Now.AddSeconds(3);
+                while (AnaForm.saniye == 0 && System.DateTime.Now < until) Application.DoEvents();
+                Assert.Equal(1, AnaForm.saniye);
             });
         }
 

@@ -33,7 +33,6 @@ INSERT INTO Kesim_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet, CamTarafi) VAL
 
         private static int Count(StandIn db, string sql) => db.Query("Mirotec Glass Factory", sql).Rows.Count;
 
-
         private static string[] Col(StandIn db, string sql) =>
             db.Query("Mirotec Glass Factory", sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
 

@@ -15,6 +15,7 @@ namespace MirotecGlassProgram.Tests
         [InlineData("kesimButton", typeof(Kesim))]
         [InlineData("rodajButton", typeof(Rodaj))]
         [InlineData("serigrafiButton", typeof(Serigrafi))]
+        [InlineData("pvbButton", typeof(LoginForm))]
         [InlineData("lamineFirinButton", typeof(LamineFirin))]
         public void TheMainWindowOpensEachStationFromItsButton(string button, Type station)
         {

@@ -13,6 +13,7 @@ namespace MirotecGlassProgram.Tests
 
         [Theory]
         [InlineData("kesimButton", typeof(Kesim))]
+        [InlineData("rodajButton", typeof(Rodaj))]
         [InlineData("serigrafiButton", typeof(Serigrafi))]
         [InlineData("pvbButton", typeof(LoginForm))]
         [InlineData("lamineFirinButton", typeof(LamineFirin))]

@@ -650,7 +650,6 @@ static class Values
     {
         string m = ex.Message;
         int i = m.IndexOf("'"); if (i >= 0 && m.EndsWith("'.")) m = m[(i + 1)..^2];
-        string Last(string x) => x[(x.LastIndexOf(' ') + 1)..];
         Match g;
         if ((g = Regex.Match(m, @"no such table: (?:\w+\.)?(.+)$")).Success) return new TsqlError(208, $"Invalid object name '{g.Groups[1].Value}'.");
         if ((g = Regex.Match(m, @"no such column: ""?([^""\s]+)")).Success) return new TsqlError(207, $"Invalid column name '{g.Groups[1].Value.Split('.')[^1]}'.");

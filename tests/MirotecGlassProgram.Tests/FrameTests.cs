@@ -37,12 +37,7 @@ namespace MirotecGlassProgram.Tests
             Ui.Run(() =>
             {
                 var dialog = new PermissionForm();
-                Ui.Answer<PermissionForm>(p =>
-                {
-                    p.Get<TextBox>("yetkilika").Text = "sef";
-                    p.Get<TextBox>("yetkilipw").Text = "9876";
-                    p.Press("onayla");
-                });
+                Ui.Permit("9876");
                 dialog.ShowDialog();
                 Assert.True(AnaForm.IsConfirmed);
                 Assert.Equal("sef", dialog.ya);
@@ -58,12 +53,7 @@ namespace MirotecGlassProgram.Tests
             AnaForm.IsConfirmed = true;
             Ui.Run(() =>
             {
-                Ui.Answer<PermissionForm>(p =>
-                {
-                    p.Get<TextBox>("yetkilika").Text = "sef";
-                    p.Get<TextBox>("yetkilipw").Text = "1111";
-                    p.Press("onayla");
-                });
+                Ui.Permit("1111");
                 new PermissionForm().ShowDialog();
                 Assert.False(AnaForm.IsConfirmed);
                 Assert.Equal(new[] { "Yetkili Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);

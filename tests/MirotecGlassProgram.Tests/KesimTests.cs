@@ -1,4 +1,3 @@
-using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -74,24 +73,6 @@ GO
             f.Get<ComboBox>("firekodu").SelectedIndex = firekodu;
         }
 
-        private static void Select(DataGridView grid, params int[] rows)
-        {
-            grid.ClearSelection();
-            foreach (int i in rows) grid.Rows[i].Selected = true;
-        }
-
-        private static void Permit(string password)
-        {
-            Ui.Answer<PermissionForm>(p =>
-            {
-                p.Get<TextBox>("yetkilika").Text = "sef";
-                p.Get<TextBox>("yetkilipw").Text = password;
-                p.Press("onayla");
-            });
-        }
-
-        private static string[] Column(DataTable t, string name) => t.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[name])).ToArray();
-
         [Fact]
         public void OperatorLogsInAfterAWrongPasswordAndGetsTheAreasListsAndPickers()
         {
@@ -114,7 +95,7 @@ GO
                 Assert.Equal(1, f.Get<DataGridView>("dataGridView3").Rows.Count - 1);
                 Assert.Equal(1, f.Get<DataGridView>("dataGridView2").Rows.Count - 1);
                 Assert.Equal(new[] { "Kullanıcı olarak Kesim prosesine hatalı giriş yapıldı.", "Kullanıcı olarak Kesim prosesine giriş yapıldı." },
-                    Column(db.Query(Factory, "SELECT Aciklama FROM LOGGER ORDER BY ID"), "Aciklama"));
+                    db.Column("SELECT Aciklama FROM LOGGER ORDER BY ID"));
             });
         }
 
@@ -150,18 +131,13 @@ GO
                 Entry(f, "IE-1", "Küçük Cam (İç)", "4");
                 f.Press("EkleButon");
                 Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
-                var saved = db.Query(Factory, "SELECT * FROM Kesim_Uretim ORDER BY ID");
-                Assert.Equal(new[] { "Büyük Cam (Dış)", "Küçük Cam (İç)" }, Column(saved, "CamTarafi"));
-                Assert.Equal(new[] { "5", "4" }, Column(saved, "Uretim_Adedi"));
-                Assert.Equal(new[] { "MRT-1", "MRT-1" }, Column(saved, "UrunKodu"));
-                Assert.Equal(new[] { "LOT-2", "LOT-2" }, Column(saved, "LotNO"));
-                Assert.Equal(new[] { "K01 - Ölçü Hatası : Ölçü farklı", "" }, Column(saved, "Fire_Kodu"));
-                Assert.Equal(new[] { "2.5", "1.6" }, Column(saved, "UretimM2"));
-                Assert.Equal(new[] { "5", "4" }, Column(db.Query(Factory, "SELECT Adet FROM Kesim_Stok ORDER BY ID"), "Adet"));
-                Assert.Equal(new[] { "5", "4" }, Column(db.Query(Factory, "SELECT Adet FROM Rodaj_Yapilacaklar ORDER BY ID"), "Adet"));
-                Assert.Equal(new[] { "25", "26" }, Column(db.Query(Factory, "SELECT Siparis_Miktari FROM Kesim_IsEmri ORDER BY ID"), "Siparis_Miktari"));
+                Assert.Equal(new[] { "Büyük Cam (Dış)|5|MRT-1|LOT-2|K01 - Ölçü Hatası : Ölçü farklı|2.5", "Küçük Cam (İç)|4|MRT-1|LOT-2||1.6" },
+                    db.Column("SELECT CamTarafi, Uretim_Adedi, UrunKodu, LotNO, Fire_Kodu, UretimM2 FROM Kesim_Uretim ORDER BY ID"));
+                Assert.Equal(new[] { "5", "4" }, db.Column("SELECT Adet FROM Kesim_Stok ORDER BY ID"));
+                Assert.Equal(new[] { "5", "4" }, db.Column("SELECT Adet FROM Rodaj_Yapilacaklar ORDER BY ID"));
+                Assert.Equal(new[] { "25", "26" }, db.Column("SELECT Siparis_Miktari FROM Kesim_IsEmri ORDER BY ID"));
                 Assert.Equal(new[] { "Kesim (kesim) - IE-1 / MRT-1 / Üretim ad. : 5 / Fire ad. : 1", "Kesim (kesim) - IE-1 / MRT-1 / Üretim ad. : 4 / Fire ad. : " },
-                             Column(db.Query(Factory, "SELECT Monitor FROM Monitor ORDER BY ID"), "Monitor"));
+                             db.Column("SELECT Monitor FROM Monitor ORDER BY ID"));
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
                 Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
             });
@@ -200,15 +176,13 @@ GO
             {
                 var f = Open("kesim", "1234");
                 f.Get<RadioButton>("otomatik").Checked = true;
-                Select(f.Get<DataGridView>("dataGridView5"), 0, 1);
+                Ui.Select(f.Get<DataGridView>("dataGridView5"), 0, 1);
                 Entry(f, null, null, "3");
                 f.Press("EkleButon");
                 Assert.Equal(new[] { "Veri Tabloya Otomatik Eklendi.", "Veri Tabloya Otomatik Eklendi." }, Ui.Messages);
-                var saved = db.Query(Factory, "SELECT * FROM Kesim_Uretim ORDER BY UretimM2");
-                Assert.Equal(new[] { "1.2", "1.5" }, Column(saved, "UretimM2"));
-                Assert.Equal(new[] { "IE-1", "IE-1" }, Column(saved, "IsEmri"));
-                Assert.Equal(new[] { "3", "3" }, Column(db.Query(Factory, "SELECT Adet FROM Kesim_Stok"), "Adet"));
-                Assert.Equal(new[] { "27", "27" }, Column(db.Query(Factory, "SELECT Siparis_Miktari FROM Kesim_IsEmri"), "Siparis_Miktari"));
+                Assert.Equal(new[] { "1.2|IE-1", "1.5|IE-1" }, db.Column("SELECT UretimM2, IsEmri FROM Kesim_Uretim ORDER BY UretimM2"));
+                Assert.Equal(new[] { "3", "3" }, db.Column("SELECT Adet FROM Kesim_Stok"));
+                Assert.Equal(new[] { "27", "27" }, db.Column("SELECT Siparis_Miktari FROM Kesim_IsEmri"));
                 Assert.Equal(2, db.Query(Factory, "SELECT * FROM Monitor").Rows.Count);
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
             });
@@ -235,14 +209,11 @@ GO
             Ui.Run(() =>
             {
                 var f = Open("sef", "9876");
-                Select(f.Get<DataGridView>("dataGridView1"), 0, 1);
+                Ui.Select(f.Get<DataGridView>("dataGridView1"), 0, 1);
                 Entry(f, "IE-1", null, "8");
                 f.Press("button2");
                 Assert.Equal(new[] { "Updated with Admin Login", "Updated with Admin Login" }, Ui.Messages);
-                var rows = db.Query(Factory, "SELECT Kullanici, LotNO, Uretim_Adedi FROM Kesim_Uretim WHERE Guncellenme_Tarihi IS NOT NULL");
-                Assert.Equal(new[] { "sef", "sef" }, Column(rows, "Kullanici"));
-                Assert.Equal(new[] { "8", "8" }, Column(rows, "Uretim_Adedi"));
-                Assert.Equal(new[] { "LOT-2", "LOT-2" }, Column(rows, "LotNO"));
+                Assert.Equal(new[] { "sef|LOT-2|8", "sef|LOT-2|8" }, db.Column("SELECT Kullanici, LotNO, Uretim_Adedi FROM Kesim_Uretim WHERE Guncellenme_Tarihi IS NOT NULL"));
             });
         }
 
@@ -253,15 +224,15 @@ GO
             Ui.Run(() =>
             {
                 var f = Open("kesim", "1234");
-                Select(f.Get<DataGridView>("dataGridView1"), 1);
+                Ui.Select(f.Get<DataGridView>("dataGridView1"), 1);
                 Entry(f, "IE-1", null, "8");
-                Permit("0000");
+                Ui.Permit("0000");
                 f.Press("button2");
                 Assert.Empty(db.Query(Factory, "SELECT * FROM Kesim_Uretim WHERE Uretim_Adedi = 8").Rows);
-                Permit("9876");
+                Ui.Permit("9876");
                 f.Press("button2");
                 Assert.Equal(new[] { "Yetkili Kullanıcı Adı veya Şifre Yanlış!", "Updated with Admin Authentication" }, Ui.Messages);
-                Assert.Equal(new[] { "kesim" }, Column(db.Query(Factory, "SELECT Kullanici FROM Kesim_Uretim WHERE Uretim_Adedi = 8"), "Kullanici"));
+                Assert.Equal(new[] { "kesim" }, db.Column("SELECT Kullanici FROM Kesim_Uretim WHERE Uretim_Adedi = 8"));
             });
         }
 
@@ -272,12 +243,12 @@ GO
             Ui.Run(() =>
             {
                 var f = Open("sef", "9876");
-                Select(f.Get<DataGridView>("dataGridView1"), 0, 1);
+                Ui.Select(f.Get<DataGridView>("dataGridView1"), 0, 1);
                 f.Press("button3");
                 Assert.Equal(new[] { "Deleted with Admin Login", "Deleted with Admin Login" }, Ui.Messages);
                 Assert.Equal(2, db.Query(Factory, "SELECT * FROM Kesim_Uretim").Rows.Count);
-                Assert.Equal(new[] { "14", "17" }, Column(db.Query(Factory, "SELECT Adet FROM Kesim_Stok ORDER BY ID"), "Adet"));
-                Assert.Equal(new[] { "14", "17" }, Column(db.Query(Factory, "SELECT Adet FROM Rodaj_Yapilacaklar ORDER BY ID"), "Adet"));
+                Assert.Equal(new[] { "14", "17" }, db.Column("SELECT Adet FROM Kesim_Stok ORDER BY ID"));
+                Assert.Equal(new[] { "14", "17" }, db.Column("SELECT Adet FROM Rodaj_Yapilacaklar ORDER BY ID"));
                 Assert.Equal(0, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
             });
         }
@@ -289,16 +260,16 @@ GO
             Ui.Run(() =>
             {
                 var f = Open("kesim", "1234");
-                Select(f.Get<DataGridView>("dataGridView1"), 1);
-                Permit("0000");
+                Ui.Select(f.Get<DataGridView>("dataGridView1"), 1);
+                Ui.Permit("0000");
                 f.Press("button3");
                 Assert.Equal(4, db.Query(Factory, "SELECT * FROM Kesim_Uretim").Rows.Count);
-                Permit("9876");
+                Ui.Permit("9876");
                 f.Press("button3");
                 Assert.Equal(new[] { "Yetkili Kullanıcı Adı veya Şifre Yanlış!", "Deleted with Admin Login" }, Ui.Messages);
-                Assert.Equal(new[] { "3", "5", "6" }, Column(db.Query(Factory, "SELECT Uretim_Adedi FROM Kesim_Uretim ORDER BY ID"), "Uretim_Adedi"));
-                Assert.Equal(new[] { "16", "20" }, Column(db.Query(Factory, "SELECT Adet FROM Kesim_Stok ORDER BY ID"), "Adet"));
-                Assert.Equal(new[] { "14", "20" }, Column(db.Query(Factory, "SELECT Adet FROM Rodaj_Yapilacaklar ORDER BY ID"), "Adet"));
+                Assert.Equal(new[] { "3", "5", "6" }, db.Column("SELECT Uretim_Adedi FROM Kesim_Uretim ORDER BY ID"));
+                Assert.Equal(new[] { "16", "20" }, db.Column("SELECT Adet FROM Kesim_Stok ORDER BY ID"));
+                Assert.Equal(new[] { "14", "20" }, db.Column("SELECT Adet FROM Rodaj_Yapilacaklar ORDER BY ID"));
                 Assert.Equal("Fire Adedi", f.Get<Label>("label4").Text);
             });
         }
@@ -312,12 +283,12 @@ GO
                 var f = Open("sef", "9876");
                 var grid = f.Get<DataGridView>("dataGridView1");
                 f.Press("radioButton2");
-                Assert.Equal(new object[] { 5 }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Uretim_Adedi"].Value));
+                Assert.Equal(new object[] { 5 }, Ui.DataRows(grid).Select(r => r.Cells["Uretim_Adedi"].Value));
                 f.Press("radioButton3");
                 Assert.Equal(4, grid.Rows.Count - 1);
                 f.Press("radioButton1");
-                Assert.Equal(new object[] { 3, 4 }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Uretim_Adedi"].Value));
-                Assert.Equal(new[] { Color.Empty, Color.Red }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.DefaultCellStyle.BackColor));
+                Assert.Equal(new object[] { 3, 4 }, Ui.DataRows(grid).Select(r => r.Cells["Uretim_Adedi"].Value));
+                Assert.Equal(new[] { Color.Empty, Color.Red }, Ui.DataRows(grid).Select(r => r.DefaultCellStyle.BackColor));
             });
         }
 

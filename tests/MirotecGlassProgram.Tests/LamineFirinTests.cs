@@ -1,4 +1,3 @@
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using VeltaFen._2_MirotecGlassProgram.Forms;
@@ -28,15 +27,8 @@ INSERT INTO LFirin_Uretim (Kullanici,Tarih,Vardiya,VagonNO,IsEmri,Sol,Orta,Sag,S
 INSERT INTO LFirin_Stok (IsEmri,Adet) VALUES (N'IE1',9)
 INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
 
-        private static LamineFirin Open(string user, string password, bool admin = false)
-        {
-            var f = Ui.OpenStation<LamineFirin>("lamineFirinButton");
-            if (admin) f.Press("loginprofile");
-            f.Get<TextBox>(admin ? "AdminNameBox" : "UserNameBox").Text = user;
-            f.Get<TextBox>(admin ? "AdminPasswordBox" : "UserPasswordBox").Text = password;
-            f.Press(admin ? "loginyetkili" : "loginuser");
-            return f;
-        }
+        private static LamineFirin Open(string user, string password, bool admin = false) =>
+            Ui.LogIn<LamineFirin>("lamineFirinButton", admin ? "AdminNameBox" : "UserNameBox", admin ? "AdminPasswordBox" : "UserPasswordBox", admin ? "loginyetkili" : "loginuser", user, password, admin ? "loginprofile" : null);
 
         private static void Fill(Form f, string shift, string count)
         {
@@ -47,26 +39,6 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
             f.Get<TextBox>("sag").Text = "g";
             f.Get<MaskedTextBox>("saat").Text = "12:30";
             f.Get<TextBox>("uretimadedi").Text = count;
-        }
-
-        private static DataGridView Select(Form f, string grid, params int[] rows)
-        {
-            var g = f.Get<DataGridView>(grid);
-            g.ClearSelection();
-            foreach (int r in rows) g.Rows[r].Selected = true;
-            return g;
-        }
-
-        private static void Help(Form f, string button)
-        {
-            for (Control c = f.Get<Button>(button); c != null; c = c.Parent)
-                if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
-            f.Press(button);
-        }
-
-        private static string Cells(StandIn db, string sql)
-        {
-            return string.Join(";", db.Query("Mirotec Glass Factory", sql).Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
         }
 
         [Fact]
@@ -104,7 +76,7 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
                 Assert.Equal(new object[] { "L01 - Kabarcık : Hava" }, f.Get<ComboBox>("firekodu").Items.Cast<object>());
                 Assert.Equal(new object[] { "PR1", "PR2" }, f.Get<ComboBox>("comboBox2").Items.Cast<object>());
                 Assert.Equal("ali", LamineFirin.kullanici);
-                Assert.Contains("Lamine Fırın prosesine giriş yapıldı", Cells(db, "SELECT Aciklama FROM LOGGER"));
+                Assert.Contains(db.Column("SELECT Aciklama FROM LOGGER"), a => a.Contains("Lamine Fırın prosesine giriş yapıldı"));
             });
         }
 
@@ -156,16 +128,16 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
                 var f = Open("ali", "1");
                 f.Get<TabControl>("tabControl1").SelectedIndex = 1;
                 f.Press("button13");
-                Select(f, "dataGridView5", 0, 1);
+                Ui.Select(f.Get<DataGridView>("dataGridView5"), 0, 1);
                 Fill(f, "Gündüz Vardiyası", "3");
                 f.Press("EkleButon");
                 Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
-                Assert.Equal("IE1,V7,s,o,g,12:30,3,6;IE2,V7,s,o,g,12:30,3,6", Cells(db, "SELECT IsEmri,VagonNO,Sol,Orta,Sag,Saat,Uretim_Adedi,UretimM2 FROM LFirin_Uretim ORDER BY IsEmri"));
-                Assert.Equal("IE1,3;IE2,3", Cells(db, "SELECT IsEmri,Adet FROM LFirin_Stok ORDER BY IsEmri"));
-                Assert.Equal("IE1,7;IE2,7", Cells(db, "SELECT IsEmri,Adet FROM LFirin_Yapilacaklar ORDER BY IsEmri"));
-                Assert.Equal("IE1,3,1;IE2,3,2", Cells(db, "SELECT IsEmri,Adet,Oncelik FROM Pvb_Yapilacaklar ORDER BY IsEmri"));
-                Assert.Equal("IE1,7;IE2,7;IE2,10", Cells(db, "SELECT IsEmri,Adet FROM Rodaj_Stok ORDER BY IsEmri,Adet"));
-                Assert.Equal("7", Cells(db, "SELECT Adet FROM Serigrafi_Stok"));
+                Assert.Equal(new[] { "IE1|V7|s|o|g|12:30|3|6", "IE2|V7|s|o|g|12:30|3|6" }, db.Column("SELECT IsEmri,VagonNO,Sol,Orta,Sag,Saat,Uretim_Adedi,UretimM2 FROM LFirin_Uretim ORDER BY IsEmri"));
+                Assert.Equal(new[] { "IE1|3", "IE2|3" }, db.Column("SELECT IsEmri,Adet FROM LFirin_Stok ORDER BY IsEmri"));
+                Assert.Equal(new[] { "IE1|7", "IE2|7" }, db.Column("SELECT IsEmri,Adet FROM LFirin_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal(new[] { "IE1|3|1", "IE2|3|2" }, db.Column("SELECT IsEmri,Adet,Oncelik FROM Pvb_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal(new[] { "IE1|7", "IE2|7", "IE2|10" }, db.Column("SELECT IsEmri,Adet FROM Rodaj_Stok ORDER BY IsEmri,Adet"));
+                Assert.Equal(new[] { "7" }, db.Column("SELECT Adet FROM Serigrafi_Stok"));
                 Assert.Equal(2, db.Query("Mirotec Glass Factory", "SELECT * FROM Monitor").Rows.Count);
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
                 Assert.Equal("1", f.Get<TextBox>("uretimadedi").Text);
@@ -193,10 +165,10 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
                 f.Press("EkleButon");
                 Fill(f, "Gece Vardiyası", "4");
                 f.Press("EkleButon");
-                Assert.Equal("Gündüz Vardiyası,2,1,L01 - Kabarcık : Hava,4,2;Gece Vardiyası,4,0,,8,0", Cells(db, "SELECT Vardiya,Uretim_Adedi,Fire_Adedi,Fire_Kodu,UretimM2,FireM2 FROM LFirin_Uretim ORDER BY ID"));
-                Assert.Equal("6", Cells(db, "SELECT Adet FROM LFirin_Stok WHERE IsEmri='IE1'"));
-                Assert.Equal("3", Cells(db, "SELECT Adet FROM LFirin_Yapilacaklar WHERE IsEmri='IE1'"));
-                Assert.Equal("6", Cells(db, "SELECT Adet FROM Pvb_Yapilacaklar WHERE IsEmri='IE1'"));
+                Assert.Equal(new[] { "Gündüz Vardiyası|2|1|L01 - Kabarcık : Hava|4|2", "Gece Vardiyası|4|0||8|0" }, db.Column("SELECT Vardiya,Uretim_Adedi,Fire_Adedi,Fire_Kodu,UretimM2,FireM2 FROM LFirin_Uretim ORDER BY ID"));
+                Assert.Equal(new[] { "6" }, db.Column("SELECT Adet FROM LFirin_Stok WHERE IsEmri='IE1'"));
+                Assert.Equal(new[] { "3" }, db.Column("SELECT Adet FROM LFirin_Yapilacaklar WHERE IsEmri='IE1'"));
+                Assert.Equal(new[] { "6" }, db.Column("SELECT Adet FROM Pvb_Yapilacaklar WHERE IsEmri='IE1'"));
                 var grid = f.Get<DataGridView>("dataGridView1");
                 Assert.Equal(System.Drawing.Color.Red, grid.Rows[1].DefaultCellStyle.BackColor);
             });
@@ -215,8 +187,8 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
                 Fill(f, "Gece Vardiyası", "4");
                 f.Press("EkleButon");
                 Assert.Equal(new[] { "Veri Tabloya Eklendi." }, Ui.Messages);
-                Assert.Equal("PR2,PR2,Gece Vardiyası,4,2", Cells(db, "SELECT IsEmri,UrunKodu,Vardiya,Uretim_Adedi,UretimM2 FROM LFirin_Uretim"));
-                Assert.Equal("PR2,4", Cells(db, "SELECT IsEmri,Adet FROM LFirin_Stok"));
+                Assert.Equal(new[] { "PR2|PR2|Gece Vardiyası|4|2" }, db.Column("SELECT IsEmri,UrunKodu,Vardiya,Uretim_Adedi,UretimM2 FROM LFirin_Uretim"));
+                Assert.Equal(new[] { "PR2|4" }, db.Column("SELECT IsEmri,Adet FROM LFirin_Stok"));
             });
         }
 
@@ -232,8 +204,8 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
                 Fill(f, "Gündüz Vardiyası", "11");
                 f.Press("EkleButon");
                 Assert.Equal(new[] { "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 10" }, Ui.Messages);
-                Assert.Equal("", Cells(db, "SELECT * FROM LFirin_Uretim") + Cells(db, "SELECT * FROM LFirin_Stok"));
-                Assert.Equal("10", Cells(db, "SELECT Adet FROM LFirin_Yapilacaklar WHERE IsEmri='IE2'"));
+                Assert.Empty(db.Column("SELECT * FROM LFirin_Uretim").Concat(db.Column("SELECT * FROM LFirin_Stok")));
+                Assert.Equal(new[] { "10" }, db.Column("SELECT Adet FROM LFirin_Yapilacaklar WHERE IsEmri='IE2'"));
             });
         }
 
@@ -250,7 +222,7 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
                 f.Press("EkleButon");
                 Assert.StartsWith("Toplamda üretilmesi gerekenden fazla üretim yapıldı.", Ui.Messages[0]);
                 Assert.Equal("Veri Tabloya Eklendi.", Ui.Messages[1]);
-                Assert.Contains("Toplamda üretilen adet = 21", Cells(db, "SELECT Aciklama FROM LOGGER"));
+                Assert.Contains(db.Column("SELECT Aciklama FROM LOGGER"), a => a.Contains("Toplamda üretilen adet = 21"));
                 Assert.Equal(2, db.Query("Mirotec Glass Factory", "SELECT * FROM LFirin_Uretim").Rows.Count);
             });
         }
@@ -267,7 +239,7 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
                 Fill(f, "Vardiya", "1");
                 f.Press("EkleButon");
                 Assert.Equal("Lütfen vardiya seçimi yapınız.", Ui.Messages.First());
-                Assert.Equal("", Cells(db, "SELECT * FROM LFirin_Uretim"));
+                Assert.Empty(db.Column("SELECT * FROM LFirin_Uretim"));
             });
         }
 
@@ -281,11 +253,11 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
                 f.Get<RadioButton>("elilegiris").Checked = true;
                 f.Get<TextBox>("isemri").Text = "IE1";
                 Fill(f, "Gece Vardiyası", "4");
-                Select(f, "dataGridView1", 0, 1);
-                Ui.Answer<PermissionForm>(p => { p.Get<TextBox>("yetkilika").Text = "sef"; p.Get<TextBox>("yetkilipw").Text = "9"; p.Press("onayla"); });
+                Ui.Select(f.Get<DataGridView>("dataGridView1"), 0, 1);
+                Ui.Permit("9");
                 f.Press("button2");
-                Assert.Equal("Gece Vardiyası,V7,4;Gece Vardiyası,V7,4", Cells(db, "SELECT Vardiya,VagonNO,Uretim_Adedi FROM LFirin_Uretim WHERE Guncellenme_Tarihi IS NOT NULL"));
-                Assert.Equal("4", Cells(db, "SELECT Adet FROM LFirin_Stok"));
+                Assert.Equal(new[] { "Gece Vardiyası|V7|4", "Gece Vardiyası|V7|4" }, db.Column("SELECT Vardiya,VagonNO,Uretim_Adedi FROM LFirin_Uretim WHERE Guncellenme_Tarihi IS NOT NULL"));
+                Assert.Equal(new[] { "4" }, db.Column("SELECT Adet FROM LFirin_Stok"));
                 Assert.Equal("4", f.Get<DataGridView>("dataGridView1").Rows[0].Cells["Uretim_Adedi"].Value.ToString());
             });
         }
@@ -299,13 +271,13 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
                 var f = Open("ali", "1");
                 f.Get<RadioButton>("elilegiris").Checked = true;
                 Fill(f, "Gece Vardiyası", "4");
-                Select(f, "dataGridView1", 0);
-                Ui.Answer<PermissionForm>(p => { p.Get<TextBox>("yetkilika").Text = "sef"; p.Get<TextBox>("yetkilipw").Text = "0"; p.Press("onayla"); });
+                Ui.Select(f.Get<DataGridView>("dataGridView1"), 0);
+                Ui.Permit("0");
                 f.Press("button2");
                 Ui.Answer<PermissionForm>(p => p.Close());
                 f.Press("button3");
                 Assert.Equal("Yetkili Kullanıcı Adı veya Şifre Yanlış!", Ui.Messages.Single());
-                Assert.Equal("2,3", Cells(db, "SELECT Uretim_Adedi FROM LFirin_Uretim ORDER BY ID").Replace(";", ","));
+                Assert.Equal(new[] { "2", "3" }, db.Column("SELECT Uretim_Adedi FROM LFirin_Uretim ORDER BY ID"));
             });
         }
 
@@ -316,11 +288,11 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
             Ui.Run(() =>
             {
                 var f = Open("sef", "9", admin: true);
-                Select(f, "dataGridView1", 0, 1);
+                Ui.Select(f.Get<DataGridView>("dataGridView1"), 0, 1);
                 f.Press("button3");
                 Assert.Equal(new[] { "Deleted with Admin Login", "Deleted with Admin Login" }, Ui.Messages);
-                Assert.Equal("", Cells(db, "SELECT * FROM LFirin_Uretim"));
-                Assert.Equal("4,4", Cells(db, "SELECT s.Adet,p.Adet FROM LFirin_Stok s, Pvb_Yapilacaklar p"));
+                Assert.Empty(db.Column("SELECT * FROM LFirin_Uretim"));
+                Assert.Equal(new[] { "4|4" }, db.Column("SELECT s.Adet,p.Adet FROM LFirin_Stok s, Pvb_Yapilacaklar p"));
                 Assert.Equal(1, f.Get<DataGridView>("dataGridView1").Rows.Count);
             });
         }
@@ -344,12 +316,12 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
                 Assert.Equal(System.Drawing.Color.Orange, todo.Rows[0].DefaultCellStyle.BackColor);
 
                 f.Get<TabControl>("tabControl1").SelectedIndex = 0;
-                var timer = (Timer)typeof(LamineFirin).GetField("UpdateTimer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                var timer = Ui.UpdateTimer(f);
                 Assert.False(timer.Enabled);
                 f.Press("button16");
                 Assert.True(timer.Enabled);
                 db.Execute("Mirotec Glass Factory", "INSERT INTO LFirin_Stok (IsEmri,Adet) VALUES (N'IE2',5) INSERT INTO LFirin_Yapilacaklar (Oncelik,IsEmri,Adet) VALUES (N'Acil',N'IE3',1)");
-                typeof(LamineFirin).GetMethod("UpdateTimer_Tick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { timer, System.EventArgs.Empty });
+                Ui.Tick(timer);
                 Assert.Equal("IE2", f.Get<DataGridView>("dataGridView4").Rows[0].Cells["IsEmri"].Value);
                 Assert.Equal(3, todo.Rows.Count - 1);
                 f.Press("button16");
@@ -367,10 +339,10 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
                 var clips = new[] { ("button23", "lfirin1"), ("button17", "2"), ("button18", "3"), ("button19", "4"), ("button21", "5"), ("button22", "6"), ("button11", "7") };
                 foreach (var (button, clip) in clips)
                 {
-                    Help(f, button);
+                    f.ShowAndPress(button);
                     Assert.Equal(clip, AnaForm.WmpCode);
                 }
-                Help(f, "button20");
+                f.ShowAndPress("button20");
                 Assert.Equal(8, Ui.Messages.Count);
                 Assert.Contains("Stok Durumum", Ui.Messages.Last());
                 Assert.Equal(7, Application.OpenForms.OfType<HelpViewerForm>().Count());

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using VeltaFen._2_MirotecGlassProgram.Forms;
@@ -22,30 +21,12 @@ namespace MirotecGlassProgram.Tests
             "INSERT INTO HataKodlari (HataKodu, HataAdi, HataAciklama, Pvb) VALUES (N'P01', N'PVB Kayması', N'Kenarda', 1), (N'K01', N'Ölçü', N'Kesim', 0)\n" +
             "INSERT INTO GKK_Pvb (LotNO) VALUES (N'LOT-1'), (N'LOT-1')\n";
 
-        private static LoginForm LogIn(string password = "9876")
-        {
-            var f = Ui.OpenStation<LoginForm>("pvbButton");
-            f.Press("loginprofile");
-            f.Get<TextBox>("AdminUserNameBox").Text = "sef";
-            f.Get<TextBox>("authorizedPasswordBox").Text = password;
-            f.Press("loginyetkili");
-            return f;
-        }
+        private static LoginForm LogIn(string password = "9876") =>
+            Ui.LogIn<LoginForm>("pvbButton", "AdminUserNameBox", "authorizedPasswordBox", "loginyetkili", "sef", password, "loginprofile");
 
         private static void Fill(Control f, params string[] nameValue)
         {
             for (int i = 0; i < nameValue.Length; i += 2) f.Get<Control>(nameValue[i]).Text = nameValue[i + 1];
-        }
-
-        private static object[] Column(StandIn db, string sql)
-        {
-            return db.Query("Mirotec Glass Factory", sql).Rows.Cast<DataRow>().Select(r => r[0]).ToArray();
-        }
-
-        private static void Select(DataGridView grid, params int[] rows)
-        {
-            grid.ClearSelection();
-            foreach (int i in rows) grid.Rows[i].Selected = true;
         }
 
         [Fact]
@@ -80,7 +61,7 @@ namespace MirotecGlassProgram.Tests
                 Assert.Equal(new object[] { "MRT-1", "MRT-2" }, f.Get<ComboBox>("comboBox2").Items.Cast<object>());
                 Assert.Equal(1, f.Get<DataGridView>("dataGridView3").Rows.Count - 1);
                 Assert.Equal(1, f.Get<DataGridView>("dataGridView2").Rows.Count - 1);
-                Assert.Equal(new object[] { "sef", "sef" }, Column(db, "SELECT Kullanici FROM LOGGER"));
+                Assert.Equal(new[] { "sef", "sef" }, db.Column("SELECT Kullanici FROM LOGGER"));
             });
         }
 
@@ -112,20 +93,20 @@ namespace MirotecGlassProgram.Tests
             {
                 var f = LogIn();
                 f.Press("button11");
-                Select(f.Get<DataGridView>("dataGridView5"), 0, 1);
+                Ui.Select(f.Get<DataGridView>("dataGridView5"), 0, 1);
                 Fill(f, "pvben", "1000", "renkbandi", "Yeşil", "pvbpartino", "LOT-1", "uretimadedi", "3", "fireadedi", "1", "firekodu", "P01 - PVB Kayması : Kenarda");
                 f.Press("EkleButon");
                 Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
                 var made = db.Query("Mirotec Glass Factory", "SELECT IsEmri, UrunKodu, Cam_Tipi, Uretim_Adedi, Fire_Adedi, UretimM2, Kullanici FROM Pvb_Uretim ORDER BY IsEmri");
                 Assert.Equal(new object[] { "IE-1", "MRT-1", "LAMİNE CAM", 3, 1, 6.0, "sef" }, made.Rows[0].ItemArray);
                 Assert.Equal("IE-2", made.Rows[1][0]);
-                Assert.Equal(new object[] { 3, 3 }, Column(db, "SELECT Adet FROM Pvb_Stok"));
-                Assert.Equal(new object[] { 7, 7 }, Column(db, "SELECT Adet FROM LFirin_Stok"));
-                Assert.Equal(new object[] { 3, 3 }, Column(db, "SELECT Adet FROM Vakum_Yapilacaklar"));
-                Assert.Equal(new object[] { 6, 6 }, Column(db, "SELECT Adet FROM Pvb_Yapilacaklar"));
-                Assert.Equal(new object[] { "Pvb (sef) - IE-1 / MRT-1 / Üretim ad. : 3 / Fire ad. : 1", "Pvb (sef) - IE-2 / MRT-1 / Üretim ad. : 3 / Fire ad. : 1" },
-                             Column(db, "SELECT Monitor FROM Monitor ORDER BY Monitor"));
-                Assert.Contains("Pvb_Uretime veri girişi yapıldı. İş Emri=IE-2", Column(db, "SELECT Aciklama FROM LOGGER"));
+                Assert.Equal(new[] { "3", "3" }, db.Column("SELECT Adet FROM Pvb_Stok"));
+                Assert.Equal(new[] { "7", "7" }, db.Column("SELECT Adet FROM LFirin_Stok"));
+                Assert.Equal(new[] { "3", "3" }, db.Column("SELECT Adet FROM Vakum_Yapilacaklar"));
+                Assert.Equal(new[] { "6", "6" }, db.Column("SELECT Adet FROM Pvb_Yapilacaklar"));
+                Assert.Equal(new[] { "Pvb (sef) - IE-1 / MRT-1 / Üretim ad. : 3 / Fire ad. : 1", "Pvb (sef) - IE-2 / MRT-1 / Üretim ad. : 3 / Fire ad. : 1" },
+                             db.Column("SELECT Monitor FROM Monitor ORDER BY Monitor"));
+                Assert.Contains("Pvb_Uretime veri girişi yapıldı. İş Emri=IE-2", db.Column("SELECT Aciklama FROM LOGGER"));
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
                 Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
             });
@@ -148,11 +129,11 @@ namespace MirotecGlassProgram.Tests
                 var made = db.Query("Mirotec Glass Factory", "SELECT IsEmri, Cam_Tipi, Uretim_Adedi FROM Pvb_Uretim ORDER BY ID");
                 Assert.Equal(new object[] { "IE-1", "Temperli Cam", 2 }, made.Rows[0].ItemArray);
                 Assert.Equal(new object[] { "IE-2", "Temperli Cam", 2 }, made.Rows[1].ItemArray);
-                Assert.Equal(new object[] { 8, 8 }, Column(db, "SELECT Adet FROM Pvb_Yapilacaklar ORDER BY IsEmri"));
-                Assert.Equal(new object[] { 2, 2 }, Column(db, "SELECT Adet FROM Pvb_Stok ORDER BY IsEmri"));
-                Assert.Equal(new object[] { 8, 8 }, Column(db, "SELECT Adet FROM LFirin_Stok ORDER BY IsEmri"));
-                Assert.Equal(new object[] { 2, 2 }, Column(db, "SELECT Adet FROM Vakum_Yapilacaklar ORDER BY IsEmri"));
-                Assert.Equal("Pvb (sef) - IE-2 / MRT-1 / Üretim ad. : 2 / Fire ad. : ", Column(db, "SELECT Monitor FROM Monitor ORDER BY ID")[1]);
+                Assert.Equal(new[] { "8", "8" }, db.Column("SELECT Adet FROM Pvb_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal(new[] { "2", "2" }, db.Column("SELECT Adet FROM Pvb_Stok ORDER BY IsEmri"));
+                Assert.Equal(new[] { "8", "8" }, db.Column("SELECT Adet FROM LFirin_Stok ORDER BY IsEmri"));
+                Assert.Equal(new[] { "2", "2" }, db.Column("SELECT Adet FROM Vakum_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal("Pvb (sef) - IE-2 / MRT-1 / Üretim ad. : 2 / Fire ad. : ", db.Column("SELECT Monitor FROM Monitor ORDER BY ID")[1]);
             });
         }
 
@@ -169,7 +150,7 @@ namespace MirotecGlassProgram.Tests
                 Fill(f, "fireadedi", "", "uretimadedi", "11");
                 f.Press("EkleButon");
                 Assert.Equal(new[] { "Lütfen tabloya girilmesi gereken verileri boş bırakmayınız.", "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 10" }, Ui.Messages);
-                Assert.Empty(Column(db, "SELECT ID FROM Pvb_Uretim"));
+                Assert.Empty(db.Column("SELECT ID FROM Pvb_Uretim"));
             });
         }
 
@@ -185,14 +166,14 @@ namespace MirotecGlassProgram.Tests
             {
                 var f = LogIn();
                 f.Press("elilegiris");
-                Select(f.Get<DataGridView>("dataGridView1"), 1);
+                Ui.Select(f.Get<DataGridView>("dataGridView1"), 1);
                 Fill(f, "isemri", "IE-1", "pvben", "900", "renkbandi", "Mavi", "pvbpartino", "LOT-1", "duzlamine", "Temperli Cam", "uretimadedi", "3", "fireadedi", "0");
                 f.Get<ComboBox>("duzlamine").SelectionLength = 0; // typed, not highlighted
                 f.Press("button2");
                 Assert.Equal(new[] { "Updated with Admin Login" }, Ui.Messages);
                 var row = db.Query("Mirotec Glass Factory", "SELECT PVB_En, Renk_Bandi, Cam_Tipi, Uretim_Adedi FROM Pvb_Uretim WHERE IsEmri = 'IE-1'").Rows[0];
                 Assert.Equal(new object[] { "900", "Mavi", "Temperli Cam", 3 }, row.ItemArray);
-                Assert.Equal(new object[] { 3, 5 }, Column(db, "SELECT Adet FROM Pvb_Stok ORDER BY IsEmri"));
+                Assert.Equal(new[] { "3", "5" }, db.Column("SELECT Adet FROM Pvb_Stok ORDER BY IsEmri"));
             });
         }
 
@@ -205,13 +186,13 @@ namespace MirotecGlassProgram.Tests
                 var f = LogIn();
                 AnaForm.activeadmin = false;
                 f.Press("elilegiris");
-                Select(f.Get<DataGridView>("dataGridView1"), 1);
+                Ui.Select(f.Get<DataGridView>("dataGridView1"), 1);
                 Fill(f, "isemri", "IE-1", "duzlamine", "Temperli Cam", "uretimadedi", "3", "fireadedi", "0");
                 f.Get<ComboBox>("duzlamine").SelectionLength = 0;
-                Ui.Answer<PermissionForm>(p => { Fill(p, "yetkilika", "sef", "yetkilipw", "9876"); p.Press("onayla"); });
+                Ui.Permit("9876");
                 f.Press("button2");
                 Assert.Equal(new[] { "Updated with Admin Authentication" }, Ui.Messages);
-                Assert.Equal(new object[] { "Temperli Cam", "LAMİNE CAM" }, Column(db, "SELECT Cam_Tipi FROM Pvb_Uretim ORDER BY IsEmri"));
+                Assert.Equal(new[] { "Temperli Cam", "LAMİNE CAM" }, db.Column("SELECT Cam_Tipi FROM Pvb_Uretim ORDER BY IsEmri"));
             });
         }
 
@@ -222,12 +203,12 @@ namespace MirotecGlassProgram.Tests
             Ui.Run(() =>
             {
                 var f = LogIn();
-                Select(f.Get<DataGridView>("dataGridView1"), 0, 1);
+                Ui.Select(f.Get<DataGridView>("dataGridView1"), 0, 1);
                 f.Press("button3");
                 Assert.Equal(new[] { "Deleted with Admin Login", "Deleted with Admin Login" }, Ui.Messages);
-                Assert.Empty(Column(db, "SELECT ID FROM Pvb_Uretim"));
-                Assert.Empty(Column(db, "SELECT ID FROM Pvb_Stok"));
-                Assert.Empty(Column(db, "SELECT ID FROM Vakum_Yapilacaklar"));
+                Assert.Empty(db.Column("SELECT ID FROM Pvb_Uretim"));
+                Assert.Empty(db.Column("SELECT ID FROM Pvb_Stok"));
+                Assert.Empty(db.Column("SELECT ID FROM Vakum_Yapilacaklar"));
                 Assert.Equal(0, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
             });
         }
@@ -240,17 +221,17 @@ namespace MirotecGlassProgram.Tests
             {
                 var f = LogIn();
                 AnaForm.activeadmin = false;
-                Select(f.Get<DataGridView>("dataGridView1"), 0);
-                Ui.Answer<PermissionForm>(p => { Fill(p, "yetkilika", "sef", "yetkilipw", "1111"); p.Press("onayla"); });
+                Ui.Select(f.Get<DataGridView>("dataGridView1"), 0);
+                Ui.Permit("1111");
                 f.Press("button3");
                 Assert.Equal(new[] { "Yetkili Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
-                Assert.Equal(2, Column(db, "SELECT ID FROM Pvb_Uretim").Length);
-                Ui.Answer<PermissionForm>(p => { Fill(p, "yetkilika", "sef", "yetkilipw", "9876"); p.Press("onayla"); });
+                Assert.Equal(2, db.Column("SELECT ID FROM Pvb_Uretim").Length);
+                Ui.Permit("9876");
                 f.Press("button3");
                 Assert.Equal("Deleted with Admin Authentication", Ui.Messages.Last());
-                Assert.Equal(new object[] { "IE-1" }, Column(db, "SELECT IsEmri FROM Pvb_Uretim"));
-                Assert.Equal(new object[] { "IE-1" }, Column(db, "SELECT IsEmri FROM Pvb_Stok"));
-                Assert.Equal(new object[] { "IE-1" }, Column(db, "SELECT IsEmri FROM Vakum_Yapilacaklar"));
+                Assert.Equal(new[] { "IE-1" }, db.Column("SELECT IsEmri FROM Pvb_Uretim"));
+                Assert.Equal(new[] { "IE-1" }, db.Column("SELECT IsEmri FROM Pvb_Stok"));
+                Assert.Equal(new[] { "IE-1" }, db.Column("SELECT IsEmri FROM Vakum_Yapilacaklar"));
             });
         }
 
@@ -292,7 +273,7 @@ namespace MirotecGlassProgram.Tests
                 Assert.Equal("", db.Query("Mirotec Glass Factory", "SELECT Bitis FROM Pvb_BakimAriza WHERE Bakim_Nedeni = N'Kesme bıçağı değişti'").Rows[0][0]);
                 f.Press("button1");
                 Assert.Equal(new[] { "Bakım / Arıza Nedeni - 10 karakterden az olamaz.", "Bakım Başladı.", "Bakım / Arıza Kaydı Oluşturuldu." }, Ui.Messages);
-                Assert.NotEqual("", Column(db, "SELECT Bitis FROM Pvb_BakimAriza")[0]);
+                Assert.NotEqual("", db.Column("SELECT Bitis FROM Pvb_BakimAriza")[0]);
                 Assert.True(f.Get<GroupBox>("UretimBox").Enabled);
             });
         }
@@ -312,7 +293,7 @@ namespace MirotecGlassProgram.Tests
                 Fill(f, "textBox19", "Rulo bitti");
                 f.Press("button5");
                 Assert.Equal(new[] { "Çalışan Kişiler - 10 karakterden az olamaz.", "Sisteme günün ilk girişi yapıldı.", "Son girilen veri güncellendi." }, Ui.Messages);
-                Assert.Equal(new object[] { "", "Rulo bitti" }, Column(db, "SELECT Nott FROM Pvb_CalisanKisilerNot ORDER BY ID"));
+                Assert.Equal(new[] { "", "Rulo bitti" }, db.Column("SELECT Nott FROM Pvb_CalisanKisilerNot ORDER BY ID"));
             });
         }
 

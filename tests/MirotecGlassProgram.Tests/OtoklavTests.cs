@@ -1,11 +1,7 @@
-using System;
-using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using VeltaFen._2_MirotecGlassProgram.Forms;
 using Xunit;
-using static MirotecGlassProgram.Tests.Station;
 
 namespace MirotecGlassProgram.Tests
 {
@@ -32,9 +28,9 @@ INSERT INTO otoklav_Uretim (Kullanici, Tarih, IsEmri, UrunKodu, Yeniden_Islem_Ad
 INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'oto', GETDATE(), N'IE-1', N'MRT-1', 20)
 ";
 
-        private static Otoklav Open() => LogIn<Otoklav>("otoklavButton", "ka", "pw", "loginuser", "oto", "1234");
+        private static Otoklav Open() => Ui.LogIn<Otoklav>("otoklavButton", "ka", "pw", "loginuser", "oto", "1234");
 
-        private static Otoklav OpenAsAdmin() => LogIn<Otoklav>("otoklavButton", "yetkilika", "yetkilipw", "loginyetkili", "sef", "9876", "loginprofile");
+        private static Otoklav OpenAsAdmin() => Ui.LogIn<Otoklav>("otoklavButton", "yetkilika", "yetkilipw", "loginyetkili", "sef", "9876", "loginprofile");
 
         [Fact]
         public void OperatorSwitchesLoginSetsAndLogsInAfterAWrongPassword()
@@ -65,8 +61,8 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
                 Assert.Equal("Bakım cuma.", f.Get<DataGridView>("dataGridView2").Rows[0].Cells["Mesaj"].Value);
                 Assert.Equal(new object[] { "O01 - Delaminasyon : Katman ayrıldı" }, f.Get<ComboBox>("firekodu").Items.Cast<object>());
                 Assert.Equal(new object[] { "MRT-1", "MRT-2" }, f.Get<ComboBox>("comboBox2").Items.Cast<object>());
-                Assert.Equal(new object[] { "Kullanıcı olarak Otoklav prosesine hatalı giriş yapıldı.", "Kullanıcı olarak Otoklav prosesine giriş yapıldı." },
-                    Column(db, "SELECT Aciklama FROM LOGGER WHERE Kullanici = 'oto' ORDER BY ID"));
+                Assert.Equal(new[] { "Kullanıcı olarak Otoklav prosesine hatalı giriş yapıldı.", "Kullanıcı olarak Otoklav prosesine giriş yapıldı." },
+                    db.Column("SELECT Aciklama FROM LOGGER WHERE Kullanici = 'oto' ORDER BY ID"));
             });
         }
 
@@ -91,8 +87,8 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
                 Assert.True(f.Get<RadioButton>("radioButton3").Enabled && f.Get<GroupBox>("UretimBox").Enabled);
                 Assert.Equal(2, f.Get<ComboBox>("comboBox2").Items.Count);
                 Assert.Single(f.Get<ComboBox>("firekodu").Items);
-                Assert.Equal(new object[] { "Yönetici olarak Otoklav prosesine hatalı giriş yapıldı.", "Yönetici olarak Otoklav prosesine giriş yapıldı." },
-                    Column(db, "SELECT Aciklama FROM LOGGER WHERE Kullanici = 'sef' ORDER BY ID"));
+                Assert.Equal(new[] { "Yönetici olarak Otoklav prosesine hatalı giriş yapıldı.", "Yönetici olarak Otoklav prosesine giriş yapıldı." },
+                    db.Column("SELECT Aciklama FROM LOGGER WHERE Kullanici = 'sef' ORDER BY ID"));
             });
         }
 
@@ -125,20 +121,20 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
             Ui.Run(() =>
             {
                 var f = Open();
-                ShowTab(f, "tabPage4");
+                f.Show<TabPage>("tabPage4");
                 var todo = f.Get<DataGridView>("dataGridView5");
-                Select(todo, 0, 1);
-                Fill(f, null, "3", "1");
+                Ui.Select(todo, 0, 1);
+                Ui.Fill(f, null, "3", "1");
                 f.Press("EkleButon");
                 Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
                 var made = db.Query("Mirotec Glass Factory", "SELECT IsEmri, UrunKodu, Uretim_Adedi, Fire_Adedi, Fire_Kodu, UretimM2, FireM2, Kullanici FROM otoklav_Uretim ORDER BY IsEmri");
                 Assert.Equal(new object[] { "IE-1", "MRT-1", 3, 1, "O01 - Delaminasyon : Katman ayrıldı", 1.5, 0.5, "oto" }, made.Rows[0].ItemArray);
                 Assert.Equal(new object[] { "IE-2", "MRT-2", 3, 1, "O01 - Delaminasyon : Katman ayrıldı", 6.0, 2.0, "oto" }, made.Rows[1].ItemArray);
-                Assert.Equal(new object[] { 3, 3 }, Column(db, "SELECT Adet FROM otoklav_Stok ORDER BY IsEmri"));
-                Assert.Equal(new object[] { 7, 7 }, Column(db, "SELECT Adet FROM vakum_Stok ORDER BY IsEmri"));
-                Assert.Equal(new object[] { 6, 6 }, Column(db, "SELECT Adet FROM Otoklav_Yapilacaklar ORDER BY IsEmri"));
-                Assert.Equal(2, Column(db, "SELECT Monitor FROM Monitor WHERE Monitor LIKE 'Otoklav (oto) - IE-%'").Length);
-                Assert.Equal(2, Column(db, "SELECT ID FROM LOGGER WHERE Aciklama LIKE 'Otoklav_Uretime veri girişi yapıldı.%'").Length);
+                Assert.Equal(new[] { "3", "3" }, db.Column("SELECT Adet FROM otoklav_Stok ORDER BY IsEmri"));
+                Assert.Equal(new[] { "7", "7" }, db.Column("SELECT Adet FROM vakum_Stok ORDER BY IsEmri"));
+                Assert.Equal(new[] { "6", "6" }, db.Column("SELECT Adet FROM Otoklav_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal(2, db.Column("SELECT Monitor FROM Monitor WHERE Monitor LIKE 'Otoklav (oto) - IE-%'").Length);
+                Assert.Equal(2, db.Column("SELECT ID FROM LOGGER WHERE Aciklama LIKE 'Otoklav_Uretime veri girişi yapıldı.%'").Length);
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
                 Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
             });
@@ -152,16 +148,16 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
             {
                 var f = Open();
                 f.Get<RadioButton>("elilegiris").Checked = true;
-                Fill(f, "IE-1", "2");
+                Ui.Fill(f, "IE-1", "2");
                 f.Press("EkleButon");
-                Fill(f, "IE-1", "3", "1");
+                Ui.Fill(f, "IE-1", "3", "1");
                 f.Press("EkleButon");
                 Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
-                Assert.Equal(new object[] { 2, 3 }, Column(db, "SELECT Uretim_Adedi FROM otoklav_Uretim ORDER BY ID"));
-                Assert.Equal("Otoklav (oto) - IE-1 / MRT-1 / Üretim ad. : 2 / Fire ad. : ", Column(db, "SELECT Monitor FROM Monitor ORDER BY ID")[0]);
-                Assert.Equal(new object[] { 5 }, Column(db, "SELECT Adet FROM otoklav_Stok"));
-                Assert.Equal(new object[] { 5, 10 }, Column(db, "SELECT Adet FROM vakum_Stok ORDER BY IsEmri"));
-                Assert.Equal(new object[] { 4, 10 }, Column(db, "SELECT Adet FROM Otoklav_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal(new[] { "2", "3" }, db.Column("SELECT Uretim_Adedi FROM otoklav_Uretim ORDER BY ID"));
+                Assert.Equal("Otoklav (oto) - IE-1 / MRT-1 / Üretim ad. : 2 / Fire ad. : ", db.Column("SELECT Monitor FROM Monitor ORDER BY ID")[0]);
+                Assert.Equal(new[] { "5" }, db.Column("SELECT Adet FROM otoklav_Stok"));
+                Assert.Equal(new[] { "5", "10" }, db.Column("SELECT Adet FROM vakum_Stok ORDER BY IsEmri"));
+                Assert.Equal(new[] { "4", "10" }, db.Column("SELECT Adet FROM Otoklav_Yapilacaklar ORDER BY IsEmri"));
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
             });
         }
@@ -174,21 +170,21 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
             {
                 var f = Open();
                 f.Get<RadioButton>("elilegiris").Checked = true;
-                Fill(f, "IE", "2");
+                Ui.Fill(f, "IE", "2");
                 f.Press("EkleButon");
-                Fill(f, "IE-1", "2", "1");
+                Ui.Fill(f, "IE-1", "2", "1");
                 f.Get<ComboBox>("firekodu").Text = "";
                 f.Press("EkleButon");
-                Fill(f, "IE-1", "11");
+                Ui.Fill(f, "IE-1", "11");
                 f.Press("EkleButon");
-                Fill(f, "IE-1", "2", "x");
+                Ui.Fill(f, "IE-1", "2", "x");
                 f.Press("EkleButon");
                 Assert.Equal(new[] { "Lütfen tabloya girilmesi gereken verileri boş bırakmayınız.", "Lütfen tabloya girilmesi gereken verileri boş bırakmayınız.",
                     "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 10", "Veri eklenirken sorun oluştu." }, Ui.Messages);
-                Assert.Empty(Column(db, "SELECT ID FROM otoklav_Uretim"));
-                Assert.Empty(Column(db, "SELECT ID FROM otoklav_Stok"));
-                Assert.Equal(new object[] { 10, 10 }, Column(db, "SELECT Adet FROM vakum_Stok"));
-                Assert.Equal(new object[] { 10, 10 }, Column(db, "SELECT Adet FROM Otoklav_Yapilacaklar"));
+                Assert.Empty(db.Column("SELECT ID FROM otoklav_Uretim"));
+                Assert.Empty(db.Column("SELECT ID FROM otoklav_Stok"));
+                Assert.Equal(new[] { "10", "10" }, db.Column("SELECT Adet FROM vakum_Stok"));
+                Assert.Equal(new[] { "10", "10" }, db.Column("SELECT Adet FROM Otoklav_Yapilacaklar"));
             });
         }
 
@@ -200,19 +196,19 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
             {
                 var f = OpenAsAdmin();
                 f.Get<RadioButton>("elilegiris").Checked = true;
-                Select(f.Get<DataGridView>("dataGridView1"), 0);
-                Fill(f, "IE-1", "6");
+                Ui.Select(f.Get<DataGridView>("dataGridView1"), 0);
+                Ui.Fill(f, "IE-1", "6");
                 f.Press("button2");
                 Assert.Equal(new[] { "Updated with Admin Login" }, Ui.Messages);
-                Assert.Equal(new object[] { 5, 6, 4 }, Column(db, "SELECT Uretim_Adedi FROM otoklav_Uretim ORDER BY ID"));
+                Assert.Equal(new[] { "5", "6", "4" }, db.Column("SELECT Uretim_Adedi FROM otoklav_Uretim ORDER BY ID"));
                 AnaForm.activeadmin = false;
                 Ui.Messages.Clear();
-                PermitAs("9876");
-                Select(f.Get<DataGridView>("dataGridView1"), 0, 1);
-                Fill(f, "IE-1", "7");
+                Ui.Permit("9876");
+                Ui.Select(f.Get<DataGridView>("dataGridView1"), 0, 1);
+                Ui.Fill(f, "IE-1", "7");
                 f.Press("button2");
                 Assert.Equal(new[] { "Updated with Admin Authentication", "Updated with Admin Authentication" }, Ui.Messages);
-                Assert.Equal(new object[] { 7, 7, 4 }, Column(db, "SELECT Uretim_Adedi FROM otoklav_Uretim ORDER BY ID"));
+                Assert.Equal(new[] { "7", "7", "4" }, db.Column("SELECT Uretim_Adedi FROM otoklav_Uretim ORDER BY ID"));
             });
         }
 
@@ -224,24 +220,24 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
             {
                 var f = Open();
                 var grid = f.Get<DataGridView>("dataGridView1");
-                PermitAs("1111");
-                Select(grid, 0, 1);
+                Ui.Permit("1111");
+                Ui.Select(grid, 0, 1);
                 f.Press("button3");
                 Assert.Equal(new[] { "Yetkili Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
-                Assert.Equal(3, Column(db, "SELECT ID FROM otoklav_Uretim").Length);
+                Assert.Equal(3, db.Column("SELECT ID FROM otoklav_Uretim").Length);
                 Ui.Messages.Clear();
-                PermitAs("9876");
-                Select(grid, 0);
+                Ui.Permit("9876");
+                Ui.Select(grid, 0);
                 f.Press("button3");
                 Assert.Equal(new[] { "Deleted with Admin Authentication" }, Ui.Messages);
-                Assert.Equal(new object[] { 5 }, Column(db, "SELECT Uretim_Adedi FROM otoklav_Uretim WHERE Tarih > GETDATE()-0.5"));
-                Assert.Equal(new object[] { 17 }, Column(db, "SELECT Adet FROM otoklav_Stok"));
+                Assert.Equal(new[] { "5" }, db.Column("SELECT Uretim_Adedi FROM otoklav_Uretim WHERE Tarih > GETDATE()-0.5"));
+                Assert.Equal(new[] { "17" }, db.Column("SELECT Adet FROM otoklav_Stok"));
                 AnaForm.activeadmin = true;
                 Ui.Messages.Clear();
-                Select(grid, 0);
+                Ui.Select(grid, 0);
                 f.Press("button3");
                 Assert.Equal(new[] { "Deleted with Admin Login" }, Ui.Messages);
-                Assert.Equal(new object[] { 12 }, Column(db, "SELECT Adet FROM otoklav_Stok"));
+                Assert.Equal(new[] { "12" }, db.Column("SELECT Adet FROM otoklav_Stok"));
                 Assert.Equal(0, grid.Rows.Count - 1);
             });
         }
@@ -255,24 +251,24 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
                 var f = Open();
                 var grid = f.Get<DataGridView>("dataGridView1");
                 f.Press("radioButton2");
-                Assert.Equal(new object[] { "IE-2" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["IsEmri"].Value));
+                Assert.Equal(new object[] { "IE-2" }, Ui.DataRows(grid).Select(r => r.Cells["IsEmri"].Value));
                 f.Press("radioButton1");
                 Assert.Equal(2, grid.Rows.Count - 1);
                 Assert.Equal(System.Drawing.Color.Red, grid.Rows[0].DefaultCellStyle.BackColor);
                 db.Execute("Mirotec Glass Factory", "INSERT INTO Otoklav_Yapilacaklar (Oncelik, IsEmri, Adet) VALUES (N'Özel', N'IE-3', 5)");
-                ShowTab(f, "tabPage4");
+                f.Show<TabPage>("tabPage4");
                 f.Press("button11");
                 var todo = f.Get<DataGridView>("dataGridView5");
-                Assert.Equal(new object[] { "IE-1", "IE-2", "IE-3" }, todo.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["IsEmri"].Value));
+                Assert.Equal(new object[] { "IE-1", "IE-2", "IE-3" }, Ui.DataRows(todo).Select(r => r.Cells["IsEmri"].Value));
                 Assert.Equal(System.Drawing.Color.Red, todo.Rows[2].DefaultCellStyle.BackColor);
                 Assert.Equal(System.Drawing.Color.Orange, todo.Rows[0].DefaultCellStyle.BackColor);
-                ShowTab(f, "tabPage1");
-                var timer = UpdateTimer(f);
+                f.Show<TabPage>("tabPage1");
+                var timer = Ui.UpdateTimer(f);
                 f.Press("button13");
                 Assert.True(timer.Enabled);
                 Assert.Equal("Otomatik Tablo Yenilemeyi Kapat", f.Get<Button>("button13").Text);
                 db.Execute("Mirotec Glass Factory", "DELETE FROM Otoklav_Yapilacaklar WHERE IsEmri = 'IE-1'");
-                Tick(timer);
+                Ui.Tick(timer);
                 Assert.Equal(2, todo.Rows.Count - 1);
                 f.Press("button13");
                 Assert.False(timer.Enabled);
@@ -286,68 +282,12 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
             Ui.Run(() =>
             {
                 var f = Open();
-                PressEveryHelpButton(f);
+                Ui.PressEveryHelpButton(f);
                 Assert.Equal(8, Ui.Messages.Count);
                 Assert.StartsWith("'İş Emirleri' sekmesindeki", Ui.Messages[0]);
                 Assert.Equal(7, Application.OpenForms.OfType<HelpViewerForm>().Count());
                 Assert.Equal("7", AnaForm.WmpCode);
             });
         }
-    }
-
-    /// Steps that the station tests share: log in, type an entry, select grid rows, answer the
-    /// permission dialog, read a column of the factory catalog.
-    internal static class Station
-    {
-        public static T LogIn<T>(string anaFormButton, string userBox, string passwordBox, string loginButton, string user, string password, string switchButton = null) where T : Form
-        {
-            var f = Ui.OpenStation<T>(anaFormButton);
-            if (switchButton != null) f.Press(switchButton);
-            f.Get<TextBox>(userBox).Text = user;
-            f.Get<TextBox>(passwordBox).Text = password;
-            f.Press(loginButton);
-            return f;
-        }
-
-        public static void Fill(Form f, string isemri, string uretim, string fire = "")
-        {
-            if (isemri != null) f.Get<TextBox>("isemri").Text = isemri;
-            f.Get<TextBox>("uretimadedi").Text = uretim;
-            f.Get<TextBox>("fireadedi").Text = fire;
-            var kod = f.Get<ComboBox>("firekodu");
-            kod.Text = fire == "" ? "" : (string)kod.Items[0];
-        }
-
-        public static void Select(DataGridView grid, params int[] rows)
-        {
-            grid.ClearSelection();
-            foreach (int i in rows) grid.Rows[i].Selected = true;
-        }
-
-        public static void ShowTab(Form f, string page) => f.Get<TabControl>("tabControl1").SelectedTab = f.Get<TabPage>(page);
-
-        public static object[] Column(StandIn db, string sql) =>
-            db.Query("Mirotec Glass Factory", sql).Rows.Cast<DataRow>().Select(r => r[0]).ToArray();
-
-        public static void PermitAs(string password) => Ui.Answer<PermissionForm>(p =>
-        {
-            p.Get<TextBox>("yetkilika").Text = "sef";
-            p.Get<TextBox>("yetkilipw").Text = password;
-            p.Press("onayla");
-        });
-
-        public static void PressEveryHelpButton(Form f)
-        {
-            foreach (var b in new[] { "button16", "button17", "button18", "button19", "button20", "button21", "button22", "button23" })
-            {
-                for (Control c = f.Get<Button>(b); c != null; c = c.Parent)
-                    if (c is TabPage page) f.Get<TabControl>("tabControl1").SelectedTab = page;
-                f.Press(b);
-            }
-        }
-
-        public static Timer UpdateTimer(Form f) => (Timer)f.GetType().GetField("UpdateTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-
-        public static void Tick(Timer timer) => typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(timer, new object[] { EventArgs.Empty });
     }
 }

@@ -21,44 +21,9 @@ INSERT INTO IsEmri (IsEmri, UrunKodu, Siparis_Adedi, CamTipi, RodajTipi, Serigra
 INSERT INTO Rodaj_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, CamTarafi, Adet) VALUES (N'kesim', GETDATE(), N'1', N'IE-1', N'MRT-1001', N'Büyük Cam (Dış)', 10), (N'kesim', GETDATE(), N'2', N'IE-1', N'MRT-1001', N'Küçük Cam (İç)', 10), (N'kesim', GETDATE(), N'3', N'D-1', N'MRT-1001', N'Büyük Cam (Dış)', 2)
 INSERT INTO Kesim_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet, CamTarafi) VALUES (N'kesim', GETDATE(), N'IE-1', N'MRT-1001', 10, N'Büyük Cam (Dış)'), (N'kesim', GETDATE(), N'IE-1', N'MRT-1001', 10, N'Küçük Cam (İç)')";
 
-        private static Rodaj Login(string user = "rodaj", string password = "1234", bool admin = false)
-        {
-            var f = Ui.OpenStation<Rodaj>("rodajButton");
-            if (admin) f.Press("loginprofile");
-            f.Get<TextBox>(admin ? "SupervisorUserNameBox" : "UserNameBox").Text = user;
-            f.Get<TextBox>(admin ? "SupervisorPasswordBox" : "UserPasswordBox").Text = password;
-            f.Press(admin ? "loginyetkili" : "loginuser");
-            return f;
-        }
-
-        private static int Count(StandIn db, string sql) => db.Query("Mirotec Glass Factory", sql).Rows.Count;
-
-        private static string[] Col(StandIn db, string sql) =>
-            db.Query("Mirotec Glass Factory", sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
-
-        private static T Field<T>(Rodaj f, string name) =>
-            (T)typeof(Rodaj).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
-
-        private static T Show<T>(Rodaj f, string name) where T : Control
-        {
-            var control = f.Get<T>(name);
-            if (control.Parent is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
-            if (control.Parent.Parent is TabPage outer) ((TabControl)outer.Parent).SelectedTab = outer;
-            return control;
-        }
-
-        private static void Press(Rodaj f, string name)
-        {
-            Show<Control>(f, name);
-            f.Press(name);
-        }
-
-        private static void Select(Rodaj f, string grid, params int[] rows)
-        {
-            var g = Show<DataGridView>(f, grid);
-            g.ClearSelection();
-            foreach (int i in rows) g.Rows[i].Selected = true;
-        }
+        private static Rodaj Login(string user = "rodaj", string password = "1234", bool admin = false) =>
+            Ui.LogIn<Rodaj>("rodajButton", admin ? "SupervisorUserNameBox" : "UserNameBox", admin ? "SupervisorPasswordBox" : "UserPasswordBox",
+                admin ? "loginyetkili" : "loginuser", user, password, admin ? "loginprofile" : null);
 
         private static void Fill(Rodaj f, string count, string scrap = "")
         {
@@ -75,20 +40,20 @@ INSERT INTO Kesim_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet, CamTarafi) VAL
             {
                 var f = Login("rodaj", "0000");
                 Assert.False(f.Get<GroupBox>("UretimBox").Enabled);
-                Press(f, "loginprofile");
+                f.ShowAndPress("loginprofile");
                 Assert.True(f.Get<TextBox>("SupervisorUserNameBox").Visible);
                 Assert.False(f.Get<TextBox>("UserNameBox").Visible);
                 f.Get<TextBox>("SupervisorUserNameBox").Text = "sef";
                 f.Get<TextBox>("SupervisorPasswordBox").Text = "0000";
-                Press(f, "loginyetkili");
+                f.ShowAndPress("loginyetkili");
                 Assert.Equal("", f.Get<TextBox>("SupervisorPasswordBox").Text);
-                Press(f, "loginprofiley");
+                f.ShowAndPress("loginprofiley");
                 Assert.False(f.Get<TextBox>("SupervisorUserNameBox").Visible);
                 Assert.True(f.Get<TextBox>("UserNameBox").Visible);
                 Assert.Equal(new[] { "Kullanıcı Adı veya Şifre Yanlış!", "Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
                 Assert.False(AnaForm.activeadmin);
                 Assert.Equal(new[] { "rodaj|Kullanıcı olarak Rodaj prosesine hatalı giriş yapıldı.", "sef|Yönetici olarak Rodaj prosesine hatalı giriş yapıldı." },
-                    Col(db, "SELECT Kullanici, Aciklama FROM LOGGER"));
+                    db.Column("SELECT Kullanici, Aciklama FROM LOGGER"));
             });
         }
 
@@ -101,7 +66,7 @@ INSERT INTO Kesim_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet, CamTarafi) VAL
                 var f = Login("rodaj", "0000");
                 f.Get<TextBox>("UserNameBox").Text = "rodaj";
                 f.Get<TextBox>("UserPasswordBox").Text = "1234";
-                Press(f, "loginuser");
+                f.ShowAndPress("loginuser");
                 Assert.False(f.Get<Panel>("LoginScreen").Visible);
                 Assert.True(f.Get<GroupBox>("UretimBox").Enabled && f.Get<GroupBox>("IletisimPanel").Enabled && f.Get<Button>("button6").Enabled);
                 Assert.False(f.Get<RadioButton>("radioButton3").Enabled);
@@ -124,7 +89,7 @@ INSERT INTO Kesim_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet, CamTarafi) VAL
                 Assert.False(f.Get<Panel>("LoginScreen").Visible);
                 Assert.True(f.Get<RadioButton>("radioButton3").Enabled && f.Get<Button>("button6").Enabled);
                 Assert.Equal(new object[] { "Düz Rodaj" }, f.Get<ComboBox>("RodajTipi").Items.Cast<object>());
-                Assert.Equal(new[] { "sef|Yönetici olarak Rodaj prosesine giriş yapıldı." }, Col(db, "SELECT Kullanici, Aciklama FROM LOGGER"));
+                Assert.Equal(new[] { "sef|Yönetici olarak Rodaj prosesine giriş yapıldı." }, db.Column("SELECT Kullanici, Aciklama FROM LOGGER"));
             });
         }
 
@@ -154,19 +119,19 @@ INSERT INTO Kesim_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet, CamTarafi) VAL
             Ui.Run(() =>
             {
                 var f = Login();
-                Press(f, "button11");
-                Select(f, "dataGridView5", 0, 1);
+                f.ShowAndPress("button11");
+                Ui.Select(f.Show<DataGridView>("dataGridView5"), 0, 1);
                 Fill(f, "4", "1");
-                Press(f, "EkleButon");
+                f.ShowAndPress("EkleButon");
                 Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
                 Assert.Equal(new[] { "IE-1|MRT-1001|Büyük Cam (Dış)|Düz Rodaj|4|1|R01 - Kenar Kırığı : Kırık|2|0.5", "IE-1|MRT-1001|Küçük Cam (İç)|Düz Rodaj|4|1|R01 - Kenar Kırığı : Kırık|1.6|0.4" },
-                    Col(db, "SELECT IsEmri, UrunKodu, CamTarafi, RodajTipi, Uretim_Adedi, Fire_Adedi, Fire_Kodu, UretimM2, FireM2 FROM Rodaj_Uretim ORDER BY CamTarafi"));
-                Assert.Equal(new[] { "Büyük Cam (Dış)|4", "Küçük Cam (İç)|4" }, Col(db, "SELECT CamTarafi, Adet FROM Rodaj_Stok ORDER BY CamTarafi"));
-                Assert.Equal(new[] { "Büyük Cam (Dış)|6", "Küçük Cam (İç)|6" }, Col(db, "SELECT CamTarafi, Adet FROM Kesim_Stok ORDER BY CamTarafi"));
-                Assert.Equal(new[] { "IE-1|Büyük Cam (Dış)|6", "IE-1|Küçük Cam (İç)|6", "D-1|Büyük Cam (Dış)|2" }, Col(db, "SELECT IsEmri, CamTarafi, Adet FROM Rodaj_Yapilacaklar ORDER BY ID"));
-                Assert.Equal(new[] { "Büyük Cam (Dış)|4|1", "Küçük Cam (İç)|4|2" }, Col(db, "SELECT CamTarafi, Adet, Oncelik FROM LFirin_Yapilacaklar ORDER BY CamTarafi"));
-                Assert.Equal(2, Count(db, "SELECT * FROM Monitor"));
-                Assert.Equal(2, Count(db, "SELECT * FROM LOGGER WHERE Aciklama LIKE 'Rodaj_Uretime veri girişi%'"));
+                    db.Column("SELECT IsEmri, UrunKodu, CamTarafi, RodajTipi, Uretim_Adedi, Fire_Adedi, Fire_Kodu, UretimM2, FireM2 FROM Rodaj_Uretim ORDER BY CamTarafi"));
+                Assert.Equal(new[] { "Büyük Cam (Dış)|4", "Küçük Cam (İç)|4" }, db.Column("SELECT CamTarafi, Adet FROM Rodaj_Stok ORDER BY CamTarafi"));
+                Assert.Equal(new[] { "Büyük Cam (Dış)|6", "Küçük Cam (İç)|6" }, db.Column("SELECT CamTarafi, Adet FROM Kesim_Stok ORDER BY CamTarafi"));
+                Assert.Equal(new[] { "IE-1|Büyük Cam (Dış)|6", "IE-1|Küçük Cam (İç)|6", "D-1|Büyük Cam (Dış)|2" }, db.Column("SELECT IsEmri, CamTarafi, Adet FROM Rodaj_Yapilacaklar ORDER BY ID"));
+                Assert.Equal(new[] { "Büyük Cam (Dış)|4|1", "Küçük Cam (İç)|4|2" }, db.Column("SELECT CamTarafi, Adet, Oncelik FROM LFirin_Yapilacaklar ORDER BY CamTarafi"));
+                Assert.Equal(2, db.Column("SELECT * FROM Monitor").Length);
+                Assert.Equal(2, db.Column("SELECT * FROM LOGGER WHERE Aciklama LIKE 'Rodaj_Uretime veri girişi%'").Length);
                 Assert.Equal(3, f.Get<DataGridView>("dataGridView1").Rows.Count);
                 Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
             });
@@ -186,15 +151,15 @@ INSERT INTO Kesim_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet, CamTarafi) VAL
                     f.Get<ComboBox>("Camtarafi").Text = side;
                     f.Get<ComboBox>("RodajTipi").Text = "Düz Rodaj";
                     Fill(f, "3");
-                    Press(f, "EkleButon");
+                    f.ShowAndPress("EkleButon");
                 }
                 Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
-                Assert.Equal(new[] { "Büyük Cam (Dış)|3|1.5", "Küçük Cam (İç)|3|1.2" }, Col(db, "SELECT CamTarafi, Uretim_Adedi, UretimM2 FROM Rodaj_Uretim ORDER BY CamTarafi"));
-                Assert.Equal(new[] { "Büyük Cam (Dış)|3", "Küçük Cam (İç)|3" }, Col(db, "SELECT CamTarafi, Adet FROM Rodaj_Stok ORDER BY CamTarafi"));
-                Assert.Equal(new[] { "Büyük Cam (Dış)|7", "Küçük Cam (İç)|7" }, Col(db, "SELECT CamTarafi, Adet FROM Kesim_Stok ORDER BY CamTarafi"));
-                Assert.Equal(new[] { "7", "7", "2" }, Col(db, "SELECT Adet FROM Rodaj_Yapilacaklar ORDER BY ID"));
-                Assert.Equal(new[] { "Büyük Cam (Dış)|3", "Küçük Cam (İç)|3" }, Col(db, "SELECT CamTarafi, Adet FROM LFirin_Yapilacaklar ORDER BY CamTarafi"));
-                Assert.Equal(2, Count(db, "SELECT * FROM Monitor"));
+                Assert.Equal(new[] { "Büyük Cam (Dış)|3|1.5", "Küçük Cam (İç)|3|1.2" }, db.Column("SELECT CamTarafi, Uretim_Adedi, UretimM2 FROM Rodaj_Uretim ORDER BY CamTarafi"));
+                Assert.Equal(new[] { "Büyük Cam (Dış)|3", "Küçük Cam (İç)|3" }, db.Column("SELECT CamTarafi, Adet FROM Rodaj_Stok ORDER BY CamTarafi"));
+                Assert.Equal(new[] { "Büyük Cam (Dış)|7", "Küçük Cam (İç)|7" }, db.Column("SELECT CamTarafi, Adet FROM Kesim_Stok ORDER BY CamTarafi"));
+                Assert.Equal(new[] { "7", "7", "2" }, db.Column("SELECT Adet FROM Rodaj_Yapilacaklar ORDER BY ID"));
+                Assert.Equal(new[] { "Büyük Cam (Dış)|3", "Küçük Cam (İç)|3" }, db.Column("SELECT CamTarafi, Adet FROM LFirin_Yapilacaklar ORDER BY CamTarafi"));
+                Assert.Equal(2, db.Column("SELECT * FROM Monitor").Length);
             });
         }
 
@@ -205,19 +170,19 @@ INSERT INTO Kesim_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet, CamTarafi) VAL
             Ui.Run(() =>
             {
                 var f = Login();
-                Press(f, "button11");
-                Select(f, "dataGridView5", 0);
+                f.ShowAndPress("button11");
+                Ui.Select(f.Show<DataGridView>("dataGridView5"), 0);
                 Fill(f, "11");
-                Press(f, "EkleButon");
-                Select(f, "dataGridView5", 2);
+                f.ShowAndPress("EkleButon");
+                Ui.Select(f.Show<DataGridView>("dataGridView5"), 2);
                 Fill(f, "3");
-                Press(f, "EkleButon");
+                f.ShowAndPress("EkleButon");
                 f.Get<RadioButton>("elilegiris").Checked = true;
                 f.Get<TextBox>("isemri").Text = "IE";
-                Press(f, "EkleButon");
+                f.ShowAndPress("EkleButon");
                 Assert.Equal(new[] { "Büyük Cam (Dış) - Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 10", "Veri Tabloya Eklendi.",
                     "Lütfen tabloya girilmesi gereken verileri boş bırakmayınız." }, Ui.Messages);
-                Assert.Equal(new[] { "D-1|3" }, Col(db, "SELECT IsEmri, Uretim_Adedi FROM Rodaj_Uretim"));
+                Assert.Equal(new[] { "D-1|3" }, db.Column("SELECT IsEmri, Uretim_Adedi FROM Rodaj_Uretim"));
             });
         }
 
@@ -236,27 +201,27 @@ INSERT INTO LFirin_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Ad
                 var grid = f.Get<DataGridView>("dataGridView1");
                 Assert.Equal(3, grid.Rows.Count);
                 Assert.Equal(Color.Red, grid.Rows[0].DefaultCellStyle.BackColor);
-                Press(f, "radioButton2");
+                f.ShowAndPress("radioButton2");
                 Assert.Equal(2, grid.Rows.Count);
-                Press(f, "radioButton3");
+                f.ShowAndPress("radioButton3");
                 Assert.Equal(4, grid.Rows.Count);
-                Press(f, "radioButton1");
+                f.ShowAndPress("radioButton1");
                 Assert.Equal(3, grid.Rows.Count);
-                Assert.Equal(3, Show<DataGridView>(f, "dataGridView4").Rows.Count);
-                Press(f, "button11");
-                var todo = Show<DataGridView>(f, "dataGridView5");
+                Assert.Equal(3, f.Show<DataGridView>("dataGridView4").Rows.Count);
+                f.ShowAndPress("button11");
+                var todo = f.Show<DataGridView>("dataGridView5");
                 Assert.Equal(4, todo.Rows.Count);
                 Assert.Equal(Color.Orange, todo.Rows[0].DefaultCellStyle.BackColor);
                 db.Execute("Mirotec Glass Factory", "DELETE FROM Rodaj_Yapilacaklar WHERE IsEmri = N'D-1'");
-                Press(f, "button13");
-                Assert.True(Field<Timer>(f, "UpdateTimer").Enabled);
+                f.ShowAndPress("button13");
+                Assert.True(Ui.UpdateTimer(f).Enabled);
                 Assert.Equal("Otomatik Tablo Yenilemeyi Kapat", f.Get<Button>("button13").Text);
-                Field<Timer>(f, "UpdateTimer").Interval = 100;
+                Ui.UpdateTimer(f).Interval = 100;
                 var until = System.DateTime.Now.AddSeconds(5);
                 while (todo.Rows.Count != 3 && System.DateTime.Now < until) Application.DoEvents();
                 Assert.Equal(3, todo.Rows.Count);
-                Press(f, "button13");
-                Assert.False(Field<Timer>(f, "UpdateTimer").Enabled);
+                f.ShowAndPress("button13");
+                Assert.False(Ui.UpdateTimer(f).Enabled);
             });
         }
 
@@ -268,21 +233,16 @@ INSERT INTO LFirin_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Ad
             {
                 var f = Login();
                 f.Get<RadioButton>("elilegiris").Checked = true;
-                Select(f, "dataGridView1", 0);
+                Ui.Select(f.Show<DataGridView>("dataGridView1"), 0);
                 f.Get<TextBox>("isemri").Text = "IE-1";
                 f.Get<ComboBox>("Camtarafi").Text = "Küçük Cam (İç)";
                 f.Get<ComboBox>("RodajTipi").Text = "Düz Rodaj";
                 Fill(f, "2");
-                Ui.Answer<PermissionForm>(p =>
-                {
-                    p.Get<TextBox>("yetkilika").Text = "sef";
-                    p.Get<TextBox>("yetkilipw").Text = "9876";
-                    p.Press("onayla");
-                });
-                Press(f, "button2");
+                Ui.Permit("9876");
+                f.ShowAndPress("button2");
                 Assert.Equal(new[] { "Updated with Admin Authentication" }, Ui.Messages);
-                Assert.Equal("Küçük Cam (İç)|2", Col(db, "SELECT CamTarafi, Uretim_Adedi FROM Rodaj_Uretim WHERE ID = 2").Single());
-                Assert.Equal(new[] { "2", "2" }, Col(db, "SELECT Adet FROM Rodaj_Stok"));
+                Assert.Equal("Küçük Cam (İç)|2", db.Column("SELECT CamTarafi, Uretim_Adedi FROM Rodaj_Uretim WHERE ID = 2").Single());
+                Assert.Equal(new[] { "2", "2" }, db.Column("SELECT Adet FROM Rodaj_Stok"));
             });
         }
 
@@ -293,12 +253,12 @@ INSERT INTO LFirin_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Ad
             Ui.Run(() =>
             {
                 var f = Login("sef", "9876", admin: true);
-                Select(f, "dataGridView1", 0, 1);
-                Press(f, "button3");
+                Ui.Select(f.Show<DataGridView>("dataGridView1"), 0, 1);
+                f.ShowAndPress("button3");
                 Assert.Equal(new[] { "Deleted with Admin Login", "Deleted with Admin Login" }, Ui.Messages);
-                Assert.Equal(new[] { "3" }, Col(db, "SELECT ID FROM Rodaj_Uretim"));
-                Assert.Equal(new[] { "Küçük Cam (İç)|2" }, Col(db, "SELECT CamTarafi, Adet FROM Rodaj_Stok"));
-                Assert.Equal(new[] { "Küçük Cam (İç)|2" }, Col(db, "SELECT CamTarafi, Adet FROM LFirin_Yapilacaklar"));
+                Assert.Equal(new[] { "3" }, db.Column("SELECT ID FROM Rodaj_Uretim"));
+                Assert.Equal(new[] { "Küçük Cam (İç)|2" }, db.Column("SELECT CamTarafi, Adet FROM Rodaj_Stok"));
+                Assert.Equal(new[] { "Küçük Cam (İç)|2" }, db.Column("SELECT CamTarafi, Adet FROM LFirin_Yapilacaklar"));
                 Assert.Equal(1, f.Get<DataGridView>("dataGridView1").Rows.Count);
             });
         }
@@ -311,12 +271,12 @@ INSERT INTO LFirin_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Ad
             {
                 var f = Login();
                 f.Get<RichTextBox>("richTextBox1").Text = "Taş";
-                Press(f, "button4");
+                f.ShowAndPress("button4");
                 f.Get<RichTextBox>("richTextBox1").Text = "Rodaj taşı kırıldı";
-                Press(f, "button4");
+                f.ShowAndPress("button4");
                 Assert.False(f.Get<GroupBox>("UretimBox").Enabled || f.Get<Button>("button4").Enabled);
                 Assert.NotEqual("", f.Get<TextBox>("textBox5").Text);
-                Press(f, "button1");
+                f.ShowAndPress("button1");
                 Assert.True(f.Get<GroupBox>("UretimBox").Enabled && f.Get<Button>("button4").Enabled);
                 Assert.Equal(new[] { "Bakım / Arıza Nedeni - 10 karakterden az olamaz.", "Bakım Başladı.", "Bakım / Arıza Kaydı Oluşturuldu." }, Ui.Messages);
                 var row = db.Query("Mirotec Glass Factory", "SELECT * FROM Rodaj_BakimAriza").Rows.Cast<DataRow>().Single();
@@ -334,14 +294,14 @@ INSERT INTO LFirin_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Ad
             {
                 var f = Login();
                 f.Get<TextBox>("textBox18").Text = "Ahmet";
-                Press(f, "button5");
+                f.ShowAndPress("button5");
                 f.Get<TextBox>("textBox18").Text = "Ahmet Yılmaz";
                 f.Get<TextBox>("textBox19").Text = "Taş değişti";
-                Press(f, "button5");
+                f.ShowAndPress("button5");
                 f.Get<TextBox>("textBox18").Text = "Ahmet Yılmaz, Ali Kaya";
-                Press(f, "button5");
+                f.ShowAndPress("button5");
                 Assert.Equal(new[] { "Çalışan Kişiler - 10 karakterden az olamaz.", "Sisteme günün ilk girişi yapıldı.", "Son girilen veri güncellendi." }, Ui.Messages);
-                Assert.Equal(new[] { "Dünkü ekip|", "Ahmet Yılmaz, Ali Kaya|Taş değişti" }, Col(db, "SELECT CalisanKisi, Nott FROM Rodaj_CalisanKisilerNot ORDER BY ID"));
+                Assert.Equal(new[] { "Dünkü ekip|", "Ahmet Yılmaz, Ali Kaya|Taş değişti" }, db.Column("SELECT CalisanKisi, Nott FROM Rodaj_CalisanKisilerNot ORDER BY ID"));
                 var until = System.DateTime.Now.AddSeconds(3);
                 while (AnaForm.saniye == 0 && System.DateTime.Now < until) Application.DoEvents();
                 Assert.Equal(1, AnaForm.saniye);
@@ -355,19 +315,19 @@ INSERT INTO LFirin_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Ad
             Ui.Run(() =>
             {
                 var f = Login();
-                Press(f, "radioButton4");
+                f.ShowAndPress("radioButton4");
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView3").Rows.Count);
-                Press(f, "radioButton6");
+                f.ShowAndPress("radioButton6");
                 Assert.Equal(3, f.Get<DataGridView>("dataGridView3").Rows.Count);
                 f.Get<TextBox>("textBox6").Text = "Rodaj taşı lazım";
-                Press(f, "button6");
+                f.ShowAndPress("button6");
                 Assert.Equal(new[] { "Mesaj/İstek/Bildiri Gönderildi." }, Ui.Messages);
                 Assert.Equal(3, f.Get<DataGridView>("dataGridView2").Rows.Count);
-                Press(f, "radioButton5");
+                f.ShowAndPress("radioButton5");
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView2").Rows.Count);
-                Press(f, "radioButton7");
+                f.ShowAndPress("radioButton7");
                 Assert.Equal(3, f.Get<DataGridView>("dataGridView2").Rows.Count);
-                Assert.Equal(new[] { "Rodaj-1|Rodaj taşı lazım" }, Col(db, "SELECT Bolum, Mesaj FROM Rodaj_MesajIstekBildiri WHERE Mesaj <> N'Eski'"));
+                Assert.Equal(new[] { "Rodaj-1|Rodaj taşı lazım" }, db.Column("SELECT Bolum, Mesaj FROM Rodaj_MesajIstekBildiri WHERE Mesaj <> N'Eski'"));
             });
         }
 
@@ -378,15 +338,15 @@ INSERT INTO LFirin_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Ad
             Ui.Run(() =>
             {
                 var f = Login();
-                Press(f, "button7");
+                f.ShowAndPress("button7");
                 f.Get<ComboBox>("comboBox2").SelectedIndex = 0;
                 Assert.Equal("4mm", f.Get<TextBox>("textBox8").Text);
                 Assert.Equal("1000mm X 500mm", f.Get<TextBox>("textBox10").Text);
                 Assert.Equal("60mm", f.Get<Label>("label10").Text);
-                Press(f, "button7");
+                f.ShowAndPress("button7");
                 Assert.Equal("MRT-1001", AnaForm.dosyaismi);
                 Assert.Single(Application.OpenForms.OfType<TeknikResimFormu>());
-                foreach (var b in new[] { "button16", "button17", "button18", "button19", "button20", "button21", "button22", "button23" }) Press(f, b);
+                Ui.PressEveryHelpButton(f);
                 Assert.Equal(9, Ui.Messages.Count);
                 Assert.Equal("Ürün Kodu Seçiniz.", Ui.Messages[0]);
                 Assert.Equal(7, Application.OpenForms.OfType<HelpViewerForm>().Count());

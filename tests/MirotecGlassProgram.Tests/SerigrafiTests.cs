@@ -1,7 +1,5 @@
 using System;
-using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using VeltaFen._2_MirotecGlassProgram.Forms;
 using Xunit;
@@ -45,20 +43,8 @@ GO";
 
         private const string Factory = "Mirotec Glass Factory";
 
-        private static Serigrafi Open(string user, string password, bool admin = false)
-        {
-            var f = Ui.OpenStation<Serigrafi>("serigrafiButton");
-            if (admin) f.Press("loginprofile");
-            f.Get<TextBox>(admin ? "yetkilika" : "ka").Text = user;
-            f.Get<TextBox>(admin ? "yetkilipw" : "pw").Text = password;
-            f.Press(admin ? "loginyetkili" : "loginuser");
-            return f;
-        }
-
-        private static int DataRows(DataGridView grid) => grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
-
-        private static string Column(StandIn db, string sql) =>
-            string.Join(",", db.Query(Factory, sql).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+        private static Serigrafi Open(string user, string password, bool admin = false) =>
+            Ui.LogIn<Serigrafi>("serigrafiButton", admin ? "yetkilika" : "ka", admin ? "yetkilipw" : "pw", admin ? "loginyetkili" : "loginuser", user, password, admin ? "loginprofile" : null);
 
         [Fact]
         public void TheLoginSetsSwitchAndTheOperatorLogsInAfterAWrongPasswordWithEveryListFilled()
@@ -91,11 +77,11 @@ GO";
                 Assert.Equal(new object[] { "S01 - Baskı Hatası : Kayma" }, f.Get<ComboBox>("firekodu").Items.Cast<object>());
                 Assert.Equal(new object[] { "Siyah" }, f.Get<ComboBox>("BaskiRengi").Items.Cast<object>());
                 Assert.Equal(2, f.Get<ComboBox>("Boyapartino").Items.Count);
-                Assert.Equal(2, DataRows(f.Get<DataGridView>("dataGridView5")));
-                Assert.Equal(1, DataRows(f.Get<DataGridView>("dataGridView3")));
-                Assert.Equal(1, DataRows(f.Get<DataGridView>("dataGridView2")));
-                Assert.Equal("ayse Kullanıcı olarak Serigrafi prosesine hatalı giriş yapıldı.,ayse Kullanıcı olarak Serigrafi prosesine giriş yapıldı.",
-                    Column(db, "SELECT Kullanici, Aciklama FROM LOGGER ORDER BY ID"));
+                Assert.Equal(2, Ui.DataRows(f.Get<DataGridView>("dataGridView5")).Count());
+                Assert.Single(Ui.DataRows(f.Get<DataGridView>("dataGridView3")));
+                Assert.Single(Ui.DataRows(f.Get<DataGridView>("dataGridView2")));
+                Assert.Equal(new[] { "ayse|Kullanıcı olarak Serigrafi prosesine hatalı giriş yapıldı.", "ayse|Kullanıcı olarak Serigrafi prosesine giriş yapıldı." },
+                    db.Column("SELECT Kullanici, Aciklama FROM LOGGER ORDER BY ID"));
             });
         }
 
@@ -109,9 +95,9 @@ GO";
                 Assert.True(AnaForm.activeadmin);
                 Assert.False(f.Get<Panel>("LoginScreen").Visible);
                 Assert.True(f.Get<RadioButton>("radioButton3").Enabled);
-                Assert.Equal(2, DataRows(f.Get<DataGridView>("dataGridView5")));
+                Assert.Equal(2, Ui.DataRows(f.Get<DataGridView>("dataGridView5")).Count());
                 Assert.Equal(2, f.Get<ComboBox>("comboBox2").Items.Count);
-                Assert.Equal("sef Yönetici olarak Serigrafi prosesine giriş yapıldı.", Column(db, "SELECT Kullanici, Aciklama FROM LOGGER"));
+                Assert.Equal(new[] { "sef|Yönetici olarak Serigrafi prosesine giriş yapıldı." }, db.Column("SELECT Kullanici, Aciklama FROM LOGGER"));
             });
         }
 
@@ -153,15 +139,15 @@ GO";
                 f.Press("EkleButon");
 
                 Assert.Equal(2, Ui.Messages.Count(m => m.StartsWith("Veri Tabloya Eklendi.")));
-                Assert.Equal("IE-1 MRT-1 Siyah 2 LOT-1 4 1 2 0.5,IE-2 MRT-2 Beyaz 2 LOT-1 4 1 4 1",
-                    Column(db, "SELECT IsEmri, UrunKodu, BaskiRengi, BaskiKalinlik, BoyaPartiNO, Uretim_Adedi, Fire_Adedi, UretimM2, FireM2 FROM Serigrafi_Uretim ORDER BY IsEmri"));
-                Assert.Equal("IE-1 4,IE-2 4", Column(db, "SELECT IsEmri, Adet FROM Serigrafi_Stok ORDER BY IsEmri"));
-                Assert.Equal("IE-1 6,IE-2 6", Column(db, "SELECT IsEmri, Adet FROM Rodaj_Stok ORDER BY IsEmri"));
-                Assert.Equal("IE-1 5,IE-2 5", Column(db, "SELECT IsEmri, Adet FROM Serigrafi_Yapilacaklar ORDER BY IsEmri"));
-                Assert.Equal("IE-1 4 Küçük Cam (İç),IE-2 4 Küçük Cam (İç)", Column(db, "SELECT IsEmri, Adet, CamTarafi FROM LFirin_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal(new[] { "IE-1|MRT-1|Siyah|2|LOT-1|4|1|2|0.5", "IE-2|MRT-2|Beyaz|2|LOT-1|4|1|4|1" },
+                    db.Column("SELECT IsEmri, UrunKodu, BaskiRengi, BaskiKalinlik, BoyaPartiNO, Uretim_Adedi, Fire_Adedi, UretimM2, FireM2 FROM Serigrafi_Uretim ORDER BY IsEmri"));
+                Assert.Equal(new[] { "IE-1|4", "IE-2|4" }, db.Column("SELECT IsEmri, Adet FROM Serigrafi_Stok ORDER BY IsEmri"));
+                Assert.Equal(new[] { "IE-1|6", "IE-2|6" }, db.Column("SELECT IsEmri, Adet FROM Rodaj_Stok ORDER BY IsEmri"));
+                Assert.Equal(new[] { "IE-1|5", "IE-2|5" }, db.Column("SELECT IsEmri, Adet FROM Serigrafi_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal(new[] { "IE-1|4|Küçük Cam (İç)", "IE-2|4|Küçük Cam (İç)" }, db.Column("SELECT IsEmri, Adet, CamTarafi FROM LFirin_Yapilacaklar ORDER BY IsEmri"));
                 Assert.Equal(2, db.Query(Factory, "SELECT * FROM Monitor").Rows.Count);
                 Assert.Equal(2, db.Query(Factory, "SELECT * FROM LOGGER WHERE Aciklama LIKE 'Serigrafi_Uretime veri girişi yapıldı.%'").Rows.Count);
-                Assert.Equal(2, DataRows(f.Get<DataGridView>("dataGridView1")));
+                Assert.Equal(2, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());
                 Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
             });
         }
@@ -186,13 +172,13 @@ GO";
                     f.Press("EkleButon");
                 }
 
-                Assert.Equal("IE-1 MRT-1 Siyah 3 1.5,IE-1 MRT-1 Siyah 2 1", Column(db, "SELECT IsEmri, UrunKodu, BaskiRengi, Uretim_Adedi, UretimM2 FROM Serigrafi_Uretim ORDER BY ID"));
-                Assert.Equal("IE-1 5", Column(db, "SELECT IsEmri, Adet FROM Serigrafi_Stok"));
-                Assert.Equal("IE-1 5,IE-2 10", Column(db, "SELECT IsEmri, Adet FROM Rodaj_Stok ORDER BY IsEmri"));
-                Assert.Equal("IE-1 5,IE-2 10", Column(db, "SELECT IsEmri, Adet FROM Serigrafi_Yapilacaklar ORDER BY IsEmri"));
-                Assert.Equal("IE-1 5", Column(db, "SELECT IsEmri, Adet FROM LFirin_Yapilacaklar"));
-                Assert.Equal("Serigrafi (ayse) - IE-1 / MRT-1 / Üretim ad. : 3 / Fire ad. : ,Serigrafi (ayse) - IE-1 / MRT-1 / Üretim ad. : 2 / Fire ad. : ", Column(db, "SELECT Monitor FROM Monitor ORDER BY ID"));
-                Assert.Equal(2, DataRows(f.Get<DataGridView>("dataGridView1")));
+                Assert.Equal(new[] { "IE-1|MRT-1|Siyah|3|1.5", "IE-1|MRT-1|Siyah|2|1" }, db.Column("SELECT IsEmri, UrunKodu, BaskiRengi, Uretim_Adedi, UretimM2 FROM Serigrafi_Uretim ORDER BY ID"));
+                Assert.Equal(new[] { "IE-1|5" }, db.Column("SELECT IsEmri, Adet FROM Serigrafi_Stok"));
+                Assert.Equal(new[] { "IE-1|5", "IE-2|10" }, db.Column("SELECT IsEmri, Adet FROM Rodaj_Stok ORDER BY IsEmri"));
+                Assert.Equal(new[] { "IE-1|5", "IE-2|10" }, db.Column("SELECT IsEmri, Adet FROM Serigrafi_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal(new[] { "IE-1|5" }, db.Column("SELECT IsEmri, Adet FROM LFirin_Yapilacaklar"));
+                Assert.Equal(new[] { "Serigrafi (ayse) - IE-1 / MRT-1 / Üretim ad. : 3 / Fire ad. : ", "Serigrafi (ayse) - IE-1 / MRT-1 / Üretim ad. : 2 / Fire ad. : " }, db.Column("SELECT Monitor FROM Monitor ORDER BY ID"));
+                Assert.Equal(2, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());
             });
         }
 
@@ -210,17 +196,12 @@ GO";
                 f.Get<TextBox>("isemri").Text = "IE-1";
                 f.Get<TextBox>("uretimadedi").Text = "7";
                 f.Get<TextBox>("fireadedi").Text = "0";
-                Ui.Answer<PermissionForm>(p =>
-                {
-                    p.Get<TextBox>("yetkilika").Text = "sef";
-                    p.Get<TextBox>("yetkilipw").Text = "9876";
-                    p.Press("onayla");
-                });
+                Ui.Permit("9876");
                 f.Press("button2");
 
                 Assert.Contains("Updated with Admin Authentication", Ui.Messages);
-                Assert.Equal("7,2,4", Column(db, "SELECT Uretim_Adedi FROM Serigrafi_Uretim ORDER BY ID"));
-                Assert.Equal("IE-1 7", Column(db, "SELECT IsEmri, Adet FROM Serigrafi_Stok"));
+                Assert.Equal(new[] { "7", "2", "4" }, db.Column("SELECT Uretim_Adedi FROM Serigrafi_Uretim ORDER BY ID"));
+                Assert.Equal(new[] { "IE-1|7" }, db.Column("SELECT IsEmri, Adet FROM Serigrafi_Stok"));
             });
         }
 
@@ -235,9 +216,9 @@ GO";
                 f.Press("button3");
 
                 Assert.Equal(new[] { "Deleted with Admin Login", "Deleted with Admin Login" }, Ui.Messages);
-                Assert.Equal("IE-2 4", Column(db, "SELECT IsEmri, Uretim_Adedi FROM Serigrafi_Uretim"));
-                Assert.Equal("", Column(db, "SELECT Adet FROM Serigrafi_Stok"));
-                Assert.Equal(0, DataRows(f.Get<DataGridView>("dataGridView1")));
+                Assert.Equal(new[] { "IE-2|4" }, db.Column("SELECT IsEmri, Uretim_Adedi FROM Serigrafi_Uretim"));
+                Assert.Empty(db.Column("SELECT Adet FROM Serigrafi_Stok"));
+                Assert.Empty(Ui.DataRows(f.Get<DataGridView>("dataGridView1")));
             });
         }
 
@@ -249,17 +230,12 @@ GO";
             {
                 var f = Open("ayse", "1234");
                 f.Get<DataGridView>("dataGridView1").Rows[0].Selected = true;
-                Ui.Answer<PermissionForm>(p =>
-                {
-                    p.Get<TextBox>("yetkilika").Text = "sef";
-                    p.Get<TextBox>("yetkilipw").Text = "1111";
-                    p.Press("onayla");
-                });
+                Ui.Permit("1111");
                 f.Press("button3");
 
                 Assert.Equal(new[] { "Yetkili Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
                 Assert.Equal(3, db.Query(Factory, "SELECT * FROM Serigrafi_Uretim").Rows.Count);
-                Assert.Equal("5", Column(db, "SELECT Adet FROM Serigrafi_Stok"));
+                Assert.Equal(new[] { "5" }, db.Column("SELECT Adet FROM Serigrafi_Stok"));
             });
         }
 
@@ -271,14 +247,14 @@ GO";
             {
                 var f = Open("sef", "9876", admin: true);
                 var list = f.Get<DataGridView>("dataGridView1");
-                Assert.Equal(2, DataRows(list));
+                Assert.Equal(2, Ui.DataRows(list).Count());
                 f.Press("radioButton2");
-                Assert.Equal(1, DataRows(list));
+                Assert.Single(Ui.DataRows(list));
                 Assert.Equal(System.Drawing.Color.Red, list.Rows[0].DefaultCellStyle.BackColor);
                 f.Press("radioButton3");
-                Assert.Equal(3, DataRows(list));
+                Assert.Equal(3, Ui.DataRows(list).Count());
                 f.Press("radioButton1");
-                Assert.Equal("2,3", string.Join(",", list.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Uretim_Adedi"].Value)));
+                Assert.Equal("2,3", string.Join(",", Ui.DataRows(list).Select(r => r.Cells["Uretim_Adedi"].Value)));
             });
         }
 
@@ -289,13 +265,13 @@ GO";
             Ui.Run(() =>
             {
                 var f = Open("ayse", "1234");
-                var timer = (Timer)typeof(Serigrafi).GetField("UpdateTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                var timer = Ui.UpdateTimer(f);
                 Assert.True(timer.Enabled);
                 db.Execute(Factory, "INSERT INTO Serigrafi_Stok (Kullanici, IsEmri, Adet) VALUES (N'ayse', N'IE-2', 3)");
                 db.Execute(Factory, "DELETE FROM Serigrafi_Yapilacaklar WHERE IsEmri = N'IE-2'");
-                typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(timer, new object[] { EventArgs.Empty });
-                Assert.Equal(1, DataRows(f.Get<DataGridView>("dataGridView4")));
-                Assert.Equal(1, DataRows(f.Get<DataGridView>("dataGridView5")));
+                Ui.Tick(timer);
+                Assert.Single(Ui.DataRows(f.Get<DataGridView>("dataGridView4")));
+                Assert.Single(Ui.DataRows(f.Get<DataGridView>("dataGridView5")));
 
                 f.Press("button13");
                 Assert.False(timer.Enabled);
@@ -321,7 +297,7 @@ GO";
                 f.Get<RichTextBox>("richTextBox1").Text = "Silecek lastiği değişti";
                 f.Press("button4");
                 Assert.Equal("Bakım Başladı.", Ui.Messages.Last());
-                Assert.Equal("Serigrafi-1 Silecek lastiği değişti", Column(db, "SELECT Proses, Bakim_Nedeni, Bitis FROM Serigrafi_BakimAriza").Trim());
+                Assert.Equal(new[] { "Serigrafi-1|Silecek lastiği değişti|" }, db.Column("SELECT Proses, Bakim_Nedeni, Bitis FROM Serigrafi_BakimAriza"));
                 Assert.False(f.Get<GroupBox>("UretimBox").Enabled);
                 Assert.True(f.Get<Button>("button1").Enabled);
                 Assert.Equal(1, db.Query(Factory, "SELECT * FROM LOGGER WHERE Aciklama = N'Bakım / Arıza başlatıldı.'").Rows.Count);

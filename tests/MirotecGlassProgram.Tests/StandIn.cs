@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using VeltaFen._2_MirotecGlassProgram.Forms;
 
@@ -63,6 +64,12 @@ namespace MirotecGlassProgram.Tests
                 new SqlDataAdapter(command).Fill(table);
                 return table;
             }
+        }
+
+        /// The rows of a query on the factory catalog as strings, a row's values joined by "|".
+        public string[] Column(string sql)
+        {
+            return Query("Mirotec Glass Factory", sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
         }
 
         public int Execute(string catalog, string sql, params SqlParameter[] parameters)

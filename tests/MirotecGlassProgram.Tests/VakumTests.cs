@@ -2,7 +2,6 @@ using System.Linq;
 using System.Windows.Forms;
 using VeltaFen._2_MirotecGlassProgram.Forms;
 using Xunit;
-using static MirotecGlassProgram.Tests.Station;
 
 namespace MirotecGlassProgram.Tests
 {
@@ -30,9 +29,9 @@ INSERT INTO vakum_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'vak'
 INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Adet) VALUES (N'vak', GETDATE(), N'1', N'IE-1', N'MRT-1', 20)
 ";
 
-        private static Vakum Open() => LogIn<Vakum>("vakumButton", "userNameBox", "userPasswordBox", "loginuser", "vak", "1234");
+        private static Vakum Open() => Ui.LogIn<Vakum>("vakumButton", "userNameBox", "userPasswordBox", "loginuser", "vak", "1234");
 
-        private static Vakum OpenAsAdmin() => LogIn<Vakum>("vakumButton", "adminNameBox", "adminPasswordBox", "loginyetkili", "sef", "9876", "loginprofile");
+        private static Vakum OpenAsAdmin() => Ui.LogIn<Vakum>("vakumButton", "adminNameBox", "adminPasswordBox", "loginyetkili", "sef", "9876", "loginprofile");
 
         [Fact]
         public void OperatorSwitchesLoginSetsAndLogsInAfterAWrongPassword()
@@ -63,7 +62,7 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
                 Assert.Equal("Torba istendi.", f.Get<DataGridView>("dataGridView2").Rows[0].Cells["Mesaj"].Value);
                 Assert.Equal(new object[] { "V01 - Kaçak : Vakum tutmadı" }, f.Get<ComboBox>("firekodu").Items.Cast<object>());
                 Assert.Equal(new object[] { "MRT-1", "MRT-2" }, f.Get<ComboBox>("comboBox2").Items.Cast<object>());
-                Assert.Equal(new object[] { "Kullanıcı olarak Vakum prosesine giriş yapıldı." }, Column(db, "SELECT Aciklama FROM LOGGER WHERE Kullanici = 'vak'"));
+                Assert.Equal(new[] { "Kullanıcı olarak Vakum prosesine giriş yapıldı." }, db.Column("SELECT Aciklama FROM LOGGER WHERE Kullanici = 'vak'"));
             });
         }
 
@@ -73,7 +72,7 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
             using var db = StandIn.Start(Rows);
             Ui.Run(() =>
             {
-                var f = LogIn<Vakum>("vakumButton", "adminNameBox", "adminPasswordBox", "loginyetkili", "sef", "1111", "loginprofile");
+                var f = Ui.LogIn<Vakum>("vakumButton", "adminNameBox", "adminPasswordBox", "loginyetkili", "sef", "1111", "loginprofile");
                 Assert.Equal(new[] { "Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
                 Assert.Equal("", f.Get<TextBox>("adminPasswordBox").Text);
                 Assert.False(AnaForm.activeadmin);
@@ -83,8 +82,8 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
                 Assert.True(AnaForm.activeadmin);
                 Assert.True(f.Get<RadioButton>("radioButton3").Enabled && f.Get<GroupBox>("UretimBox").Enabled);
                 Assert.Equal(2, f.Get<ComboBox>("comboBox2").Items.Count);
-                Assert.Equal(new object[] { "Yönetici olarak Vakum prosesine hatalı giriş yapıldı.", "Yönetici olarak Vakum prosesine giriş yapıldı." },
-                    Column(db, "SELECT Aciklama FROM LOGGER WHERE Kullanici = 'sef' ORDER BY ID"));
+                Assert.Equal(new[] { "Yönetici olarak Vakum prosesine hatalı giriş yapıldı.", "Yönetici olarak Vakum prosesine giriş yapıldı." },
+                    db.Column("SELECT Aciklama FROM LOGGER WHERE Kullanici = 'sef' ORDER BY ID"));
             });
         }
 
@@ -116,21 +115,21 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
             Ui.Run(() =>
             {
                 var f = Open();
-                ShowTab(f, "tabPage4");
-                Select(f.Get<DataGridView>("dataGridView5"), 0, 1);
-                Fill(f, null, "3", "1");
+                f.Show<TabPage>("tabPage4");
+                Ui.Select(f.Get<DataGridView>("dataGridView5"), 0, 1);
+                Ui.Fill(f, null, "3", "1");
                 f.Press("EkleButon");
                 Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
                 var made = db.Query("Mirotec Glass Factory", "SELECT IsEmri, UrunKodu, Uretim_Adedi, Fire_Adedi, Fire_Kodu, UretimM2, FireM2, Kullanici FROM vakum_Uretim ORDER BY IsEmri");
                 Assert.Equal(new object[] { "IE-1", "MRT-1", 3, 1, "V01 - Kaçak : Vakum tutmadı", 1.5, 0.5, "vak" }, made.Rows[0].ItemArray);
                 Assert.Equal(new object[] { "IE-2", "MRT-2", 3, 1, "V01 - Kaçak : Vakum tutmadı", 6.0, 2.0, "vak" }, made.Rows[1].ItemArray);
-                Assert.Equal(new object[] { 3, 3 }, Column(db, "SELECT Adet FROM vakum_Stok ORDER BY IsEmri"));
-                Assert.Equal(new object[] { 7, 7 }, Column(db, "SELECT Adet FROM Pvb_Stok ORDER BY IsEmri"));
-                Assert.Equal(new object[] { 6, 6 }, Column(db, "SELECT Adet FROM Vakum_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal(new[] { "3", "3" }, db.Column("SELECT Adet FROM vakum_Stok ORDER BY IsEmri"));
+                Assert.Equal(new[] { "7", "7" }, db.Column("SELECT Adet FROM Pvb_Stok ORDER BY IsEmri"));
+                Assert.Equal(new[] { "6", "6" }, db.Column("SELECT Adet FROM Vakum_Yapilacaklar ORDER BY IsEmri"));
                 var next = db.Query("Mirotec Glass Factory", "SELECT Oncelik, IsEmri, UrunKodu, Adet FROM Otoklav_Yapilacaklar ORDER BY IsEmri");
                 Assert.Equal(new object[] { "2", "IE-2", "MRT-2", 3 }, next.Rows[1].ItemArray);
-                Assert.Equal(2, Column(db, "SELECT Monitor FROM Monitor WHERE Monitor LIKE 'Vakum (vak) - IE-%'").Length);
-                Assert.Equal(2, Column(db, "SELECT ID FROM LOGGER WHERE Aciklama LIKE 'Vakum_Uretime veri girişi yapıldı.%'").Length);
+                Assert.Equal(2, db.Column("SELECT Monitor FROM Monitor WHERE Monitor LIKE 'Vakum (vak) - IE-%'").Length);
+                Assert.Equal(2, db.Column("SELECT ID FROM LOGGER WHERE Aciklama LIKE 'Vakum_Uretime veri girişi yapıldı.%'").Length);
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
                 Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
             });
@@ -144,17 +143,17 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
             {
                 var f = Open();
                 f.Get<RadioButton>("elilegiris").Checked = true;
-                Fill(f, "IE-1", "2");
+                Ui.Fill(f, "IE-1", "2");
                 f.Press("EkleButon");
-                Fill(f, "IE-1", "3", "1");
+                Ui.Fill(f, "IE-1", "3", "1");
                 f.Press("EkleButon");
                 Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
-                Assert.Equal(new object[] { 2, 3 }, Column(db, "SELECT Uretim_Adedi FROM vakum_Uretim ORDER BY ID"));
-                Assert.Equal("Pvb (vak) - IE-1 / MRT-1 / Üretim ad. : 2 / Fire ad. : ", Column(db, "SELECT Monitor FROM Monitor ORDER BY ID")[0]);
-                Assert.Equal(new object[] { 5 }, Column(db, "SELECT Adet FROM vakum_Stok"));
-                Assert.Equal(new object[] { 5, 10 }, Column(db, "SELECT Adet FROM Pvb_Stok ORDER BY IsEmri"));
-                Assert.Equal(new object[] { 4, 10 }, Column(db, "SELECT Adet FROM Vakum_Yapilacaklar ORDER BY IsEmri"));
-                Assert.Equal(new object[] { 5 }, Column(db, "SELECT Adet FROM Otoklav_Yapilacaklar"));
+                Assert.Equal(new[] { "2", "3" }, db.Column("SELECT Uretim_Adedi FROM vakum_Uretim ORDER BY ID"));
+                Assert.Equal("Pvb (vak) - IE-1 / MRT-1 / Üretim ad. : 2 / Fire ad. : ", db.Column("SELECT Monitor FROM Monitor ORDER BY ID")[0]);
+                Assert.Equal(new[] { "5" }, db.Column("SELECT Adet FROM vakum_Stok"));
+                Assert.Equal(new[] { "5", "10" }, db.Column("SELECT Adet FROM Pvb_Stok ORDER BY IsEmri"));
+                Assert.Equal(new[] { "4", "10" }, db.Column("SELECT Adet FROM Vakum_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal(new[] { "5" }, db.Column("SELECT Adet FROM Otoklav_Yapilacaklar"));
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
             });
         }
@@ -167,18 +166,18 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
             {
                 var f = Open();
                 f.Get<RadioButton>("elilegiris").Checked = true;
-                Fill(f, "IE", "2");
+                Ui.Fill(f, "IE", "2");
                 f.Press("EkleButon");
-                Fill(f, "IE-1", "2", "1");
+                Ui.Fill(f, "IE-1", "2", "1");
                 f.Get<ComboBox>("firekodu").Text = "";
                 f.Press("EkleButon");
-                Fill(f, "IE-1", "11");
+                Ui.Fill(f, "IE-1", "11");
                 f.Press("EkleButon");
                 Assert.Equal(new[] { "Lütfen tabloya girilmesi gereken verileri boş bırakmayınız.", "Lütfen tabloya girilmesi gereken verileri boş bırakmayınız.",
                     "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 10" }, Ui.Messages);
-                Assert.Empty(Column(db, "SELECT ID FROM vakum_Uretim"));
-                Assert.Empty(Column(db, "SELECT ID FROM Otoklav_Yapilacaklar"));
-                Assert.Equal(new object[] { 10, 10 }, Column(db, "SELECT Adet FROM Pvb_Stok"));
+                Assert.Empty(db.Column("SELECT ID FROM vakum_Uretim"));
+                Assert.Empty(db.Column("SELECT ID FROM Otoklav_Yapilacaklar"));
+                Assert.Equal(new[] { "10", "10" }, db.Column("SELECT Adet FROM Pvb_Stok"));
             });
         }
 
@@ -190,19 +189,19 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
             {
                 var f = OpenAsAdmin();
                 f.Get<RadioButton>("elilegiris").Checked = true;
-                Select(f.Get<DataGridView>("dataGridView1"), 0);
-                Fill(f, "IE-1", "6");
+                Ui.Select(f.Get<DataGridView>("dataGridView1"), 0);
+                Ui.Fill(f, "IE-1", "6");
                 f.Press("button2");
                 Assert.Equal(new[] { "Updated with Admin Login" }, Ui.Messages);
-                Assert.Equal(new object[] { 5, 6, 4 }, Column(db, "SELECT Uretim_Adedi FROM vakum_Uretim ORDER BY ID"));
+                Assert.Equal(new[] { "5", "6", "4" }, db.Column("SELECT Uretim_Adedi FROM vakum_Uretim ORDER BY ID"));
                 AnaForm.activeadmin = false;
                 Ui.Messages.Clear();
-                PermitAs("9876");
-                Select(f.Get<DataGridView>("dataGridView1"), 0, 1);
-                Fill(f, "IE-1", "7");
+                Ui.Permit("9876");
+                Ui.Select(f.Get<DataGridView>("dataGridView1"), 0, 1);
+                Ui.Fill(f, "IE-1", "7");
                 f.Press("button2");
                 Assert.Equal(new[] { "Updated with Admin Authentication", "Updated with Admin Authentication" }, Ui.Messages);
-                Assert.Equal(new object[] { 7, 7, 4 }, Column(db, "SELECT Uretim_Adedi FROM vakum_Uretim ORDER BY ID"));
+                Assert.Equal(new[] { "7", "7", "4" }, db.Column("SELECT Uretim_Adedi FROM vakum_Uretim ORDER BY ID"));
             });
         }
 
@@ -214,26 +213,26 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
             {
                 var f = Open();
                 var grid = f.Get<DataGridView>("dataGridView1");
-                PermitAs("1111");
-                Select(grid, 0, 1);
+                Ui.Permit("1111");
+                Ui.Select(grid, 0, 1);
                 f.Press("button3");
                 Assert.Equal(new[] { "Yetkili Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
-                Assert.Equal(3, Column(db, "SELECT ID FROM vakum_Uretim").Length);
+                Assert.Equal(3, db.Column("SELECT ID FROM vakum_Uretim").Length);
                 Ui.Messages.Clear();
-                PermitAs("9876");
-                Select(grid, 0);
+                Ui.Permit("9876");
+                Ui.Select(grid, 0);
                 f.Press("button3");
                 Assert.Equal(new[] { "Deleted with Admin Authentication" }, Ui.Messages);
-                Assert.Equal(new object[] { 17 }, Column(db, "SELECT Adet FROM vakum_Stok"));
-                Assert.Equal(new object[] { 17 }, Column(db, "SELECT Adet FROM Otoklav_Yapilacaklar"));
+                Assert.Equal(new[] { "17" }, db.Column("SELECT Adet FROM vakum_Stok"));
+                Assert.Equal(new[] { "17" }, db.Column("SELECT Adet FROM Otoklav_Yapilacaklar"));
                 AnaForm.activeadmin = true;
                 Ui.Messages.Clear();
-                Select(grid, 0);
+                Ui.Select(grid, 0);
                 f.Press("button3");
                 Assert.Equal(new[] { "Deleted with Admin Login" }, Ui.Messages);
-                Assert.Equal(new object[] { 4 }, Column(db, "SELECT Uretim_Adedi FROM vakum_Uretim"));
-                Assert.Equal(new object[] { 12 }, Column(db, "SELECT Adet FROM vakum_Stok"));
-                Assert.Equal(new object[] { 12 }, Column(db, "SELECT Adet FROM Otoklav_Yapilacaklar"));
+                Assert.Equal(new[] { "4" }, db.Column("SELECT Uretim_Adedi FROM vakum_Uretim"));
+                Assert.Equal(new[] { "12" }, db.Column("SELECT Adet FROM vakum_Stok"));
+                Assert.Equal(new[] { "12" }, db.Column("SELECT Adet FROM Otoklav_Yapilacaklar"));
                 Assert.Equal(0, grid.Rows.Count - 1);
             });
         }
@@ -247,23 +246,23 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
                 var f = Open();
                 var grid = f.Get<DataGridView>("dataGridView1");
                 f.Press("radioButton2");
-                Assert.Equal(new object[] { "IE-2" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["IsEmri"].Value));
+                Assert.Equal(new object[] { "IE-2" }, Ui.DataRows(grid).Select(r => r.Cells["IsEmri"].Value));
                 f.Press("radioButton1");
                 Assert.Equal(2, grid.Rows.Count - 1);
                 Assert.Equal(System.Drawing.Color.Red, grid.Rows[0].DefaultCellStyle.BackColor);
                 db.Execute("Mirotec Glass Factory", "INSERT INTO Vakum_Yapilacaklar (Oncelik, IsEmri, Adet) VALUES (N'Özel', N'IE-3', 5)");
-                ShowTab(f, "tabPage4");
+                f.Show<TabPage>("tabPage4");
                 f.Press("button11");
                 var todo = f.Get<DataGridView>("dataGridView5");
-                Assert.Equal(new object[] { "IE-1", "IE-2", "IE-3" }, todo.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["IsEmri"].Value));
+                Assert.Equal(new object[] { "IE-1", "IE-2", "IE-3" }, Ui.DataRows(todo).Select(r => r.Cells["IsEmri"].Value));
                 Assert.Equal(System.Drawing.Color.Red, todo.Rows[2].DefaultCellStyle.BackColor);
                 Assert.Equal(System.Drawing.Color.Yellow, todo.Rows[1].DefaultCellStyle.BackColor);
-                ShowTab(f, "tabPage1");
-                var timer = UpdateTimer(f);
+                f.Show<TabPage>("tabPage1");
+                var timer = Ui.UpdateTimer(f);
                 f.Press("button13");
                 Assert.True(timer.Enabled);
                 db.Execute("Mirotec Glass Factory", "DELETE FROM Vakum_Yapilacaklar WHERE IsEmri = 'IE-1'");
-                Tick(timer);
+                Ui.Tick(timer);
                 Assert.Equal(2, todo.Rows.Count - 1);
                 f.Press("button13");
                 Assert.False(timer.Enabled);
@@ -277,7 +276,7 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
             Ui.Run(() =>
             {
                 var f = Open();
-                PressEveryHelpButton(f);
+                Ui.PressEveryHelpButton(f);
                 Assert.Equal(8, Ui.Messages.Count);
                 Assert.StartsWith("'İş Emirleri' sekmesindeki", Ui.Messages[0]);
                 Assert.Equal(7, Application.OpenForms.OfType<HelpViewerForm>().Count());

@@ -15,20 +15,23 @@ namespace MirotecGlassProgram.Tests
     {
         public static readonly string Root = FindRoot();
         private readonly Process process;
-        private readonly string rowsFile;
+        private readonly string folder;
 
-        private StandIn(Process process, string rowsFile)
+        private StandIn(Process process, string folder)
         {
             this.process = process;
-            this.rowsFile = rowsFile;
+            this.folder = folder;
         }
 
         public static StandIn Start(string rowsSql = null)
         {
-            string rowsFile = Path.GetTempFileName();
+            // One folder for the test's rows and the catalogs' files, removed with the stand-in.
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string rowsFile = Path.Combine(folder, "rows.sql");
+            Directory.CreateDirectory(folder);
             File.WriteAllText(rowsFile, rowsSql ?? "");
             var psi = new ProcessStartInfo("dotnet",
-                "\"" + Path.Combine(Root, "stubs/SqlServerStub/bin/Debug/net10.0/SqlServerStub.dll") + "\" --port 0 \"" +
+                "\"" + Path.Combine(Root, "stubs/SqlServerStub/bin/Debug/net10.0/SqlServerStub.dll") + "\" --port 0 --data \"" + folder + "\" \"" +
                 Path.Combine(Root, "db/schema.sql") + "\" \"" + rowsFile + "\"")
             {
                 UseShellExecute = false,
@@ -48,7 +51,7 @@ namespace MirotecGlassProgram.Tests
                     AnaForm.DATABASEPROSESPW = "proses";
                     AnaForm.activeadmin = false;
                     AnaForm.IsConfirmed = false;
-                    return new StandIn(process, rowsFile);
+                    return new StandIn(process, folder);
                 }
             }
             throw new InvalidOperationException("the database stand-in did not start");
@@ -93,8 +96,9 @@ namespace MirotecGlassProgram.Tests
         {
             SqlConnection.ClearAllPools();
             if (!process.HasExited) process.Kill();
+            process.WaitForExit();
             process.Dispose();
-            File.Delete(rowsFile);
+            Directory.Delete(folder, true);
         }
 
         private static string FindRoot()

@@ -271,7 +271,7 @@ class Engine
         void CreateTable(List<Tok> toks)
         {
             var tr = new Translator(e, s, new HashSet<string>(), toks.GetRange(2, toks.Count - 2));
-            var (db, table, written) = tr.TableName();
+            var (db, table, _) = tr.TableName();
             if (e.Columns(s, db, table) != null) throw new TsqlError(2714, $"There is already an object named '{table}' in the database.");
             int p = 2;
             while (p < toks.Count && !toks[p].IsOp("(")) p++;

@@ -11,7 +11,6 @@ record Tok(TK K, string S)
     public bool Is(string kw) => K == TK.Id && S.Equals(kw, StringComparison.OrdinalIgnoreCase);
     public bool IsOp(string op) => K == TK.Op && S == op;
     public bool IsName => K is TK.Id or TK.QId;
-    public override string ToString() => K switch { TK.Str => "'" + S + "'", TK.QId => "[" + S + "]", _ => S };
 }
 
 /// <summary>A failed statement, answered with SQL Server's error number and text.</summary>

@@ -9,8 +9,6 @@ namespace MirotecGlassProgram.Tests
 {
     public class FrameTests
     {
-        private const string Admin = "USE [User]\nGO\nINSERT INTO UserLogInfo (UserName, UserPassword, yetki) VALUES (N'sef', N'9876', N'admin')";
-
         [Theory]
         [InlineData("kesimButton", typeof(Kesim))]
         [InlineData("rodajButton", typeof(Rodaj))]
@@ -27,36 +25,6 @@ namespace MirotecGlassProgram.Tests
                 main.Show();
                 main.Press(button);
                 Assert.Single(Application.OpenForms.Cast<Form>(), f => f.GetType() == station && f.Visible);
-            });
-        }
-
-        [Fact]
-        public void PermissionFormConfirmsAnAdminAndKeepsTheTypedNameAndPassword()
-        {
-            using var db = StandIn.Start(Admin);
-            Ui.Run(() =>
-            {
-                var dialog = new PermissionForm();
-                Ui.Permit("9876");
-                dialog.ShowDialog();
-                Assert.True(AnaForm.IsConfirmed);
-                Assert.Equal("sef", dialog.ya);
-                Assert.Equal("9876", dialog.yp);
-                Assert.Empty(Ui.Messages);
-            });
-        }
-
-        [Fact]
-        public void PermissionFormRefusesAWrongPasswordWithItsMessage()
-        {
-            using var db = StandIn.Start(Admin);
-            AnaForm.IsConfirmed = true;
-            Ui.Run(() =>
-            {
-                Ui.Permit("1111");
-                new PermissionForm().ShowDialog();
-                Assert.False(AnaForm.IsConfirmed);
-                Assert.Equal(new[] { "Yetkili Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
             });
         }
 

@@ -422,6 +422,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 login.Enabled = false;
                 login.Visible = false;
                 radioButton3.Enabled = false;
+                AnaForm.activeadmin = false;
                 butoniptalet = 1;
                 UretimBox.Enabled = true;
                 BakimBox.Enabled = true;

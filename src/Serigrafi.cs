@@ -310,6 +310,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             {
                 LoginScreen.Enabled = false; LoginScreen.Visible = false; loginprofile.Enabled = false; loginprofile.Visible = false; kgirisi.Enabled = false; kgirisi.Visible = false; ka.Enabled = false; ka.Visible = false; pw.Enabled = false; pw.Visible = false; loginuser.Enabled = false; loginuser.Visible = false;
                 radioButton3.Enabled = false;
+                AnaForm.activeadmin = false;
                 butoniptalet = 1;
                 UretimBox.Enabled = true;
                 BakimBox.Enabled = true;

@@ -190,6 +190,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 loginuser.Enabled = false;
                 loginuser.Visible = false;
                 radioButton3.Enabled = false;
+                AnaForm.activeadmin = false;
                 butoniptalet = 1;
                 UretimBox.Enabled = true;
                 BakimBox.Enabled = true;

@@ -79,6 +79,7 @@ GO
             using var db = StandIn.Start(Records);
             Ui.Run(() =>
             {
+                AnaForm.activeadmin = true; // left by a supervisor's earlier session
                 var f = Open("kesim", "0000");
                 Assert.Equal(new[] { "Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
                 Assert.False(f.Get<GroupBox>("UretimBox").Enabled);

@@ -62,6 +62,7 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
             using var db = StandIn.Start(Rows + "\nINSERT INTO LFirin_Stok (IsEmri,Adet) VALUES (N'IE1',4)");
             Ui.Run(() =>
             {
+                AnaForm.activeadmin = true; // left by a supervisor's earlier session
                 var f = Open("ali", "yanlis");
                 Assert.Equal(new[] { "Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
                 Assert.True(f.Get<Panel>("LoginScreen").Visible);
@@ -72,6 +73,7 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
                 f.Press("loginuser");
                 Assert.False(f.Get<Panel>("LoginScreen").Visible);
                 Assert.True(f.Get<GroupBox>("UretimBox").Enabled && f.Get<GroupBox>("IletisimPanel").Enabled);
+                Assert.False(AnaForm.activeadmin);
                 Assert.Equal("IE1", f.Get<DataGridView>("dataGridView4").Rows[0].Cells["IsEmri"].Value);
                 Assert.Equal(new object[] { "L01 - Kabarcık : Hava" }, f.Get<ComboBox>("firekodu").Items.Cast<object>());
                 Assert.Equal(new object[] { "PR1", "PR2" }, f.Get<ComboBox>("comboBox2").Items.Cast<object>());

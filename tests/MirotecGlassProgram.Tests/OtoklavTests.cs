@@ -38,6 +38,7 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
             using var db = StandIn.Start(Produced);
             Ui.Run(() =>
             {
+                AnaForm.activeadmin = true; // left by a supervisor's earlier session
                 var f = Ui.OpenStation<Otoklav>("otoklavButton");
                 f.Press("loginprofile");
                 Assert.True(f.Get<TextBox>("yetkilika").Visible && !f.Get<TextBox>("ka").Visible);

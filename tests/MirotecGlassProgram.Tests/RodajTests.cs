@@ -63,6 +63,7 @@ INSERT INTO Kesim_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet, CamTarafi) VAL
             using var db = StandIn.Start(Rows);
             Ui.Run(() =>
             {
+                AnaForm.activeadmin = true; // left by a supervisor's earlier session
                 var f = Login("rodaj", "0000");
                 f.Get<TextBox>("UserNameBox").Text = "rodaj";
                 f.Get<TextBox>("UserPasswordBox").Text = "1234";

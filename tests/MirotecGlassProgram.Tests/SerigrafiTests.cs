@@ -52,6 +52,7 @@ GO";
             using var db = StandIn.Start(Rows);
             Ui.Run(() =>
             {
+                AnaForm.activeadmin = true; // left by a supervisor's earlier session
                 var f = Ui.OpenStation<Serigrafi>("serigrafiButton");
                 f.Press("loginprofile");
                 Assert.True(f.Get<TextBox>("yetkilika").Visible);

@@ -39,6 +39,7 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
             using var db = StandIn.Start(Produced);
             Ui.Run(() =>
             {
+                AnaForm.activeadmin = true; // left by a supervisor's earlier session
                 var f = Ui.OpenStation<Vakum>("vakumButton");
                 f.Press("loginprofile");
                 Assert.True(f.Get<TextBox>("adminNameBox").Visible && !f.Get<TextBox>("userNameBox").Visible);

@@ -627,7 +627,30 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
         private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            SqlConnection baglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
+            // One lookup per detail of the chosen product in CamOzellikleri.
+            string detay(string kolon)
+            {
+                SqlCommand sorgu = new SqlCommand("select " + kolon + " from CamOzellikleri where CamKodu=@veri", baglanti);
+                sorgu.Parameters.AddWithValue("@veri", comboBox2.Text);
+                baglanti.Open();
+                SqlDataReader okuyucu = sorgu.ExecuteReader();
+                string deger = okuyucu.Read() ? okuyucu[kolon].ToString() : "";
+                baglanti.Close();
+                return deger;
+            }
+            textBox8.Text = detay("DisCam_mm") + "mm";
+            textBox9.Text = detay("DisCam_Renk");
+            textBox10.Text = detay("DisCam_En") + "mm X " + detay("DisCam_Boy") + "mm";
+            textBox13.Text = detay("IcCam_mm") + "mm";
+            textBox12.Text = detay("IcCam_Renk");
+            textBox11.Text = detay("IcCam_En") + "mm X " + detay("IcCam_Boy") + "mm";
+            textBox14.Text = detay("Bombe");
+            textBox17.Text = detay("Pvb_renk") + "  " + detay("Pvb_boy") + "mm  " + detay("Pvb_mm");
+            label21.Text = detay("Srg_Alt") + "mm";
+            label10.Text = detay("Srg_Ust") + "mm";
+            label11.Text = detay("Srg_Sol") + "mm";
+            label20.Text = detay("Srg_Sag") + "mm";
         }
 
         private void richTextBox2_TextChanged(object sender, EventArgs e)

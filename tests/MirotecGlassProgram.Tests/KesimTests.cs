@@ -319,6 +319,21 @@ GO
         }
 
         [Fact]
+        public void ChoosingAProductFillsItsDetailsAndTheNextChoiceReplacesThem()
+        {
+            using var db = StandIn.Start(Rows + "UPDATE CamOzellikleri SET DisCam_mm=4, DisCam_Renk=N'Şeffaf', IcCam_mm=3, IcCam_Renk=N'Yeşil', Bombe=N'Var', Pvb_renk=N'Gri', Pvb_boy=990, Pvb_mm=1, Srg_Alt=25, Srg_Ust=60, Srg_Sol=20, Srg_Sag=30 WHERE CamKodu=N'MRT-1'");
+            Ui.Run(() =>
+            {
+                var f = Open("kesim", "1234");
+                var boxes = new[] { "textBox8", "textBox9", "textBox10", "textBox13", "textBox12", "textBox11", "textBox14", "textBox17", "label21", "label10", "label11", "label20" };
+                f.Show<ComboBox>("comboBox2").SelectedIndex = 0;
+                Assert.Equal(new[] { "4mm", "Şeffaf", "1000mm X 500mm", "3mm", "Yeşil", "1000mm X 400mm", "Var", "Gri  990mm  1", "25mm", "60mm", "20mm", "30mm" }, boxes.Select(b => f.Get<Control>(b).Text));
+                f.Get<ComboBox>("comboBox2").SelectedIndex = 1;
+                Assert.Equal(new[] { "mm", "", "600mm X 400mm", "mm", "", "600mm X 400mm", "", "  mm  ", "mm", "mm", "mm", "mm" }, boxes.Select(b => f.Get<Control>(b).Text));
+            });
+        }
+
+        [Fact]
         public void TheChosenProductsDrawingOpensAndTypingAMessageEnablesSend()
         {
             using var db = StandIn.Start(Rows);

@@ -23,8 +23,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             if (otomatik.Checked)
             {
                 // Each selected row is saved as its own record, with the same quantity, fire and
-                // lot text boxes, because those boxes are only cleared once the last selected row
-                // has been written.
+                // lot text boxes, because those boxes are only cleared after the loop.
+                SqlConnection GlassConn = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID=" + AnaForm.DATABASEPROSESID + ";Password=" + AnaForm.DATABASEPROSESPW + "");
                 foreach (DataGridViewRow row in dataGridView5.SelectedRows)
                 {
                     if (row.Selected)
@@ -40,7 +40,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         string secilen_urunkodu = Convert.ToString(row.Cells[5].Value);
                         string secilen_renk = Convert.ToString(row.Cells[8].Value);
                         string secilen_kalinlik = Convert.ToString(row.Cells[9].Value);
-                        SqlConnection GlassConn = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID=" + AnaForm.DATABASEPROSESID + ";Password=" + AnaForm.DATABASEPROSESPW + "");
 
                         // 99999 is the limit used when no Kesim_IsEmri row exists for the order.
                         // With that value the "more than required" check below passes for any
@@ -477,104 +476,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             #endregion
 
                             #endregion
-
-                            // Clearing and reloading wait for the last selected row.
-                            if (row != dataGridView5.SelectedRows[dataGridView5.SelectedRows.Count - 1]) continue;
-                            #region Text kısımların temizlenmesi
-                            // The inputs are cleared after all four writes because each write
-                            // reads them. Clearing earlier would send empty counts to the later
-                            // steps.
-                            uretimadedi.Text = null;
-                            fireadedi.Text = null;
-                            firekodu.Text = null;
-                            plakaadedi.Text = null;
-                            Camtarafi.Text = null;
-                            isemri.Text = null;
-                            isemri.Focus();
-                            #endregion
-
-                            #region DataGridView'leri Yenileme (Otomatik)
-
-                            #region Kesim_Uretim
-                            // Shows today's cutting records only, from midnight up to midnight
-                            // tomorrow, newest ID first. The RIGHT JOIN keeps records whose order
-                            // is missing from IsEmri, with an empty UrunKodu. Fill opens and
-                            // closes GlassConn itself when it is closed.
-                            SqlDataAdapter myDataAdapterd = new SqlDataAdapter("SELECT Kesim_Uretim.Kullanici,Kesim_Uretim.ID,Kesim_Uretim.Tarih,Kesim_Uretim.IsEmri, IsEmri.UrunKodu, Kesim_Uretim.CamTarafi,Kesim_Uretim.LotNO,Kesim_Uretim.Plaka_Adedi,Kesim_Uretim.Uretim_Adedi,Kesim_Uretim.Fire_Adedi,Kesim_Uretim.Fire_Kodu,Kesim_Uretim.UretimM2,Kesim_Uretim.FireM2 FROM IsEmri RIGHT JOIN Kesim_Uretim ON IsEmri.IsEmri = Kesim_Uretim.IsEmri WHERE Kesim_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND Kesim_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", GlassConn);
-                            DataSet myDataSetd = new DataSet();
-                            myDataAdapterd.Fill(myDataSetd, "Kesim_Uretim");
-                            dataGridView1.DataSource = myDataSetd.Tables["Kesim_Uretim"];
-                            GlassConn.Close();
-
-                            // Stops one short of the row count, so the last grid row gets no
-                            // style.
-                            for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
-                            {
-                                // DoEvents lets the form repaint during long loops, but it also
-                                // lets other clicks run while this handler is still working.
-                                Application.DoEvents();
-
-                                DataGridViewCellStyle styleT = new DataGridViewCellStyle();
-
-                                // Rows with at least one fire piece are shown red. A DBNull fire
-                                // value converts to 0 and stays uncoloured.
-                                if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
-                                {
-                                    styleT.BackColor = Color.Red;
-
-                                }
-
-                                dataGridView1.Rows[i].DefaultCellStyle = styleT;
-                            }
-                            #endregion
-
-                            #region Kesim_Stok
-                            SqlDataAdapter myDataAdapterS = new SqlDataAdapter("SELECT Kesim_Stok.Kullanici,Kesim_Stok.Tarih,Kesim_Stok.IsEmri,IsEmri.UrunKodu,Kesim_Stok.CamTarafi,Kesim_Stok.Adet FROM IsEmri RIGHT JOIN Kesim_Stok ON IsEmri.IsEmri = Kesim_Stok.IsEmri", GlassConn);
-                            DataSet myDataSetS = new DataSet();
-                            GlassConn.Open();
-                            myDataAdapterS.Fill(myDataSetS, "Kesim_Stok");
-                            dataGridView4.DataSource = myDataSetS.Tables["Kesim_Stok"];
-                            GlassConn.Close();
-                            #endregion
-
-                            #region Kesim_IsEmri
-                            // Sorted by Oncelik as text, so "10" sorts before "2".
-                            SqlDataAdapter myDataAdapterIs = new SqlDataAdapter("SELECT * From Kesim_IsEmri ORDER BY Oncelik ASC", GlassConn);
-                            DataSet myDataSetIs = new DataSet();
-                            GlassConn.Open();
-                            myDataAdapterIs.Fill(myDataSetIs, "Kesim_IsEmri");
-                            dataGridView5.DataSource = myDataSetIs.Tables["Kesim_IsEmri"];
-                            GlassConn.Close();
-
-                            for (int g = 0; g < dataGridView5.Rows.Count - 1; g++)
-                            {
-
-                                Application.DoEvents();
-
-                                DataGridViewCellStyle style7P = new DataGridViewCellStyle();
-
-
-                                // The priority colours are tested in order: text starting with "1"
-                                // is orange, then "2" is yellow, then anything ending in "l" is
-                                // red. A value matching more than one rule takes the first.
-                                if (Convert.ToString(dataGridView5.Rows[g].Cells["Oncelik"].Value).StartsWith("1"))
-                                {
-                                    style7P.BackColor = Color.Orange;
-                                }
-                                else if (Convert.ToString(dataGridView5.Rows[g].Cells["Oncelik"].Value).StartsWith("2"))
-                                {
-                                    style7P.BackColor = Color.Yellow;
-                                }
-                                else if (Convert.ToString(dataGridView5.Rows[g].Cells["Oncelik"].Value).EndsWith("l"))
-                                {
-                                    style7P.BackColor = Color.Red;
-                                }
-
-                                dataGridView5.Rows[g].DefaultCellStyle = style7P;
-                            }
-                            #endregion
-
-                            #endregion
                         }
                         else
                         {
@@ -584,6 +485,102 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         }
                     }
                 }
+                // Once, after every selected row, whether the last was saved or refused.
+                #region Text kısımların temizlenmesi
+                // The inputs are cleared after all four writes because each write
+                // reads them. Clearing earlier would send empty counts to the later
+                // steps.
+                uretimadedi.Text = null;
+                fireadedi.Text = null;
+                firekodu.Text = null;
+                plakaadedi.Text = null;
+                Camtarafi.Text = null;
+                isemri.Text = null;
+                isemri.Focus();
+                #endregion
+
+                #region DataGridView'leri Yenileme (Otomatik)
+
+                #region Kesim_Uretim
+                // Shows today's cutting records only, from midnight up to midnight
+                // tomorrow, newest ID first. The RIGHT JOIN keeps records whose order
+                // is missing from IsEmri, with an empty UrunKodu. Fill opens and
+                // closes GlassConn itself when it is closed.
+                SqlDataAdapter myDataAdapterd = new SqlDataAdapter("SELECT Kesim_Uretim.Kullanici,Kesim_Uretim.ID,Kesim_Uretim.Tarih,Kesim_Uretim.IsEmri, IsEmri.UrunKodu, Kesim_Uretim.CamTarafi,Kesim_Uretim.LotNO,Kesim_Uretim.Plaka_Adedi,Kesim_Uretim.Uretim_Adedi,Kesim_Uretim.Fire_Adedi,Kesim_Uretim.Fire_Kodu,Kesim_Uretim.UretimM2,Kesim_Uretim.FireM2 FROM IsEmri RIGHT JOIN Kesim_Uretim ON IsEmri.IsEmri = Kesim_Uretim.IsEmri WHERE Kesim_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND Kesim_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", GlassConn);
+                DataSet myDataSetd = new DataSet();
+                myDataAdapterd.Fill(myDataSetd, "Kesim_Uretim");
+                dataGridView1.DataSource = myDataSetd.Tables["Kesim_Uretim"];
+                GlassConn.Close();
+
+                // Stops one short of the row count, so the last grid row gets no
+                // style.
+                for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
+                {
+                    // DoEvents lets the form repaint during long loops, but it also
+                    // lets other clicks run while this handler is still working.
+                    Application.DoEvents();
+
+                    DataGridViewCellStyle styleT = new DataGridViewCellStyle();
+
+                    // Rows with at least one fire piece are shown red. A DBNull fire
+                    // value converts to 0 and stays uncoloured.
+                    if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
+                    {
+                        styleT.BackColor = Color.Red;
+
+                    }
+
+                    dataGridView1.Rows[i].DefaultCellStyle = styleT;
+                }
+                #endregion
+
+                #region Kesim_Stok
+                SqlDataAdapter myDataAdapterS = new SqlDataAdapter("SELECT Kesim_Stok.Kullanici,Kesim_Stok.Tarih,Kesim_Stok.IsEmri,IsEmri.UrunKodu,Kesim_Stok.CamTarafi,Kesim_Stok.Adet FROM IsEmri RIGHT JOIN Kesim_Stok ON IsEmri.IsEmri = Kesim_Stok.IsEmri", GlassConn);
+                DataSet myDataSetS = new DataSet();
+                GlassConn.Open();
+                myDataAdapterS.Fill(myDataSetS, "Kesim_Stok");
+                dataGridView4.DataSource = myDataSetS.Tables["Kesim_Stok"];
+                GlassConn.Close();
+                #endregion
+
+                #region Kesim_IsEmri
+                // Sorted by Oncelik as text, so "10" sorts before "2".
+                SqlDataAdapter myDataAdapterIs = new SqlDataAdapter("SELECT * From Kesim_IsEmri ORDER BY Oncelik ASC", GlassConn);
+                DataSet myDataSetIs = new DataSet();
+                GlassConn.Open();
+                myDataAdapterIs.Fill(myDataSetIs, "Kesim_IsEmri");
+                dataGridView5.DataSource = myDataSetIs.Tables["Kesim_IsEmri"];
+                GlassConn.Close();
+
+                for (int g = 0; g < dataGridView5.Rows.Count - 1; g++)
+                {
+
+                    Application.DoEvents();
+
+                    DataGridViewCellStyle style7P = new DataGridViewCellStyle();
+
+
+                    // The priority colours are tested in order: text starting with "1"
+                    // is orange, then "2" is yellow, then anything ending in "l" is
+                    // red. A value matching more than one rule takes the first.
+                    if (Convert.ToString(dataGridView5.Rows[g].Cells["Oncelik"].Value).StartsWith("1"))
+                    {
+                        style7P.BackColor = Color.Orange;
+                    }
+                    else if (Convert.ToString(dataGridView5.Rows[g].Cells["Oncelik"].Value).StartsWith("2"))
+                    {
+                        style7P.BackColor = Color.Yellow;
+                    }
+                    else if (Convert.ToString(dataGridView5.Rows[g].Cells["Oncelik"].Value).EndsWith("l"))
+                    {
+                        style7P.BackColor = Color.Red;
+                    }
+
+                    dataGridView5.Rows[g].DefaultCellStyle = style7P;
+                }
+                #endregion
+
+                #endregion
             }
             else if (elilegiris.Checked)
             {

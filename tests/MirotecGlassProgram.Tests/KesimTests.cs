@@ -171,7 +171,7 @@ GO
         [Fact]
         public void TwoToDoRowsSelectedAfterLoginAreSavedAutomatically()
         {
-            using var db = StandIn.Start(Rows);
+            using var db = StandIn.Start(Rows + "INSERT INTO Kesim_IsEmri (Oncelik, IsEmri, Stok_Kodu, UrunKodu, Siparis_Miktari) VALUES (N'2', N'IE-2', N'MRT-2-BT', N'MRT-2', 2)");
             Ui.Run(() =>
             {
                 var f = Open("kesim", "1234");
@@ -182,9 +182,19 @@ GO
                 Assert.Equal(new[] { "Veri Tabloya Otomatik Eklendi.", "Veri Tabloya Otomatik Eklendi." }, Ui.Messages);
                 Assert.Equal(new[] { "1.2|IE-1", "1.5|IE-1" }, db.Column("SELECT UretimM2, IsEmri FROM Kesim_Uretim ORDER BY UretimM2"));
                 Assert.Equal(new[] { "3", "3" }, db.Column("SELECT Adet FROM Kesim_Stok"));
-                Assert.Equal(new[] { "27", "27" }, db.Column("SELECT Siparis_Miktari FROM Kesim_IsEmri"));
+                Assert.Equal(new[] { "27", "27", "2" }, db.Column("SELECT Siparis_Miktari FROM Kesim_IsEmri"));
                 Assert.Equal(2, db.Query(Factory, "SELECT * FROM Monitor").Rows.Count);
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
+                // Two rows again, the last refused: the first is saved and the screen still reset.
+                Ui.Messages.Clear();
+                Ui.Select(f.Get<DataGridView>("dataGridView5"), 2, 0);
+                Entry(f, null, null, "3");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Veri Tabloya Otomatik Eklendi.", "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 2" }, Ui.Messages);
+                Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
+                Assert.Equal(3, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());
+                Assert.Equal(new object[] { 3, 6 }, Ui.DataRows(f.Get<DataGridView>("dataGridView4")).Select(r => r.Cells["Adet"].Value));
+                Assert.Equal(new object[] { 24, 27, 2 }, Ui.DataRows(f.Get<DataGridView>("dataGridView5")).Select(r => r.Cells["Siparis_Miktari"].Value));
             });
         }
 

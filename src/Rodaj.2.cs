@@ -21,7 +21,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             if (otomatik.Checked)
             {
                 // Every selected to-do row is posted with the same count and scrap fields. Those
-                // fields are cleared after the last row.
+                // fields are cleared after the loop.
+                SqlConnection baglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
                 foreach (DataGridViewRow item in dataGridView5.SelectedRows)
                 {
                     if (item.Selected == true)
@@ -37,8 +38,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         string isecmricetvel = Convert.ToString(item.Cells[4].Value);
                         string camecetvel = Convert.ToString(item.Cells[5].Value);
                         string secilenuygulama = Convert.ToString(item.Cells[6].Value);
-
-                        SqlConnection baglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
 
                         // 99999 is a sentinel for "no work order row found". If the order is
                         // missing, the total-overproduction checks further down can never trip.
@@ -570,94 +569,91 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 MessageBox.Show("Yapilacaklar kısmından silinirken hata oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
 
-                            // Only the last selected row clears the inputs and reloads the grids,
-                            // which would drop the selection of the rows still to post.
-                            if (item != dataGridView5.SelectedRows.Cast<DataGridViewRow>().Last()) continue;
-                            // The inputs are cleared before the grids reload, so the next scan
-                            // starts from an empty order field.
-                            uretimadedi.Text = null;
-                            fireadedi.Text = null;
-                            firekodu.Text = null;
-                            Camtarafi.Text = null;
-                            isemri.Text = null;
-                            isemri.Focus();
-
-                            // Shows only today's postings: Tarih after midnight today and before
-                            // midnight tomorrow, newest ID first. The adapter opens and closes the
-                            // connection itself when it is closed.
-                            SqlDataAdapter uretimkomut = new SqlDataAdapter("SELECT Rodaj_Uretim.Kullanici,Rodaj_Uretim.ID,Rodaj_Uretim.Tarih,Rodaj_Uretim.IsEmri, IsEmri.UrunKodu, Rodaj_Uretim.CamTarafi, Rodaj_Uretim.RodajTipi,Rodaj_Uretim.Uretim_Adedi,Rodaj_Uretim.Fire_Adedi,Rodaj_Uretim.Fire_Kodu,Rodaj_Uretim.UretimM2,Rodaj_Uretim.FireM2 FROM IsEmri RIGHT JOIN Rodaj_Uretim ON IsEmri.IsEmri = Rodaj_Uretim.IsEmri WHERE Rodaj_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND Rodaj_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", baglanti);
-                            DataSet dataset = new DataSet();
-
-                            uretimkomut.Fill(dataset, "Rodaj_Uretim");
-
-                            dataGridView1.DataSource = dataset.Tables["Rodaj_Uretim"];
-                            baglanti.Close();
-                            // Stops one short of the row count because the grid's last row is the
-                            // empty new-row placeholder.
-                            for (int index = 0; index < dataGridView1.Rows.Count - 1; index++)
-                            {
-
-                                // Lets the UI repaint while each row is styled.
-                                System.Windows.Forms.Application.DoEvents();
-                                DataGridViewCellStyle gorunsunmu = new DataGridViewCellStyle();
-                                // Rows with one or more scrapped pieces are painted red. A null
-                                // scrap cell converts to 0 and stays uncoloured.
-                                if (Convert.ToInt32(dataGridView1.Rows[index].Cells["Fire_Adedi"].Value) >= 1)
-                                {
-                                    gorunsunmu.BackColor = Color.Red;
-                                }
-
-                                // A fresh style is assigned to every row, so rows that no longer
-                                // qualify lose an old colour.
-                                this.dataGridView1.Rows[index].DefaultCellStyle = gorunsunmu;
-                            }
-
-                            SqlDataAdapter rodajkomut8 = new SqlDataAdapter("SELECT Rodaj_Stok.Kullanici,Rodaj_Stok.Tarih,Rodaj_Stok.IsEmri, IsEmri.UrunKodu, Rodaj_Stok.CamTarafi, Rodaj_Stok.Adet FROM IsEmri RIGHT JOIN Rodaj_Stok ON IsEmri.IsEmri = Rodaj_Stok.IsEmri", baglanti);
-                            DataSet dataset8 = new DataSet();
-                            baglanti.Open();
-
-
-                            rodajkomut8.Fill(dataset8, "Rodaj_Stok");
-
-                            dataGridView4.DataSource = dataset8.Tables["Rodaj_Stok"];
-                            baglanti.Close();
-
-                            // The to-do grid is sorted by Oncelik as text, so "10" sorts before
-                            // "2".
-                            SqlDataAdapter komut_yapilacaklar = new SqlDataAdapter("SELECT Rodaj_Yapilacaklar.Kullanici,Rodaj_Yapilacaklar.Tarih,Rodaj_Yapilacaklar.Oncelik,Rodaj_Yapilacaklar.IsEmri,IsEmri.UrunKodu,Rodaj_Yapilacaklar.CamTarafi,IsEmri.RodajTipi,Rodaj_Yapilacaklar.Adet FROM IsEmri RIGHT JOIN Rodaj_Yapilacaklar ON IsEmri.IsEmri = Rodaj_Yapilacaklar.IsEmri ORDER BY Rodaj_Yapilacaklar.Oncelik ASC", baglanti);
-                            DataSet dataset_yapilacaklar = new DataSet();
-
-                            baglanti.Open();
-                            komut_yapilacaklar.Fill(dataset_yapilacaklar, "Rodaj_Yapilacaklar");
-
-                            dataGridView5.DataSource = dataset_yapilacaklar.Tables["Rodaj_Yapilacaklar"];
-                            baglanti.Close();
-                            for (int index = 0; index < dataGridView5.Rows.Count - 1; index++)
-                            {
-                                System.Windows.Forms.Application.DoEvents();
-                                DataGridViewCellStyle gorunsunmu = new DataGridViewCellStyle();
-
-                                // Priority values starting with "1" are orange and those starting
-                                // with "2" are yellow. Any other value ending in "l" is red.
-                                // Everything else keeps the default style.
-                                if (Convert.ToString(dataGridView5.Rows[index].Cells["Oncelik"].Value).StartsWith("1"))
-                                {
-                                    gorunsunmu.BackColor = Color.Orange;
-                                }
-                                else if (Convert.ToString(dataGridView5.Rows[index].Cells["Oncelik"].Value).StartsWith("2"))
-                                {
-                                    gorunsunmu.BackColor = Color.Yellow;
-                                }
-                                else if (Convert.ToString(dataGridView5.Rows[index].Cells["Oncelik"].Value).EndsWith("l"))
-                                {
-                                    gorunsunmu.BackColor = Color.Red;
-                                }
-
-                                this.dataGridView5.Rows[index].DefaultCellStyle = gorunsunmu;
-                            }
-
                         }
                     }
+                }
+                // Once, after every selected row, whether the last was saved or refused.
+                // The inputs are cleared before the grids reload, so the next scan
+                // starts from an empty order field.
+                uretimadedi.Text = null;
+                fireadedi.Text = null;
+                firekodu.Text = null;
+                Camtarafi.Text = null;
+                isemri.Text = null;
+                isemri.Focus();
+
+                // Shows only today's postings: Tarih after midnight today and before
+                // midnight tomorrow, newest ID first. The adapter opens and closes the
+                // connection itself when it is closed.
+                SqlDataAdapter uretimkomut = new SqlDataAdapter("SELECT Rodaj_Uretim.Kullanici,Rodaj_Uretim.ID,Rodaj_Uretim.Tarih,Rodaj_Uretim.IsEmri, IsEmri.UrunKodu, Rodaj_Uretim.CamTarafi, Rodaj_Uretim.RodajTipi,Rodaj_Uretim.Uretim_Adedi,Rodaj_Uretim.Fire_Adedi,Rodaj_Uretim.Fire_Kodu,Rodaj_Uretim.UretimM2,Rodaj_Uretim.FireM2 FROM IsEmri RIGHT JOIN Rodaj_Uretim ON IsEmri.IsEmri = Rodaj_Uretim.IsEmri WHERE Rodaj_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND Rodaj_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", baglanti);
+                DataSet dataset = new DataSet();
+
+                uretimkomut.Fill(dataset, "Rodaj_Uretim");
+
+                dataGridView1.DataSource = dataset.Tables["Rodaj_Uretim"];
+                baglanti.Close();
+                // Stops one short of the row count because the grid's last row is the
+                // empty new-row placeholder.
+                for (int index = 0; index < dataGridView1.Rows.Count - 1; index++)
+                {
+
+                    // Lets the UI repaint while each row is styled.
+                    System.Windows.Forms.Application.DoEvents();
+                    DataGridViewCellStyle gorunsunmu = new DataGridViewCellStyle();
+                    // Rows with one or more scrapped pieces are painted red. A null
+                    // scrap cell converts to 0 and stays uncoloured.
+                    if (Convert.ToInt32(dataGridView1.Rows[index].Cells["Fire_Adedi"].Value) >= 1)
+                    {
+                        gorunsunmu.BackColor = Color.Red;
+                    }
+
+                    // A fresh style is assigned to every row, so rows that no longer
+                    // qualify lose an old colour.
+                    this.dataGridView1.Rows[index].DefaultCellStyle = gorunsunmu;
+                }
+
+                SqlDataAdapter rodajkomut8 = new SqlDataAdapter("SELECT Rodaj_Stok.Kullanici,Rodaj_Stok.Tarih,Rodaj_Stok.IsEmri, IsEmri.UrunKodu, Rodaj_Stok.CamTarafi, Rodaj_Stok.Adet FROM IsEmri RIGHT JOIN Rodaj_Stok ON IsEmri.IsEmri = Rodaj_Stok.IsEmri", baglanti);
+                DataSet dataset8 = new DataSet();
+                baglanti.Open();
+
+
+                rodajkomut8.Fill(dataset8, "Rodaj_Stok");
+
+                dataGridView4.DataSource = dataset8.Tables["Rodaj_Stok"];
+                baglanti.Close();
+
+                // The to-do grid is sorted by Oncelik as text, so "10" sorts before
+                // "2".
+                SqlDataAdapter komut_yapilacaklar = new SqlDataAdapter("SELECT Rodaj_Yapilacaklar.Kullanici,Rodaj_Yapilacaklar.Tarih,Rodaj_Yapilacaklar.Oncelik,Rodaj_Yapilacaklar.IsEmri,IsEmri.UrunKodu,Rodaj_Yapilacaklar.CamTarafi,IsEmri.RodajTipi,Rodaj_Yapilacaklar.Adet FROM IsEmri RIGHT JOIN Rodaj_Yapilacaklar ON IsEmri.IsEmri = Rodaj_Yapilacaklar.IsEmri ORDER BY Rodaj_Yapilacaklar.Oncelik ASC", baglanti);
+                DataSet dataset_yapilacaklar = new DataSet();
+
+                baglanti.Open();
+                komut_yapilacaklar.Fill(dataset_yapilacaklar, "Rodaj_Yapilacaklar");
+
+                dataGridView5.DataSource = dataset_yapilacaklar.Tables["Rodaj_Yapilacaklar"];
+                baglanti.Close();
+                for (int index = 0; index < dataGridView5.Rows.Count - 1; index++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    DataGridViewCellStyle gorunsunmu = new DataGridViewCellStyle();
+
+                    // Priority values starting with "1" are orange and those starting
+                    // with "2" are yellow. Any other value ending in "l" is red.
+                    // Everything else keeps the default style.
+                    if (Convert.ToString(dataGridView5.Rows[index].Cells["Oncelik"].Value).StartsWith("1"))
+                    {
+                        gorunsunmu.BackColor = Color.Orange;
+                    }
+                    else if (Convert.ToString(dataGridView5.Rows[index].Cells["Oncelik"].Value).StartsWith("2"))
+                    {
+                        gorunsunmu.BackColor = Color.Yellow;
+                    }
+                    else if (Convert.ToString(dataGridView5.Rows[index].Cells["Oncelik"].Value).EndsWith("l"))
+                    {
+                        gorunsunmu.BackColor = Color.Red;
+                    }
+
+                    this.dataGridView5.Rows[index].DefaultCellStyle = gorunsunmu;
                 }
 
 

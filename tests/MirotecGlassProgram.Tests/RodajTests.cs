@@ -134,6 +134,17 @@ INSERT INTO Kesim_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet, CamTarafi) VAL
                 Assert.Equal(2, db.Column("SELECT * FROM LOGGER WHERE Aciklama LIKE 'Rodaj_Uretime veri girişi%'").Length);
                 Assert.Equal(3, f.Get<DataGridView>("dataGridView1").Rows.Count);
                 Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
+                // Two rows again, the last refused: the first is saved and the screen still reset.
+                db.Execute("Mirotec Glass Factory", "UPDATE Rodaj_Yapilacaklar SET Adet = 1 WHERE CamTarafi = N'Küçük Cam (İç)'");
+                Ui.Messages.Clear();
+                Ui.Select(f.Show<DataGridView>("dataGridView5"), 1, 0);
+                Fill(f, "2");
+                f.ShowAndPress("EkleButon");
+                Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Küçük Cam (İç) - Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 1" }, Ui.Messages);
+                Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
+                Assert.Equal(3, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());
+                Assert.Equal(new object[] { 4, 6 }, Ui.DataRows(f.Get<DataGridView>("dataGridView4")).Select(r => r.Cells["Adet"].Value));
+                Assert.Equal(new object[] { 4, 1, 2 }, Ui.DataRows(f.Get<DataGridView>("dataGridView5")).Select(r => r.Cells["Adet"].Value));
             });
         }
 

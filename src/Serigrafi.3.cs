@@ -29,10 +29,12 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 // UrunKodu, Serigrafi_Rengi and Adet, in that order. That order is why cells 3, 4
                 // and 5 are read below as the work order, product code and print colour. Changing
                 // the column list of that query shifts these indexes.
-                int kalan = dataGridView5.SelectedRows.Count;
+                var baglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME +
+                                                 ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" +
+                                                 AnaForm.DATABASEPROSESID + "';Password='" +
+                                                 AnaForm.DATABASEPROSESPW + "'");
                 foreach (DataGridViewRow row in dataGridView5.SelectedRows)
                 {
-                    kalan--;
                     if (!row.Selected)
                         continue;
 
@@ -46,11 +48,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     string renk = Convert.ToString(row.Cells[5].Value);
 
                     //TANIMLAMALAR
-
-                    var baglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME +
-                                                     ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" +
-                                                     AnaForm.DATABASEPROSESID + "';Password='" +
-                                                     AnaForm.DATABASEPROSESPW + "'");
 
 
                     // 99999 stays in place when no row is found, so an order missing from IsEmri
@@ -553,96 +550,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         catch (Exception)
                         {
                         }
-
-                        //EKLEME SONRASI TEXT'LERİ TEMİZLEME
-
-                        // The inputs are cleared and the grids reloaded after the last selected
-                        // row only, so every selected row is entered with the same typed counts.
-                        if (kalan > 0) continue;
-                        uretimadedi.Text = null;
-                        fireadedi.Text = null;
-                        firekodu.Text = null; 
-                        Boyapartino.Text = null;
-                        Baskikalinligi.Text = null;
-                        isemri.Text = null;
-                        isemri.Focus();
-
-                        // Shows today's production only: Tarih after today's date and before
-                        // tomorrow's. A row stamped exactly at midnight falls outside both bounds.
-                        var adaptor =
-                            new SqlDataAdapter(
-                                "SELECT Serigrafi_Uretim.Kullanici,Serigrafi_Uretim.ID,Serigrafi_Uretim.Tarih,Serigrafi_Uretim.IsEmri, IsEmri.UrunKodu, Serigrafi_Uretim.BaskiRengi, Serigrafi_Uretim.BaskiKalinlik,Serigrafi_Uretim.BoyaPartiNO,Serigrafi_Uretim.Uretim_Adedi,Serigrafi_Uretim.Fire_Adedi,Serigrafi_Uretim.Fire_Kodu,Serigrafi_Uretim.UretimM2,Serigrafi_Uretim.FireM2 FROM IsEmri RIGHT JOIN Serigrafi_Uretim ON IsEmri.IsEmri = Serigrafi_Uretim.IsEmri WHERE Serigrafi_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) " +
-                                "AND Serigrafi_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC",
-                                baglanti);
-                        var fieldlar = new DataSet();
-                        // The connection is closed at this point. Fill opens it for the read and
-                        // closes it again.
-                        adaptor.Fill(fieldlar, "Serigrafi_Uretim");
-                        dataGridView1.DataSource = fieldlar.Tables["Serigrafi_Uretim"];
-                        baglanti.Close();
-                        // Count - 1 leaves out the last row, the new-entry row of an editable
-                        // grid. DoEvents lets the window repaint while each row is styled. Rows
-                        // with at least one scrapped piece turn red.
-                        for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
-                        {
-                            Application.DoEvents();
-                            var dataGridViewCellStyle = new DataGridViewCellStyle();
-                            if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
-                            {
-                                dataGridViewCellStyle.BackColor = Color.FromArgb(255, 0, 0);
-                            }
-
-                            dataGridView1.Rows[i].DefaultCellStyle =
-                                dataGridViewCellStyle;
-                        }
-
-                        //STOK
-                        var Adaptor2 =
-                            new SqlDataAdapter(
-                                "SELECT Serigrafi_Stok.Kullanici,Serigrafi_Stok.Tarih,Serigrafi_Stok.IsEmri,IsEmri.UrunKodu,Serigrafi_Stok.Adet FROM IsEmri RIGHT JOIN Serigrafi_Stok ON IsEmri.IsEmri = Serigrafi_Stok.IsEmri",
-                                baglanti);
-                        var fieldlar2 = new DataSet();
-                        baglanti.Open();
-                        Adaptor2.Fill(fieldlar2, "Serigrafi_Stok");
-                        dataGridView4.DataSource = fieldlar2.Tables["Serigrafi_Stok"];
-                        baglanti.Close();
-
-                        //YAPILACAKLAR
-
-                        var Adaptor3 =
-                            new SqlDataAdapter(
-                                "SELECT Serigrafi_Yapilacaklar.Kullanici,Serigrafi_Yapilacaklar.Tarih,Serigrafi_Yapilacaklar.Oncelik,Serigrafi_Yapilacaklar.IsEmri,IsEmri.UrunKodu,Serigrafi_Yapilacaklar.Serigrafi_Rengi,Serigrafi_Yapilacaklar.Adet FROM IsEmri RIGHT JOIN Serigrafi_Yapilacaklar ON IsEmri.IsEmri = Serigrafi_Yapilacaklar.IsEmri Where (Serigrafi_Yapilacaklar.CamTarafi='Küçük Cam (İç)' or Serigrafi_Yapilacaklar.CamTarafi='Düz Cam' or Serigrafi_Yapilacaklar.CamTarafi='Temper Camı') and IsEmri.Serigrafi='Var'" +
-                                "and Serigrafi_Yapilacaklar.IsEmri NOT LIKE 'D%'",
-                                baglanti);
-                        var fieldlar3 = new DataSet();
-                        baglanti.Open();
-                        Adaptor3.Fill(fieldlar3, "Serigrafi_Yapilacaklar");
-                        dataGridView5.DataSource = fieldlar3.Tables["Serigrafi_Yapilacaklar"];
-                        baglanti.Close();
-                        for (int i = 0; i < dataGridView5.Rows.Count - 1; i++)
-                        {
-                            Application.DoEvents();
-                            var dataGridViewCellStyle = new DataGridViewCellStyle();
-                            // Colour by Oncelik: starting with "1" gives orange, starting with "2"
-                            // gives yellow, ending with "l" gives red. The checks run in that
-                            // order, so the first match wins.
-                            if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).StartsWith("1"))
-                            {
-                                dataGridViewCellStyle.BackColor = Color.Orange;
-                            }
-                            else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value)
-                                .StartsWith("2"))
-                            {
-                                dataGridViewCellStyle.BackColor = Color.Yellow;
-                            }
-                            else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).EndsWith("l"))
-                            {
-                                dataGridViewCellStyle.BackColor = Color.Red;
-                            }
-
-                            dataGridView5.Rows[i].DefaultCellStyle =
-                                dataGridViewCellStyle;
-                        }
                     }
                     else
                     {
@@ -650,6 +557,92 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // selected row.
                         hatali = false;
                     }
+                }
+                //EKLEME SONRASI TEXT'LERİ TEMİZLEME
+                // Once, after every selected row, whether the last was saved or refused.
+                uretimadedi.Text = null;
+                fireadedi.Text = null;
+                firekodu.Text = null; 
+                Boyapartino.Text = null;
+                Baskikalinligi.Text = null;
+                isemri.Text = null;
+                isemri.Focus();
+
+                // Shows today's production only: Tarih after today's date and before
+                // tomorrow's. A row stamped exactly at midnight falls outside both bounds.
+                var adaptor =
+                    new SqlDataAdapter(
+                        "SELECT Serigrafi_Uretim.Kullanici,Serigrafi_Uretim.ID,Serigrafi_Uretim.Tarih,Serigrafi_Uretim.IsEmri, IsEmri.UrunKodu, Serigrafi_Uretim.BaskiRengi, Serigrafi_Uretim.BaskiKalinlik,Serigrafi_Uretim.BoyaPartiNO,Serigrafi_Uretim.Uretim_Adedi,Serigrafi_Uretim.Fire_Adedi,Serigrafi_Uretim.Fire_Kodu,Serigrafi_Uretim.UretimM2,Serigrafi_Uretim.FireM2 FROM IsEmri RIGHT JOIN Serigrafi_Uretim ON IsEmri.IsEmri = Serigrafi_Uretim.IsEmri WHERE Serigrafi_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) " +
+                        "AND Serigrafi_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC",
+                        baglanti);
+                var fieldlar = new DataSet();
+                // The connection is closed at this point. Fill opens it for the read and
+                // closes it again.
+                adaptor.Fill(fieldlar, "Serigrafi_Uretim");
+                dataGridView1.DataSource = fieldlar.Tables["Serigrafi_Uretim"];
+                baglanti.Close();
+                // Count - 1 leaves out the last row, the new-entry row of an editable
+                // grid. DoEvents lets the window repaint while each row is styled. Rows
+                // with at least one scrapped piece turn red.
+                for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
+                {
+                    Application.DoEvents();
+                    var dataGridViewCellStyle = new DataGridViewCellStyle();
+                    if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
+                    {
+                        dataGridViewCellStyle.BackColor = Color.FromArgb(255, 0, 0);
+                    }
+
+                    dataGridView1.Rows[i].DefaultCellStyle =
+                        dataGridViewCellStyle;
+                }
+
+                //STOK
+                var Adaptor2 =
+                    new SqlDataAdapter(
+                        "SELECT Serigrafi_Stok.Kullanici,Serigrafi_Stok.Tarih,Serigrafi_Stok.IsEmri,IsEmri.UrunKodu,Serigrafi_Stok.Adet FROM IsEmri RIGHT JOIN Serigrafi_Stok ON IsEmri.IsEmri = Serigrafi_Stok.IsEmri",
+                        baglanti);
+                var fieldlar2 = new DataSet();
+                baglanti.Open();
+                Adaptor2.Fill(fieldlar2, "Serigrafi_Stok");
+                dataGridView4.DataSource = fieldlar2.Tables["Serigrafi_Stok"];
+                baglanti.Close();
+
+                //YAPILACAKLAR
+
+                var Adaptor3 =
+                    new SqlDataAdapter(
+                        "SELECT Serigrafi_Yapilacaklar.Kullanici,Serigrafi_Yapilacaklar.Tarih,Serigrafi_Yapilacaklar.Oncelik,Serigrafi_Yapilacaklar.IsEmri,IsEmri.UrunKodu,Serigrafi_Yapilacaklar.Serigrafi_Rengi,Serigrafi_Yapilacaklar.Adet FROM IsEmri RIGHT JOIN Serigrafi_Yapilacaklar ON IsEmri.IsEmri = Serigrafi_Yapilacaklar.IsEmri Where (Serigrafi_Yapilacaklar.CamTarafi='Küçük Cam (İç)' or Serigrafi_Yapilacaklar.CamTarafi='Düz Cam' or Serigrafi_Yapilacaklar.CamTarafi='Temper Camı') and IsEmri.Serigrafi='Var'" +
+                        "and Serigrafi_Yapilacaklar.IsEmri NOT LIKE 'D%'",
+                        baglanti);
+                var fieldlar3 = new DataSet();
+                baglanti.Open();
+                Adaptor3.Fill(fieldlar3, "Serigrafi_Yapilacaklar");
+                dataGridView5.DataSource = fieldlar3.Tables["Serigrafi_Yapilacaklar"];
+                baglanti.Close();
+                for (int i = 0; i < dataGridView5.Rows.Count - 1; i++)
+                {
+                    Application.DoEvents();
+                    var dataGridViewCellStyle = new DataGridViewCellStyle();
+                    // Colour by Oncelik: starting with "1" gives orange, starting with "2"
+                    // gives yellow, ending with "l" gives red. The checks run in that
+                    // order, so the first match wins.
+                    if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).StartsWith("1"))
+                    {
+                        dataGridViewCellStyle.BackColor = Color.Orange;
+                    }
+                    else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value)
+                        .StartsWith("2"))
+                    {
+                        dataGridViewCellStyle.BackColor = Color.Yellow;
+                    }
+                    else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).EndsWith("l"))
+                    {
+                        dataGridViewCellStyle.BackColor = Color.Red;
+                    }
+
+                    dataGridView5.Rows[i].DefaultCellStyle =
+                        dataGridViewCellStyle;
                 }
                 // Automatic mode ends here, so a checked "elilegiris" box has no effect while
                 // "otomatik" is checked.

@@ -149,6 +149,18 @@ GO";
                 Assert.Equal(2, db.Query(Factory, "SELECT * FROM LOGGER WHERE Aciklama LIKE 'Serigrafi_Uretime veri girişi yapıldı.%'").Rows.Count);
                 Assert.Equal(2, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());
                 Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
+                // Two rows again, the last refused: the first is saved and the screen still reset.
+                db.Execute(Factory, "UPDATE Serigrafi_Yapilacaklar SET Adet = 1 WHERE IsEmri = N'IE-2'");
+                Ui.Messages.Clear();
+                Ui.Select(todo, 1, 0);
+                f.Get<TextBox>("uretimadedi").Text = "2";
+                f.Press("EkleButon");
+                Assert.StartsWith("Veri Tabloya Eklendi.", Ui.Messages[0]);
+                Assert.Equal(new[] { "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 1" }, Ui.Messages.Skip(1));
+                Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
+                Assert.Equal(3, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());
+                Assert.Equal(new object[] { 6, 4 }, Ui.DataRows(f.Get<DataGridView>("dataGridView4")).Select(r => r.Cells["Adet"].Value));
+                Assert.Equal(new object[] { 3, 1 }, Ui.DataRows(f.Get<DataGridView>("dataGridView5")).Select(r => r.Cells["Adet"].Value));
             });
         }
 

@@ -25,7 +25,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             if (otomatik.Checked == true)
             {
                 // Each selected row runs the whole sequence on its own, with the same input boxes;
-                // they are cleared and the grids reloaded after the last selected row.
+                // they are cleared and the grids reloaded after the loop.
+                SqlConnection connection2 = new SqlConnection(@"Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
                 foreach (DataGridViewRow selectdatagrid in dataGridView5.SelectedRows)
                 {
                     if (selectdatagrid.Selected == true)
@@ -39,7 +40,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         string selectisemri = Convert.ToString(selectdatagrid.Cells[3].Value);
                         string selectid = Convert.ToString(selectdatagrid.Cells[4].Value);
 
-                        SqlConnection connection2 = new SqlConnection(@"Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
                         // The 99999 starting values stand in when no row is found. The limit
                         // checks then pass unless the entered quantity is at least that large.
                         int iemriadedi = 99999;
@@ -412,84 +412,83 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             {
                                 MessageBox.Show("Proses_Yapilacaklar dan Veri Silinirken hata oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
-
-                            if (selectdatagrid != dataGridView5.SelectedRows[dataGridView5.SelectedRows.Count - 1]) continue;
-                            // The inputs are cleared only after every step has been tried, even if
-                            // some steps failed.
-                            uretimadedi.Text = null;
-                            fireadedi.Text = null;
-                            firekodu.Text = null;
-                            duzlamine.Text = null;
-                            pvbpartino.Text = null;
-                            renkbandi.Text = null;
-                            pvben.Text = null;
-                            isemri.Text = null;
-                            isemri.Focus();
-
-                            // The production grid shows only rows dated today. It uses a RIGHT
-                            // JOIN so production rows with no matching IsEmri still appear.
-                            SqlDataAdapter adapter = new SqlDataAdapter("SELECT Pvb_Uretim.Kullanici,Pvb_Uretim.ID,Pvb_Uretim.Tarih,Pvb_Uretim.IsEmri, IsEmri.UrunKodu, Pvb_Uretim.PVB_En, Pvb_Uretim.Renk_Bandi" +
-                                ",Pvb_Uretim.PVB_PartiNO,Pvb_Uretim.Cam_Tipi,Pvb_Uretim.Uretim_Adedi,Pvb_Uretim.Fire_Adedi,Pvb_Uretim.Fire_Kodu,Pvb_Uretim.UretimM2,Pvb_Uretim.FireM2 FROM IsEmri RIGHT JOIN Pvb_Uretim ON IsEmri.IsEmri = Pvb_Uretim.IsEmri" +
-                                " WHERE Pvb_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND Pvb_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", connection2);
-                            DataSet ds = new DataSet();
-                            // SqlDataAdapter.Fill opens and closes the connection itself when it
-                            // is closed, so this call needs no explicit Open.
-                            adapter.Fill(ds, "Pvb_Uretim");
-                            dataGridView1.DataSource = ds.Tables["Pvb_Uretim"];
-                            connection2.Close();
-
-                            // Count - 1 skips the grid's new-row placeholder. Any row with scrap
-                            // of 1 or more is shown in red.
-                            for (int i = 0; i < dataGridView1.Rows.Count - 1; ++i)
-                            {
-                                // DoEvents keeps the form responsive while rows are coloured, but
-                                // it also lets other UI events run in the middle of this handler.
-                                Application.DoEvents();
-                                DataGridViewCellStyle bgc = new DataGridViewCellStyle();
-                                if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
-                                {
-                                    bgc.BackColor = Color.Red;
-                                }
-                                dataGridView1.Rows[i].DefaultCellStyle = bgc;
-                            }
-
-                            SqlDataAdapter adapter3 = new SqlDataAdapter("SELECT Pvb_Stok.Kullanici,Pvb_Stok.Tarih,Pvb_Stok.IsEmri,IsEmri.UrunKodu,Pvb_Stok.Adet FROM IsEmri RIGHT JOIN Pvb_Stok ON IsEmri.IsEmri = Pvb_Stok.IsEmri", connection2);
-                            DataSet ds3 = new DataSet();
-                            connection2.Open();
-                            adapter3.Fill(ds3, "Pvb_Stok");
-                            dataGridView4.DataSource = ds3.Tables["Pvb_Stok"];
-                            connection2.Close();
-
-                            SqlDataAdapter adapter4 = new SqlDataAdapter("SELECT Pvb_Yapilacaklar.Kullanici,Pvb_Yapilacaklar.Tarih,Pvb_Yapilacaklar.Oncelik,Pvb_Yapilacaklar.IsEmri, IsEmri.UrunKodu, Pvb_Yapilacaklar.CamTarafi, Pvb_Yapilacaklar.Adet FROM IsEmri RIGHT JOIN Pvb_Yapilacaklar ON IsEmri.IsEmri = Pvb_Yapilacaklar.IsEmri ORDER BY Oncelik ASC", connection2);
-                            DataSet ds4 = new DataSet();
-                            connection2.Open();
-                            adapter4.Fill(ds4, "Pvb_Yapilacaklar");
-                            dataGridView5.DataSource = ds4.Tables["Pvb_Yapilacaklar"];
-                            connection2.Close();
-
-                            // Rows are coloured by Oncelik text: starting with "1" is orange,
-                            // starting with "2" is yellow, and ending in "l" is red. The first
-                            // rule that matches wins.
-                            for (int i = 0; i < dataGridView5.Rows.Count - 1; ++i)
-                            {
-                                Application.DoEvents();
-                                DataGridViewCellStyle bgc = new DataGridViewCellStyle();
-                                if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).StartsWith("1"))
-                                {
-                                    bgc.BackColor = Color.Orange;
-                                }
-                                else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).StartsWith("2"))
-                                {
-                                    bgc.BackColor = Color.Yellow;
-                                }
-                                else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).EndsWith("l"))
-                                {
-                                    bgc.BackColor = Color.Red;
-                                }
-                                dataGridView5.Rows[i].DefaultCellStyle = bgc;
-                            }
                         }
                     }
+                }
+                // Once, after every selected row, whether the last was saved or refused.
+                // The inputs are cleared only after every step has been tried, even if
+                // some steps failed.
+                uretimadedi.Text = null;
+                fireadedi.Text = null;
+                firekodu.Text = null;
+                duzlamine.Text = null;
+                pvbpartino.Text = null;
+                renkbandi.Text = null;
+                pvben.Text = null;
+                isemri.Text = null;
+                isemri.Focus();
+
+                // The production grid shows only rows dated today. It uses a RIGHT
+                // JOIN so production rows with no matching IsEmri still appear.
+                SqlDataAdapter adapter = new SqlDataAdapter("SELECT Pvb_Uretim.Kullanici,Pvb_Uretim.ID,Pvb_Uretim.Tarih,Pvb_Uretim.IsEmri, IsEmri.UrunKodu, Pvb_Uretim.PVB_En, Pvb_Uretim.Renk_Bandi" +
+                    ",Pvb_Uretim.PVB_PartiNO,Pvb_Uretim.Cam_Tipi,Pvb_Uretim.Uretim_Adedi,Pvb_Uretim.Fire_Adedi,Pvb_Uretim.Fire_Kodu,Pvb_Uretim.UretimM2,Pvb_Uretim.FireM2 FROM IsEmri RIGHT JOIN Pvb_Uretim ON IsEmri.IsEmri = Pvb_Uretim.IsEmri" +
+                    " WHERE Pvb_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND Pvb_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", connection2);
+                DataSet ds = new DataSet();
+                // SqlDataAdapter.Fill opens and closes the connection itself when it
+                // is closed, so this call needs no explicit Open.
+                adapter.Fill(ds, "Pvb_Uretim");
+                dataGridView1.DataSource = ds.Tables["Pvb_Uretim"];
+                connection2.Close();
+
+                // Count - 1 skips the grid's new-row placeholder. Any row with scrap
+                // of 1 or more is shown in red.
+                for (int i = 0; i < dataGridView1.Rows.Count - 1; ++i)
+                {
+                    // DoEvents keeps the form responsive while rows are coloured, but
+                    // it also lets other UI events run in the middle of this handler.
+                    Application.DoEvents();
+                    DataGridViewCellStyle bgc = new DataGridViewCellStyle();
+                    if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
+                    {
+                        bgc.BackColor = Color.Red;
+                    }
+                    dataGridView1.Rows[i].DefaultCellStyle = bgc;
+                }
+
+                SqlDataAdapter adapter3 = new SqlDataAdapter("SELECT Pvb_Stok.Kullanici,Pvb_Stok.Tarih,Pvb_Stok.IsEmri,IsEmri.UrunKodu,Pvb_Stok.Adet FROM IsEmri RIGHT JOIN Pvb_Stok ON IsEmri.IsEmri = Pvb_Stok.IsEmri", connection2);
+                DataSet ds3 = new DataSet();
+                connection2.Open();
+                adapter3.Fill(ds3, "Pvb_Stok");
+                dataGridView4.DataSource = ds3.Tables["Pvb_Stok"];
+                connection2.Close();
+
+                SqlDataAdapter adapter4 = new SqlDataAdapter("SELECT Pvb_Yapilacaklar.Kullanici,Pvb_Yapilacaklar.Tarih,Pvb_Yapilacaklar.Oncelik,Pvb_Yapilacaklar.IsEmri, IsEmri.UrunKodu, Pvb_Yapilacaklar.CamTarafi, Pvb_Yapilacaklar.Adet FROM IsEmri RIGHT JOIN Pvb_Yapilacaklar ON IsEmri.IsEmri = Pvb_Yapilacaklar.IsEmri ORDER BY Oncelik ASC", connection2);
+                DataSet ds4 = new DataSet();
+                connection2.Open();
+                adapter4.Fill(ds4, "Pvb_Yapilacaklar");
+                dataGridView5.DataSource = ds4.Tables["Pvb_Yapilacaklar"];
+                connection2.Close();
+
+                // Rows are coloured by Oncelik text: starting with "1" is orange,
+                // starting with "2" is yellow, and ending in "l" is red. The first
+                // rule that matches wins.
+                for (int i = 0; i < dataGridView5.Rows.Count - 1; ++i)
+                {
+                    Application.DoEvents();
+                    DataGridViewCellStyle bgc = new DataGridViewCellStyle();
+                    if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).StartsWith("1"))
+                    {
+                        bgc.BackColor = Color.Orange;
+                    }
+                    else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).StartsWith("2"))
+                    {
+                        bgc.BackColor = Color.Yellow;
+                    }
+                    else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).EndsWith("l"))
+                    {
+                        bgc.BackColor = Color.Red;
+                    }
+                    dataGridView5.Rows[i].DefaultCellStyle = bgc;
                 }
             }
 

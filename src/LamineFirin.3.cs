@@ -73,6 +73,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             {
                 // Each selected to-do row is handled as a separate load, using the same form
                 // values for every row.
+                SqlConnection baglaniyor = new SqlConnection("Data Source=" + Forms.AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + Forms.AnaForm.DATABASEPROSESID + "';Password='" + Forms.AnaForm.DATABASEPROSESPW + "'");
                 foreach(DataGridViewRow selectedrow in dataGridView5.SelectedRows)
                 {
                     if(selectedrow.Selected==true)
@@ -84,7 +85,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         string stokkodu = Convert.ToString(selectedrow.Cells[4].Value);
                         string camtarafi = Convert.ToString(selectedrow.Cells[5].Value);
 
-                        SqlConnection baglaniyor = new SqlConnection("Data Source=" + Forms.AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + Forms.AnaForm.DATABASEPROSESID + "';Password='" + Forms.AnaForm.DATABASEPROSESPW + "'");
                         // 99999 is the fallback when no matching row exists. With no work order
                         // and no to-do row, both checks below pass unless the count is above
                         // 99999.
@@ -533,90 +533,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             {
                                 MessageBox.Show("Proses_Yapilacaklar dan Veri Silinirken hata oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
-
-                            // After the last selected row only, resets the form for the next load and
-                            // reloads the grids. The count goes back to 1, not 0.
-                            if (selectedrow != dataGridView5.SelectedRows[dataGridView5.SelectedRows.Count - 1]) continue;
-                            uretimadedi.Text = "1";
-                            fireadedi.Text = null;
-                            firekodu.Text = null;
-                            durum.Text = null;
-                            sol.Text = null;
-                            orta.Text = null;
-                            sag.Text = null;
-                            saat.Text = null;
-                            sol.Focus();
-
-                            //datagridview1 donksunları
-                            SqlDataAdapter ad = new SqlDataAdapter("SELECT LFirin_Uretim.Kullanici,LFirin_Uretim.ID,LFirin_Uretim.Tarih,LFirin_Uretim.Vardiya,LFirin_Uretim.VagonNO,LFirin_Uretim.IsEmri, IsEmri.UrunKodu,LFirin_Uretim.Sol,LFirin_Uretim.Orta,LFirin_Uretim.Sag,LFirin_Uretim.Saat,LFirin_Uretim.Durum,LFirin_Uretim.Uretim_Adedi,LFirin_Uretim.Fire_Adedi,LFirin_Uretim.Fire_Kodu,LFirin_Uretim.UretimM2,LFirin_Uretim.FireM2 FROM IsEmri RIGHT JOIN LFirin_Uretim ON IsEmri.IsEmri = LFirin_Uretim.IsEmri WHERE LFirin_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND LFirin_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", baglaniyor);
-
-                            DataSet ds = new DataSet();
-                            // Fill opens and closes the closed connection itself. The query lists
-                            // only rows dated today.
-                            ad.Fill(ds, "LFirin_Uretim");
-                            dataGridView1.DataSource = ds.Tables["LFirin_Uretim"];
-                            baglaniyor.Close();
-
-                            
-                            // Count - 1 skips the grid's new-row placeholder. Rows with scrap of 1
-                            // or more are painted red. Every other row gets a fresh style, which
-                            // clears old colours.
-                            for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
-                            {
-                                // Lets the window repaint during long loops. Clicks can be handled
-                                // again while this runs.
-                                Application.DoEvents();
-                                DataGridViewCellStyle stylekirik = new DataGridViewCellStyle();
-
-                                if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
-                                {
-                                    stylekirik.BackColor = Color.Red;
-                                }
-
-                                dataGridView1.Rows[i].DefaultCellStyle = stylekirik;
-                            }
-
-                            SqlDataAdapter ad2 = new SqlDataAdapter("SELECT LFirin_Stok.Kullanici,LFirin_Stok.Tarih,LFirin_Stok.IsEmri,IsEmri.UrunKodu, LFirin_Stok.Adet FROM IsEmri RIGHT JOIN LFirin_Stok ON IsEmri.IsEmri = LFirin_Stok.IsEmri", baglaniyor);
-
-                            DataSet ds2 = new DataSet();
-                            // The adapter would open the connection itself. Opening it here keeps
-                            // it open until the explicit Close.
-                            baglaniyor.Open();
-                            ad2.Fill(ds2, "LFirin_Stok");
-                            dataGridView4.DataSource = ds2.Tables["LFirin_Stok"];
-                            baglaniyor.Close();
-
-                            SqlDataAdapter ad3 = new SqlDataAdapter("SELECT LFirin_Yapilacaklar.Kullanici,LFirin_Yapilacaklar.Tarih,LFirin_Yapilacaklar.Oncelik,LFirin_Yapilacaklar.IsEmri, IsEmri.UrunKodu, LFirin_Yapilacaklar.CamTarafi, LFirin_Yapilacaklar.Adet FROM IsEmri RIGHT JOIN LFirin_Yapilacaklar ON IsEmri.IsEmri = LFirin_Yapilacaklar.IsEmri ORDER BY Oncelik ASC", baglaniyor);
-
-                            DataSet ds3 = new DataSet();
-                            baglaniyor.Open();
-                            ad3.Fill(ds3, "LFirin_Yapilacaklar");
-                            dataGridView5.DataSource = ds3.Tables["LFirin_Yapilacaklar"];
-                            baglaniyor.Close();
-
-                            for (int i = 0; i < dataGridView5.Rows.Count - 1; i++)
-                            {
-                                Application.DoEvents();
-                                DataGridViewCellStyle style = new DataGridViewCellStyle();
-
-                                // Priority text starting with "1" is orange and starting with "2"
-                                // is yellow. Otherwise, text ending in "l" is red.
-                                if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).StartsWith("1"))
-                                {
-                                    style.BackColor = Color.Orange;
-                                }
-                                else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).StartsWith("2"))
-                                {
-                                    style.BackColor = Color.Yellow;
-                                }
-                                else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).EndsWith("l"))
-                                {
-                                    style.BackColor = Color.Red;
-                                }
-
-                                dataGridView5.Rows[i].DefaultCellStyle = style;
-                            }
-                            // dataGridView1 kodları bitiş
                         }
                         else
                         {
@@ -624,6 +540,89 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         }
                     }
                 }
+                // Once, after every selected row, whether the last was saved or refused.
+                // Resets the form for the next load and reloads the grids. The count goes back
+                // to 1, not 0.
+                uretimadedi.Text = "1";
+                fireadedi.Text = null;
+                firekodu.Text = null;
+                durum.Text = null;
+                sol.Text = null;
+                orta.Text = null;
+                sag.Text = null;
+                saat.Text = null;
+                sol.Focus();
+
+                //datagridview1 donksunları
+                SqlDataAdapter ad = new SqlDataAdapter("SELECT LFirin_Uretim.Kullanici,LFirin_Uretim.ID,LFirin_Uretim.Tarih,LFirin_Uretim.Vardiya,LFirin_Uretim.VagonNO,LFirin_Uretim.IsEmri, IsEmri.UrunKodu,LFirin_Uretim.Sol,LFirin_Uretim.Orta,LFirin_Uretim.Sag,LFirin_Uretim.Saat,LFirin_Uretim.Durum,LFirin_Uretim.Uretim_Adedi,LFirin_Uretim.Fire_Adedi,LFirin_Uretim.Fire_Kodu,LFirin_Uretim.UretimM2,LFirin_Uretim.FireM2 FROM IsEmri RIGHT JOIN LFirin_Uretim ON IsEmri.IsEmri = LFirin_Uretim.IsEmri WHERE LFirin_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND LFirin_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", baglaniyor);
+
+                DataSet ds = new DataSet();
+                // Fill opens and closes the closed connection itself. The query lists
+                // only rows dated today.
+                ad.Fill(ds, "LFirin_Uretim");
+                dataGridView1.DataSource = ds.Tables["LFirin_Uretim"];
+                baglaniyor.Close();
+
+
+                // Count - 1 skips the grid's new-row placeholder. Rows with scrap of 1
+                // or more are painted red. Every other row gets a fresh style, which
+                // clears old colours.
+                for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
+                {
+                    // Lets the window repaint during long loops. Clicks can be handled
+                    // again while this runs.
+                    Application.DoEvents();
+                    DataGridViewCellStyle stylekirik = new DataGridViewCellStyle();
+
+                    if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
+                    {
+                        stylekirik.BackColor = Color.Red;
+                    }
+
+                    dataGridView1.Rows[i].DefaultCellStyle = stylekirik;
+                }
+
+                SqlDataAdapter ad2 = new SqlDataAdapter("SELECT LFirin_Stok.Kullanici,LFirin_Stok.Tarih,LFirin_Stok.IsEmri,IsEmri.UrunKodu, LFirin_Stok.Adet FROM IsEmri RIGHT JOIN LFirin_Stok ON IsEmri.IsEmri = LFirin_Stok.IsEmri", baglaniyor);
+
+                DataSet ds2 = new DataSet();
+                // The adapter would open the connection itself. Opening it here keeps
+                // it open until the explicit Close.
+                baglaniyor.Open();
+                ad2.Fill(ds2, "LFirin_Stok");
+                dataGridView4.DataSource = ds2.Tables["LFirin_Stok"];
+                baglaniyor.Close();
+
+                SqlDataAdapter ad3 = new SqlDataAdapter("SELECT LFirin_Yapilacaklar.Kullanici,LFirin_Yapilacaklar.Tarih,LFirin_Yapilacaklar.Oncelik,LFirin_Yapilacaklar.IsEmri, IsEmri.UrunKodu, LFirin_Yapilacaklar.CamTarafi, LFirin_Yapilacaklar.Adet FROM IsEmri RIGHT JOIN LFirin_Yapilacaklar ON IsEmri.IsEmri = LFirin_Yapilacaklar.IsEmri ORDER BY Oncelik ASC", baglaniyor);
+
+                DataSet ds3 = new DataSet();
+                baglaniyor.Open();
+                ad3.Fill(ds3, "LFirin_Yapilacaklar");
+                dataGridView5.DataSource = ds3.Tables["LFirin_Yapilacaklar"];
+                baglaniyor.Close();
+
+                for (int i = 0; i < dataGridView5.Rows.Count - 1; i++)
+                {
+                    Application.DoEvents();
+                    DataGridViewCellStyle style = new DataGridViewCellStyle();
+
+                    // Priority text starting with "1" is orange and starting with "2"
+                    // is yellow. Otherwise, text ending in "l" is red.
+                    if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).StartsWith("1"))
+                    {
+                        style.BackColor = Color.Orange;
+                    }
+                    else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).StartsWith("2"))
+                    {
+                        style.BackColor = Color.Yellow;
+                    }
+                    else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).EndsWith("l"))
+                    {
+                        style.BackColor = Color.Red;
+                    }
+
+                    dataGridView5.Rows[i].DefaultCellStyle = style;
+                }
+                // dataGridView1 kodları bitiş
             }
             else if(elilegiris.Checked==true)
             {

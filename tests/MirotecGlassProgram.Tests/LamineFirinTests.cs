@@ -142,6 +142,17 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
                 Assert.Equal("1", f.Get<TextBox>("uretimadedi").Text);
                 Assert.Equal("", f.Get<TextBox>("sol").Text);
+                // Two rows again, the last refused: the first is saved and the screen still reset.
+                db.Execute("Mirotec Glass Factory", "UPDATE LFirin_Yapilacaklar SET Adet = 1 WHERE IsEmri = N'IE2'");
+                Ui.Messages.Clear();
+                Ui.Select(f.Get<DataGridView>("dataGridView5"), 1, 0);
+                Fill(f, "Gündüz Vardiyası", "2");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 1" }, Ui.Messages);
+                Assert.Equal("1", f.Get<TextBox>("uretimadedi").Text);
+                Assert.Equal(3, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());
+                Assert.Equal(new object[] { 5, 3 }, Ui.DataRows(f.Get<DataGridView>("dataGridView4")).Select(r => r.Cells["Adet"].Value));
+                Assert.Equal(new object[] { 5, 1 }, Ui.DataRows(f.Get<DataGridView>("dataGridView5")).Select(r => r.Cells["Adet"].Value));
             });
         }
 

@@ -24,6 +24,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                 // Each selected row is processed as a full separate entry, using the same input
                 // boxes.
+                // One connection, shared by the write steps of every selected row and by the
+                // refresh after them.
+                SqlConnection objCon = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
                 foreach (DataGridViewRow row in dataGridView5.SelectedRows)
                 {
                     if (row.Selected)
@@ -33,10 +36,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // following the column order of the Otoklav_Yapilacaklar query below.
                         string isemric = Convert.ToString(row.Cells[3].Value);
                         string uruncodec = Convert.ToString(row.Cells[4].Value);
-
-                        // One connection per row, shared by all write and refresh steps for that
-                        // row.
-                        SqlConnection objCon = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
 
                         #region is emri adedi kontrolu
                         // 99999 is the fallback when the work order has no IsEmri row, so the
@@ -145,7 +144,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             {
                                 objCon.Open(); //Opening connection
                             }
-                            DataSet myDataSet10, myDataSet11, myDataSet12;
 
                             #region Otoklav_Uretim Database Processes
 
@@ -439,93 +437,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             }
 
                             #endregion
-
-                            #region ----------------------------VERI GIRIS KISMINDAKILERI TEMIZLEME--------------------
-                            // The inputs are cleared and the lists reloaded once, after the last
-                            // selected row, so every selected row gets the same counts.
-                            if (row != dataGridView5.SelectedRows[dataGridView5.SelectedRows.Count - 1]) continue;
-                            uretimadedi.Text = null;
-                            fireadedi.Text = null;
-                            firekodu.Text = null;
-                            yenidenislem.Text = null;
-                            isemri.Text = null;
-                            isemri.Focus();
-                            #endregion
-
-                            #region otoklav_Uretim tablosundaki Verilerin Gosterilmesi
-
-                            // Shows only today's entries: Tarih after today's midnight and before
-                            // tomorrow's. The RIGHT JOIN keeps entries with no IsEmri row, with
-                            // UrunKodu empty.
-                            SqlDataAdapter objAdapter10 = new SqlDataAdapter("SELECT otoklav_Uretim.Kullanici,otoklav_Uretim.ID,otoklav_Uretim.Tarih,otoklav_Uretim.IsEmri, IsEmri.UrunKodu,otoklav_Uretim.Yeniden_Islem_Adedi,otoklav_Uretim.Uretim_Adedi,otoklav_Uretim.Fire_Adedi,otoklav_Uretim.Fire_Kodu,otoklav_Uretim.UretimM2,otoklav_Uretim.FireM2 FROM IsEmri RIGHT JOIN otoklav_Uretim ON IsEmri.IsEmri = otoklav_Uretim.IsEmri WHERE otoklav_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND otoklav_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", objCon);//otoklav_Uretim tablosundaki veriyi altta bulunan datagridviewe gonderiyor
-
-                            myDataSet10 = new DataSet();
-                            objCon.Open();
-                            objAdapter10.Fill(myDataSet10, "otoklav_Uretim");
-                            dataGridView1.DataSource = myDataSet10.Tables["otoklav_Uretim"];
-                            objCon.Close();
-
-                            // Count - 1 skips the grid's trailing new-row placeholder. DoEvents
-                            // pumps messages on every row, so other clicks can run while the loop
-                            // is going.
-                            for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)//görmek için hücre rengini ayarlayan kod
-                            {
-                                Application.DoEvents();
-                                System.Windows.Forms.DataGridViewCellStyle yourCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
-                                // Any row with at least one scrap piece is painted red.
-                                if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
-                                {
-                                    yourCellStyle.BackColor = Color.Red;
-                                }
-                                dataGridView1.Rows[i].DefaultCellStyle = yourCellStyle;
-                            }
-                            #endregion
-
-                            #region otoklav_Stok tablosundaki Verilerin Gosterilmesi
-                            // All stock rows are listed, with no date filter.
-                            SqlDataAdapter objAdapter11 = new SqlDataAdapter("SELECT otoklav_Stok.Kullanici,otoklav_Stok.Tarih,otoklav_Stok.IsEmri,IsEmri.UrunKodu,otoklav_Stok.Adet FROM IsEmri RIGHT JOIN otoklav_Stok ON IsEmri.IsEmri = otoklav_Stok.IsEmri", objCon);//Tabloda Bulunan Bilgileri Datagridviewde gosterme
-
-                            myDataSet11 = new DataSet();
-                            objCon.Open();
-                            objAdapter11.Fill(myDataSet11, "otoklav_Stok");
-                            dataGridView4.DataSource = myDataSet11.Tables["otoklav_Stok"];
-                            objCon.Close();
-                            #endregion
-
-                            #region Otoklav_Yapilacaklar tablosundaki verilerin Gosterilmesi
-                            // Sorted by priority text. The colouring below depends on the first or
-                            // last character of that text.
-                            SqlDataAdapter objAdapter12 = new SqlDataAdapter("SELECT Otoklav_Yapilacaklar.Kullanici,Otoklav_Yapilacaklar.Tarih,Otoklav_Yapilacaklar.Oncelik,Otoklav_Yapilacaklar.IsEmri,IsEmri.UrunKodu,Otoklav_Yapilacaklar.Adet FROM IsEmri RIGHT JOIN Otoklav_Yapilacaklar ON IsEmri.IsEmri = Otoklav_Yapilacaklar.IsEmri ORDER BY Oncelik ASC", objCon);
-
-                            myDataSet12 = new DataSet();
-                            objCon.Open();
-                            objAdapter12.Fill(myDataSet12, "Otoklav_Yapilacaklar");
-                            dataGridView5.DataSource = myDataSet12.Tables["Otoklav_Yapilacaklar"];
-                            objCon.Close();
-
-                            for (int i = 0; i < dataGridView5.Rows.Count - 1; i++)//görmek için hücre rengini ayarlayan kod
-                            {
-                                Application.DoEvents();
-                                System.Windows.Forms.DataGridViewCellStyle yourCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
-                                // The first match wins: a priority starting with "1" is orange,
-                                // one starting with "2" is yellow, and otherwise one ending in "l"
-                                // is red. Every other row gets a fresh default style, which clears
-                                // any colour left from an earlier fill.
-                                if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).StartsWith("1"))
-                                {
-                                    yourCellStyle.BackColor = Color.Orange;
-                                }
-                                else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).StartsWith("2"))
-                                {
-                                    yourCellStyle.BackColor = Color.Yellow;
-                                }
-                                else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).EndsWith("l"))
-                                {
-                                    yourCellStyle.BackColor = Color.Red;
-                                }
-                                dataGridView5.Rows[i].DefaultCellStyle = yourCellStyle;
-                            }
-                            #endregion
                         }
                         else
                         {
@@ -533,6 +444,91 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         }
                     }
                 }
+                // Once, after every selected row, whether the last was saved or refused.
+                #region ----------------------------VERI GIRIS KISMINDAKILERI TEMIZLEME--------------------
+                uretimadedi.Text = null;
+                fireadedi.Text = null;
+                firekodu.Text = null;
+                yenidenislem.Text = null;
+                isemri.Text = null;
+                isemri.Focus();
+                #endregion
+
+                DataSet myDataSet10, myDataSet11, myDataSet12;
+                #region otoklav_Uretim tablosundaki Verilerin Gosterilmesi
+
+                // Shows only today's entries: Tarih after today's midnight and before
+                // tomorrow's. The RIGHT JOIN keeps entries with no IsEmri row, with
+                // UrunKodu empty.
+                SqlDataAdapter objAdapter10 = new SqlDataAdapter("SELECT otoklav_Uretim.Kullanici,otoklav_Uretim.ID,otoklav_Uretim.Tarih,otoklav_Uretim.IsEmri, IsEmri.UrunKodu,otoklav_Uretim.Yeniden_Islem_Adedi,otoklav_Uretim.Uretim_Adedi,otoklav_Uretim.Fire_Adedi,otoklav_Uretim.Fire_Kodu,otoklav_Uretim.UretimM2,otoklav_Uretim.FireM2 FROM IsEmri RIGHT JOIN otoklav_Uretim ON IsEmri.IsEmri = otoklav_Uretim.IsEmri WHERE otoklav_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND otoklav_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", objCon);//otoklav_Uretim tablosundaki veriyi altta bulunan datagridviewe gonderiyor
+
+                myDataSet10 = new DataSet();
+                objCon.Open();
+                objAdapter10.Fill(myDataSet10, "otoklav_Uretim");
+                dataGridView1.DataSource = myDataSet10.Tables["otoklav_Uretim"];
+                objCon.Close();
+
+                // Count - 1 skips the grid's trailing new-row placeholder. DoEvents
+                // pumps messages on every row, so other clicks can run while the loop
+                // is going.
+                for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)//görmek için hücre rengini ayarlayan kod
+                {
+                    Application.DoEvents();
+                    System.Windows.Forms.DataGridViewCellStyle yourCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
+                    // Any row with at least one scrap piece is painted red.
+                    if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
+                    {
+                        yourCellStyle.BackColor = Color.Red;
+                    }
+                    dataGridView1.Rows[i].DefaultCellStyle = yourCellStyle;
+                }
+                #endregion
+
+                #region otoklav_Stok tablosundaki Verilerin Gosterilmesi
+                // All stock rows are listed, with no date filter.
+                SqlDataAdapter objAdapter11 = new SqlDataAdapter("SELECT otoklav_Stok.Kullanici,otoklav_Stok.Tarih,otoklav_Stok.IsEmri,IsEmri.UrunKodu,otoklav_Stok.Adet FROM IsEmri RIGHT JOIN otoklav_Stok ON IsEmri.IsEmri = otoklav_Stok.IsEmri", objCon);//Tabloda Bulunan Bilgileri Datagridviewde gosterme
+
+                myDataSet11 = new DataSet();
+                objCon.Open();
+                objAdapter11.Fill(myDataSet11, "otoklav_Stok");
+                dataGridView4.DataSource = myDataSet11.Tables["otoklav_Stok"];
+                objCon.Close();
+                #endregion
+
+                #region Otoklav_Yapilacaklar tablosundaki verilerin Gosterilmesi
+                // Sorted by priority text. The colouring below depends on the first or
+                // last character of that text.
+                SqlDataAdapter objAdapter12 = new SqlDataAdapter("SELECT Otoklav_Yapilacaklar.Kullanici,Otoklav_Yapilacaklar.Tarih,Otoklav_Yapilacaklar.Oncelik,Otoklav_Yapilacaklar.IsEmri,IsEmri.UrunKodu,Otoklav_Yapilacaklar.Adet FROM IsEmri RIGHT JOIN Otoklav_Yapilacaklar ON IsEmri.IsEmri = Otoklav_Yapilacaklar.IsEmri ORDER BY Oncelik ASC", objCon);
+
+                myDataSet12 = new DataSet();
+                objCon.Open();
+                objAdapter12.Fill(myDataSet12, "Otoklav_Yapilacaklar");
+                dataGridView5.DataSource = myDataSet12.Tables["Otoklav_Yapilacaklar"];
+                objCon.Close();
+
+                for (int i = 0; i < dataGridView5.Rows.Count - 1; i++)//görmek için hücre rengini ayarlayan kod
+                {
+                    Application.DoEvents();
+                    System.Windows.Forms.DataGridViewCellStyle yourCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
+                    // The first match wins: a priority starting with "1" is orange,
+                    // one starting with "2" is yellow, and otherwise one ending in "l"
+                    // is red. Every other row gets a fresh default style, which clears
+                    // any colour left from an earlier fill.
+                    if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).StartsWith("1"))
+                    {
+                        yourCellStyle.BackColor = Color.Orange;
+                    }
+                    else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).StartsWith("2"))
+                    {
+                        yourCellStyle.BackColor = Color.Yellow;
+                    }
+                    else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).EndsWith("l"))
+                    {
+                        yourCellStyle.BackColor = Color.Red;
+                    }
+                    dataGridView5.Rows[i].DefaultCellStyle = yourCellStyle;
+                }
+                #endregion
             }
             else if (elilegiris.Checked == true)
             {

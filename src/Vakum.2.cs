@@ -18,6 +18,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 // Each selected queue row is processed on its own with the same produced and scrap
                 // inputs. Selecting two rows therefore records the same counts against both work
                 // orders.
+                //Veri ekleme işlemlerini ve baglantı işlemlerini tanımlayalım
+                SqlConnection baglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=" + "Mirotec Glass Factory" + ";Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
                 foreach (DataGridViewRow item in dataGridView5.SelectedRows)
                 {
                     if (item.Selected == true)
@@ -29,8 +31,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // used only in the Monitor text.
                         string isemrikodu = Convert.ToString(item.Cells[3].Value);
                         string stokkoduT = Convert.ToString(item.Cells[4].Value);
-                        //Veri ekleme işlemlerini ve baglantı işlemlerini tanımlayalım
-                        SqlConnection baglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=" + "Mirotec Glass Factory" + ";Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
                         // These start at 99999 so that, when no matching row is found, the limits
                         // below are high and the checks let the entry through instead of rejecting
                         // it.
@@ -498,79 +498,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 MessageBox.Show("Proses_Yapilacaklar dan Veri Silinirken hata oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
                             #endregion
-                            #region SonEklemeHazirligi
-                            // The inputs are cleared only after all steps have run, whether each
-                            // step succeeded or not. Focus returns to the work order box for the
-                            // next entry. With several selected rows that is once, after the last one,
-                            // so every selected row gets the same counts.
-                            if (item != dataGridView5.SelectedRows[dataGridView5.SelectedRows.Count - 1]) continue;
-                            uretimadedi.Text = null;
-                            fireadedi.Text = null;
-                            firekodu.Text = null;
-                            isemri.Text = null;
-                            isemri.Focus();
-                            #endregion
-                            #region DataGridViewDegerCekme
-                            // The grid shows only today's rows, from midnight today up to midnight
-                            // tomorrow. The RIGHT JOIN keeps production rows even when no matching
-                            // IsEmri row exists.
-                            SqlDataAdapter vakum_uretim = new SqlDataAdapter("SELECT vakum_Uretim.Kullanici,vakum_Uretim.ID,vakum_Uretim.Tarih,vakum_Uretim.IsEmri, IsEmri.UrunKodu,vakum_Uretim.Uretim_Adedi,vakum_Uretim.Fire_Adedi,vakum_Uretim.Fire_Kodu,vakum_Uretim.UretimM2,vakum_Uretim.FireM2 FROM IsEmri RIGHT JOIN vakum_Uretim ON IsEmri.IsEmri = vakum_Uretim.IsEmri WHERE vakum_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND vakum_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", baglanti);
-                            DataSet vm_db = new DataSet();
-                            vakum_uretim.Fill(vm_db, "vakum_Uretim");
-                            this.dataGridView1.DataSource = vm_db.Tables["vakum_Uretim"];
-
-                            baglanti.Close();
-
-                            // Count - 1 skips the grid's trailing new-row placeholder. Any row
-                            // with at least one scrap piece is painted red.
-                            for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
-                            {
-                                // DoEvents keeps the form responsive while rows are styled one by
-                                // one.
-                                Application.DoEvents();
-                                DataGridViewCellStyle style1 = new DataGridViewCellStyle();
-                                if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
-                                {
-                                    style1.BackColor = Color.Red;
-                                }
-                                dataGridView1.Rows[i].DefaultCellStyle = style1;
-                            }
-                            SqlDataAdapter vakum_stok = new SqlDataAdapter("SELECT vakum_Stok.Kullanici,vakum_Stok.Tarih,vakum_Stok.IsEmri,IsEmri.UrunKodu,vakum_Stok.Adet FROM IsEmri RIGHT JOIN vakum_Stok ON IsEmri.IsEmri = vakum_Stok.IsEmri", baglanti);
-                            DataSet vstok_db = new DataSet();
-                            baglanti.Open();
-                            vakum_stok.Fill(vstok_db, "vakum_Stok");
-                            this.dataGridView4.DataSource = vstok_db.Tables["vakum_Stok"];
-                            baglanti.Close();
-
-                            SqlDataAdapter vkm_yapilacaklar = new SqlDataAdapter("SELECT Vakum_Yapilacaklar.Kullanici,Vakum_Yapilacaklar.Tarih,Vakum_Yapilacaklar.Oncelik,Vakum_Yapilacaklar.IsEmri,IsEmri.UrunKodu,Vakum_Yapilacaklar.Adet FROM IsEmri RIGHT JOIN Vakum_Yapilacaklar ON IsEmri.IsEmri = Vakum_Yapilacaklar.IsEmri ORDER BY Oncelik ASC", baglanti);
-                            DataSet ppvkyc_db = new DataSet();
-                            baglanti.Open();
-                            vkm_yapilacaklar.Fill(ppvkyc_db, "Vakum_Yapilacaklar");
-                            this.dataGridView5.DataSource = ppvkyc_db.Tables["Vakum_Yapilacaklar"];
-                            baglanti.Close();
-
-                            // The priority colours are tested in order: values starting with "1"
-                            // are orange, values starting with "2" are yellow, and values ending
-                            // with "l" are red. Any other value gets the default style.
-                            for (int i = 0; i < dataGridView5.Rows.Count - 1; i++)
-                            {
-                                Application.DoEvents();
-                                DataGridViewCellStyle style1 = new DataGridViewCellStyle();
-                                if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).StartsWith("1"))
-                                {
-                                    style1.BackColor = Color.Orange;
-                                }
-                                else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).StartsWith("2"))
-                                {
-                                    style1.BackColor = Color.Yellow;
-                                }
-                                else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).EndsWith("l"))
-                                {
-                                    style1.BackColor = Color.Red;
-                                }
-                                dataGridView5.Rows[i].DefaultCellStyle = style1;
-                            }
-                            #endregion
                         }
 
                         else
@@ -581,6 +508,78 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     }
 
                 }
+                // Once, after every selected row, whether the last was saved or refused.
+                #region SonEklemeHazirligi
+                // The inputs are cleared only after all steps have run, whether each
+                // step succeeded or not. Focus returns to the work order box for the
+                // next entry.
+                uretimadedi.Text = null;
+                fireadedi.Text = null;
+                firekodu.Text = null;
+                isemri.Text = null;
+                isemri.Focus();
+                #endregion
+                #region DataGridViewDegerCekme
+                // The grid shows only today's rows, from midnight today up to midnight
+                // tomorrow. The RIGHT JOIN keeps production rows even when no matching
+                // IsEmri row exists.
+                SqlDataAdapter vakum_uretim = new SqlDataAdapter("SELECT vakum_Uretim.Kullanici,vakum_Uretim.ID,vakum_Uretim.Tarih,vakum_Uretim.IsEmri, IsEmri.UrunKodu,vakum_Uretim.Uretim_Adedi,vakum_Uretim.Fire_Adedi,vakum_Uretim.Fire_Kodu,vakum_Uretim.UretimM2,vakum_Uretim.FireM2 FROM IsEmri RIGHT JOIN vakum_Uretim ON IsEmri.IsEmri = vakum_Uretim.IsEmri WHERE vakum_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND vakum_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", baglanti);
+                DataSet vm_db = new DataSet();
+                vakum_uretim.Fill(vm_db, "vakum_Uretim");
+                this.dataGridView1.DataSource = vm_db.Tables["vakum_Uretim"];
+
+                baglanti.Close();
+
+                // Count - 1 skips the grid's trailing new-row placeholder. Any row
+                // with at least one scrap piece is painted red.
+                for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
+                {
+                    // DoEvents keeps the form responsive while rows are styled one by
+                    // one.
+                    Application.DoEvents();
+                    DataGridViewCellStyle style1 = new DataGridViewCellStyle();
+                    if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
+                    {
+                        style1.BackColor = Color.Red;
+                    }
+                    dataGridView1.Rows[i].DefaultCellStyle = style1;
+                }
+                SqlDataAdapter vakum_stok = new SqlDataAdapter("SELECT vakum_Stok.Kullanici,vakum_Stok.Tarih,vakum_Stok.IsEmri,IsEmri.UrunKodu,vakum_Stok.Adet FROM IsEmri RIGHT JOIN vakum_Stok ON IsEmri.IsEmri = vakum_Stok.IsEmri", baglanti);
+                DataSet vstok_db = new DataSet();
+                baglanti.Open();
+                vakum_stok.Fill(vstok_db, "vakum_Stok");
+                this.dataGridView4.DataSource = vstok_db.Tables["vakum_Stok"];
+                baglanti.Close();
+
+                SqlDataAdapter vkm_yapilacaklar = new SqlDataAdapter("SELECT Vakum_Yapilacaklar.Kullanici,Vakum_Yapilacaklar.Tarih,Vakum_Yapilacaklar.Oncelik,Vakum_Yapilacaklar.IsEmri,IsEmri.UrunKodu,Vakum_Yapilacaklar.Adet FROM IsEmri RIGHT JOIN Vakum_Yapilacaklar ON IsEmri.IsEmri = Vakum_Yapilacaklar.IsEmri ORDER BY Oncelik ASC", baglanti);
+                DataSet ppvkyc_db = new DataSet();
+                baglanti.Open();
+                vkm_yapilacaklar.Fill(ppvkyc_db, "Vakum_Yapilacaklar");
+                this.dataGridView5.DataSource = ppvkyc_db.Tables["Vakum_Yapilacaklar"];
+                baglanti.Close();
+
+                // The priority colours are tested in order: values starting with "1"
+                // are orange, values starting with "2" are yellow, and values ending
+                // with "l" are red. Any other value gets the default style.
+                for (int i = 0; i < dataGridView5.Rows.Count - 1; i++)
+                {
+                    Application.DoEvents();
+                    DataGridViewCellStyle style1 = new DataGridViewCellStyle();
+                    if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).StartsWith("1"))
+                    {
+                        style1.BackColor = Color.Orange;
+                    }
+                    else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).StartsWith("2"))
+                    {
+                        style1.BackColor = Color.Yellow;
+                    }
+                    else if (Convert.ToString(dataGridView5.Rows[i].Cells["Oncelik"].Value).EndsWith("l"))
+                    {
+                        style1.BackColor = Color.Red;
+                    }
+                    dataGridView5.Rows[i].DefaultCellStyle = style1;
+                }
+                #endregion
             }
             else if (elilegiris.Checked == true)
             {

@@ -132,6 +132,17 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
                 Assert.Equal(2, db.Column("SELECT ID FROM LOGGER WHERE Aciklama LIKE 'Vakum_Uretime veri girişi yapıldı.%'").Length);
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
                 Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
+                // Two rows again, the last refused: the first is saved and the screen still reset.
+                db.Execute("Mirotec Glass Factory", "UPDATE Vakum_Yapilacaklar SET Adet = 1 WHERE IsEmri = N'IE-2'");
+                Ui.Messages.Clear();
+                Ui.Select(f.Get<DataGridView>("dataGridView5"), 1, 0);
+                Ui.Fill(f, null, "2");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 1" }, Ui.Messages);
+                Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
+                Assert.Equal(3, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());
+                Assert.Equal(new object[] { 5, 3 }, Ui.DataRows(f.Get<DataGridView>("dataGridView4")).Select(r => r.Cells["Adet"].Value));
+                Assert.Equal(new object[] { 4, 1 }, Ui.DataRows(f.Get<DataGridView>("dataGridView5")).Select(r => r.Cells["Adet"].Value));
             });
         }
 

@@ -406,6 +406,27 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
         private void radioButton1_Click(object sender, EventArgs e)
         {
+            SqlConnection con = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
+            SqlDataAdapter sda = new SqlDataAdapter("SELECT Pvb_Uretim.Kullanici,Pvb_Uretim.ID,Pvb_Uretim.Tarih,Pvb_Uretim.IsEmri, IsEmri.UrunKodu, Pvb_Uretim.PVB_En, Pvb_Uretim.Renk_Bandi,Pvb_Uretim.PVB_PartiNO,Pvb_Uretim.Cam_Tipi,Pvb_Uretim.Uretim_Adedi,Pvb_Uretim.Fire_Adedi,Pvb_Uretim.Fire_Kodu,Pvb_Uretim.UretimM2,Pvb_Uretim.FireM2 FROM IsEmri RIGHT JOIN Pvb_Uretim ON IsEmri.IsEmri = Pvb_Uretim.IsEmri WHERE Pvb_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND Pvb_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", con);
+            DataSet ds = new DataSet();
+            con.Open();
+            sda.Fill(ds, "Pvb_Uretim");
+            dataGridView1.DataSource = ds.Tables["Pvb_Uretim"];
+            con.Close();
+
+            for (int satir = 0; satir < dataGridView1.Rows.Count - 1; satir++)
+            {
+                Application.DoEvents();
+
+                DataGridViewCellStyle stil = new DataGridViewCellStyle();
+
+                if (Convert.ToInt32(dataGridView1.Rows[satir].Cells["Fire_Adedi"].Value) >= 1)
+                {
+                    stil.BackColor = Color.Red;
+                }
+
+                dataGridView1.Rows[satir].DefaultCellStyle = stil;
+            }
         }
 
         private void radioButton2_CheckedChanged(object sender, EventArgs e)
@@ -415,16 +436,72 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
         private void radioButton2_Click(object sender, EventArgs e)
         {
+            SqlConnection con = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
+            SqlDataAdapter sda = new SqlDataAdapter("SELECT Pvb_Uretim.Kullanici,Pvb_Uretim.ID,Pvb_Uretim.Tarih,Pvb_Uretim.IsEmri, IsEmri.UrunKodu, Pvb_Uretim.PVB_En, Pvb_Uretim.Renk_Bandi,Pvb_Uretim.PVB_PartiNO,Pvb_Uretim.Cam_Tipi,Pvb_Uretim.Uretim_Adedi,Pvb_Uretim.Fire_Adedi,Pvb_Uretim.Fire_Kodu,Pvb_Uretim.UretimM2,Pvb_Uretim.FireM2 FROM IsEmri RIGHT JOIN Pvb_Uretim ON IsEmri.IsEmri = Pvb_Uretim.IsEmri WHERE Pvb_Uretim.Tarih>CONVERT(DATE,GETDATE()-1,104) AND Pvb_Uretim.Tarih<CONVERT(DATE,GETDATE(),104) ORDER BY ID DESC", con);
+            DataSet ds = new DataSet();
+            con.Open();
+            sda.Fill(ds, "Pvb_Uretim");
+            dataGridView1.DataSource = ds.Tables["Pvb_Uretim"];
+            con.Close();
 
+            for (int satir = 0; satir < dataGridView1.Rows.Count - 1; satir++)
+            {
+                Application.DoEvents();
+
+                DataGridViewCellStyle stil = new DataGridViewCellStyle();
+
+                if (Convert.ToInt32(dataGridView1.Rows[satir].Cells["Fire_Adedi"].Value) >= 1)
+                {
+                    stil.BackColor = Color.Red;
+                }
+
+                dataGridView1.Rows[satir].DefaultCellStyle = stil;
+            }
         }
 
         private void radioButton3_Click(object sender, EventArgs e)
         {
+            SqlConnection con = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
+            SqlDataAdapter sda = new SqlDataAdapter("SELECT Pvb_Uretim.Kullanici,Pvb_Uretim.ID,Pvb_Uretim.Tarih,Pvb_Uretim.IsEmri, IsEmri.UrunKodu, Pvb_Uretim.PVB_En, Pvb_Uretim.Renk_Bandi,Pvb_Uretim.PVB_PartiNO,Pvb_Uretim.Cam_Tipi,Pvb_Uretim.Uretim_Adedi,Pvb_Uretim.Fire_Adedi,Pvb_Uretim.Fire_Kodu,Pvb_Uretim.UretimM2,Pvb_Uretim.FireM2 FROM IsEmri RIGHT JOIN Pvb_Uretim ON IsEmri.IsEmri = Pvb_Uretim.IsEmri ORDER BY ID DESC", con);
+            DataSet ds = new DataSet();
+            con.Open();
+            sda.Fill(ds, "Pvb_Uretim");
+            dataGridView1.DataSource = ds.Tables["Pvb_Uretim"];
+            con.Close();
+
+            for (int satir = 0; satir < dataGridView1.Rows.Count - 1; satir++)
+            {
+                Application.DoEvents();
+
+                DataGridViewCellStyle stil = new DataGridViewCellStyle();
+
+                if (Convert.ToInt32(dataGridView1.Rows[satir].Cells["Fire_Adedi"].Value) >= 1)
+                {
+                    stil.BackColor = Color.Red;
+                }
+
+                dataGridView1.Rows[satir].DefaultCellStyle = stil;
+            }
         }
 
         private void button6_Click(object sender, EventArgs e)
         {
+            SqlConnection con = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
+            try
+            {
+                SqlCommand cmd = new SqlCommand("INSERT INTO Pvb_MesajIstekBildiri (Tarih,Bolum,Mesaj) VALUES (convert(varchar, getdate(), 113),'Pvb-1',@mesaj)", con);
+                cmd.Parameters.AddWithValue("@mesaj", textBox6.Text);
+                con.Open();
+                cmd.ExecuteNonQuery();
+                MessageBox.Show("Mesaj/İstek/Bildiri Gönderildi.");
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Mesaj/İstek/Bildiri eklenirken sorun oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+            con.Close();
 
+            radioButton7_Click(sender, e);
         }
 
         private void radioButton4_ClientSizeChanged(object sender, EventArgs e)
@@ -434,20 +511,46 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
         private void radioButton4_Click(object sender, EventArgs e)
         {
+            SqlConnection con = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
+            SqlDataAdapter sda = new SqlDataAdapter("SELECT * FROM Pvb_Yonerge WHERE Tarih>CONVERT(DATE,GETDATE(),104) AND Tarih<CONVERT(DATE,GETDATE()+1,104)", con);
+            DataSet ds = new DataSet();
+            con.Open();
+            sda.Fill(ds, "Pvb_Yonerge");
+            dataGridView3.DataSource = ds.Tables["Pvb_Yonerge"];
+            con.Close();
         }
 
         private void radioButton6_Click(object sender, EventArgs e)
         {
+            SqlConnection con = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
+            SqlDataAdapter sda = new SqlDataAdapter("SELECT * FROM Pvb_Yonerge", con);
+            DataSet ds = new DataSet();
+            con.Open();
+            sda.Fill(ds, "Pvb_Yonerge");
+            dataGridView3.DataSource = ds.Tables["Pvb_Yonerge"];
+            con.Close();
         }
 
         private void radioButton5_Click(object sender, EventArgs e)
         {
-
+            SqlConnection con = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
+            SqlDataAdapter sda = new SqlDataAdapter("SELECT * FROM Pvb_MesajIstekBildiri WHERE Tarih>CONVERT(DATE,GETDATE(),104) AND Tarih<CONVERT(DATE,GETDATE()+1,104)", con);
+            DataSet ds = new DataSet();
+            con.Open();
+            sda.Fill(ds, "Pvb_MesajIstekBildiri");
+            dataGridView2.DataSource = ds.Tables["Pvb_MesajIstekBildiri"];
+            con.Close();
         }
 
         private void radioButton7_Click(object sender, EventArgs e)
         {
-
+            SqlConnection con = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
+            SqlDataAdapter sda = new SqlDataAdapter("SELECT * FROM Pvb_MesajIstekBildiri", con);
+            DataSet ds = new DataSet();
+            con.Open();
+            sda.Fill(ds, "Pvb_MesajIstekBildiri");
+            dataGridView2.DataSource = ds.Tables["Pvb_MesajIstekBildiri"];
+            con.Close();
         }
 
         private void timer1_Tick(object sender, EventArgs e)

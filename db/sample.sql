@@ -3,6 +3,7 @@
 --   kesim / 1234      Kesim operator      (bolum 'kesim')
 --   rodaj / 1234      Rodaj operator      (bolum 'rodaj')
 --   serigrafi / 1234  Serigrafi operator  (bolum 'Serigrafi')
+--   pvb / 1234        PVB operator        (bolum 'Pvb')
 --   lfirin / 1234     LamineFirin operator (bolum 'LFirin')
 --   vakum / 1234      Vakum operator      (bolum 'vakum')
 --   otoklav / 1234    Otoklav operator    (bolum 'otoklav')
@@ -16,6 +17,7 @@ INSERT INTO [UserLogInfo] ([UserName],[UserPassword],[yetki],[bolum]) VALUES
     (N'kesim', N'1234', N'kullanici', N'kesim'),
     (N'rodaj', N'1234', N'kullanici', N'rodaj'),
     (N'serigrafi', N'1234', N'kullanici', N'Serigrafi'),
+    (N'pvb', N'1234', N'kullanici', N'Pvb'),
     (N'lfirin', N'1234', N'kullanici', N'LFirin'),
     (N'vakum', N'1234', N'kullanici', N'vakum'),
     (N'otoklav', N'1234', N'kullanici', N'otoklav'),

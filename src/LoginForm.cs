@@ -140,6 +140,100 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
         private void login_Click(object sender, EventArgs e)
         {
+            SqlConnection con = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=User;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
+            SqlCommand cmd = new SqlCommand("SELECT * FROM UserLogInfo where UserName=@user and UserPassword=@pass and bolum='Pvb'", con);
+            cmd.Parameters.AddWithValue("@user", userNameBox.Text);
+            cmd.Parameters.AddWithValue("@pass", passwordBox.Text);
+            con.Open();
+            bool girdi = cmd.ExecuteReader().Read();
+            con.Close();
+
+            if (girdi)
+            {
+                LoginScreen.Enabled = false;
+                LoginScreen.Visible = false;
+                loginprofile.Enabled = false;
+                loginprofile.Visible = false;
+                kgirisi.Enabled = false;
+                kgirisi.Visible = false;
+                userNameBox.Enabled = false;
+                userNameBox.Visible = false;
+                passwordBox.Enabled = false;
+                passwordBox.Visible = false;
+                loginuser.Enabled = false;
+                loginuser.Visible = false;
+
+                radioButton3.Enabled = false;
+                butoniptalet = 1;
+                UretimBox.Enabled = true;
+                BakimBox.Enabled = true;
+                DetayBox.Enabled = true;
+                IletisimPanel.Enabled = true;
+
+                // today's production, all directives and messages: the lists the supervisor login loads
+                radioButton1_Click(sender, e);
+                radioButton6_Click(sender, e);
+                radioButton7_Click(sender, e);
+
+                SqlConnection con3 = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
+                SqlDataAdapter sda4 = new SqlDataAdapter("SELECT Pvb_Stok.Kullanici,Pvb_Stok.Tarih,Pvb_Stok.IsEmri,IsEmri.UrunKodu,Pvb_Stok.Adet FROM IsEmri RIGHT JOIN Pvb_Stok ON IsEmri.IsEmri = Pvb_Stok.IsEmri", con3);
+                DataSet ds4 = new DataSet();
+                con3.Open();
+                sda4.Fill(ds4, "Pvb_Stok");
+                dataGridView4.DataSource = ds4.Tables["Pvb_Stok"];
+
+                SqlDataReader sdr6 = new SqlCommand("SELECT * FROM HataKodlari WHERE Pvb=1", con3).ExecuteReader();
+                while (sdr6.Read())
+                {
+                    firekodu.Items.Add(sdr6["HataKodu"]+ " - " +sdr6["HataAdi"]+ " : " +sdr6["HataAciklama"]);
+                }
+                sdr6.Close();
+                SqlDataReader sdr7 = new SqlCommand("SELECT DISTINCT LotNO FROM GKK_Pvb", con3).ExecuteReader();
+                while (sdr7.Read())
+                {
+                    pvbpartino.Items.Add(sdr7["LotNO"]);
+                }
+                sdr7.Close();
+                SqlDataReader sdr8 = new SqlCommand("SELECT DISTINCT CamTipi FROM CamOzellikleri", con3).ExecuteReader();
+                while (sdr8.Read())
+                {
+                    duzlamine.Items.Add(sdr8["CamTipi"]);
+                }
+                con3.Close();
+
+                AnaForm.activeadmin = false;
+            }
+            else
+            {
+                MessageBox.Show("Kullanıcı Adı veya Şifre Yanlış!", "Kullanıcı Girişi", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                UretimBox.Enabled = false;
+                BakimBox.Enabled = false;
+                DetayBox.Enabled = false;
+                IletisimPanel.Enabled = false;
+            }
+            // the operator's name, for the log lines
+            kullanici = userNameBox.Text;
+
+            SqlConnection conx = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");
+            SqlCommand command = new SqlCommand("INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,@aciklama,convert(varchar, getdate(), 113))", conx);
+            command.Parameters.AddWithValue("@kullanici", kullanici);
+            command.Parameters.AddWithValue("@aciklama", girdi ? "Kullanıcı olarak Pvb prosesine giriş yapıldı." : "Kullanıcı olarak Pvb prosesine hatalı giriş yapıldı.");
+            conx.Open();
+            command.ExecuteNonQuery();
+            conx.Close();
+
+            userNameBox.Text = null;
+            passwordBox.Text = null;
+
+            SqlConnection con2 = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
+            con2.Open();
+            SqlDataReader sdr = new SqlCommand("SELECT * FROM CamOzellikleri", con2).ExecuteReader();
+            comboBox2.Items.Clear();
+            while (sdr.Read())
+            {
+                comboBox2.Items.Add(sdr["CamKodu"]);
+            }
+            con2.Close();
         }
 
         private void loginyetkili_Click(object sender, EventArgs e)

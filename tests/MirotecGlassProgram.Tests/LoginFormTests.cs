@@ -10,7 +10,7 @@ namespace MirotecGlassProgram.Tests
     /// supervisor login.
     public class LoginFormTests
     {
-        private const string Rows = "USE [User]\nGO\nINSERT INTO UserLogInfo (UserName, UserPassword, yetki) VALUES (N'sef', N'9876', N'admin')\nGO\n" +
+        private const string Rows = "USE [User]\nGO\nINSERT INTO UserLogInfo (UserName, UserPassword, yetki, bolum) VALUES (N'sef', N'9876', N'admin', N'Yönetim'), (N'pvb', N'1234', N'kullanici', N'Pvb')\nGO\n" +
             "USE [Yonerge]\nGO\nINSERT INTO Pvb_Yonerge (Tarih, Yonerge) VALUES (GETDATE(), N'PVB odası nemi kontrol edilecek.')\nGO\n" +
             "USE [Mirotec Glass Factory]\nGO\n" +
             "INSERT INTO Pvb_MesajIstekBildiri (Tarih, Bolum, Mesaj) VALUES (GETDATE(), N'Pvb-1', N'PVB rulosu bitiyor.')\n" +
@@ -62,6 +62,93 @@ namespace MirotecGlassProgram.Tests
                 Assert.Equal(1, f.Get<DataGridView>("dataGridView3").Rows.Count - 1);
                 Assert.Equal(1, f.Get<DataGridView>("dataGridView2").Rows.Count - 1);
                 Assert.Equal(new[] { "sef", "sef" }, db.Column("SELECT Kullanici FROM LOGGER"));
+            });
+        }
+
+        [Fact]
+        public void OperatorLoginRefusesAWrongPasswordThenUnlocksTheScreenWithoutSupervisorRights()
+        {
+            using var db = StandIn.Start(Rows + Made);
+            Ui.Run(() =>
+            {
+                AnaForm.activeadmin = true; // a supervisor's session before
+                var f = Ui.LogIn<LoginForm>("pvbButton", "userNameBox", "passwordBox", "loginuser", "pvb", "0000");
+                Assert.Equal(new[] { "Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
+                Assert.True(f.Get<Panel>("LoginScreen").Visible);
+                Fill(f, "userNameBox", "pvb", "passwordBox", "1234");
+                f.Press("loginuser");
+                Assert.False(AnaForm.activeadmin);
+                Assert.False(f.Get<Panel>("LoginScreen").Visible || f.Get<RadioButton>("radioButton3").Enabled);
+                Assert.True(f.Get<GroupBox>("UretimBox").Enabled && f.Get<GroupBox>("IletisimPanel").Enabled);
+                Assert.Equal(new object[] { "P01 - PVB Kayması : Kenarda" }, f.Get<ComboBox>("firekodu").Items.Cast<object>());
+                Assert.Equal(new object[] { "LOT-1" }, f.Get<ComboBox>("pvbpartino").Items.Cast<object>());
+                Assert.Equal(2, f.Get<ComboBox>("duzlamine").Items.Count);
+                Assert.Equal(2, f.Get<ComboBox>("comboBox2").Items.Count);
+                foreach (var grid in new[] { "dataGridView1", "dataGridView4", "dataGridView3", "dataGridView2" })
+                    Assert.NotEmpty(Ui.DataRows(f.Get<DataGridView>(grid)));
+                Assert.Equal(new[] { "pvb|Kullanıcı olarak Pvb prosesine hatalı giriş yapıldı.", "pvb|Kullanıcı olarak Pvb prosesine giriş yapıldı." },
+                             db.Column("SELECT Kullanici, Aciklama FROM LOGGER ORDER BY ID"));
+                Ui.Select(f.Get<DataGridView>("dataGridView1"), 0);
+                Ui.Permit("9876");
+                f.Press("button3");
+                Assert.Equal("Deleted with Admin Authentication", Ui.Messages.Last());
+            });
+        }
+
+        [Fact]
+        public void ProductionListShowsTodayYesterdayAndAll()
+        {
+            using var db = StandIn.Start(Rows + Made + "INSERT INTO Pvb_Uretim (Kullanici, Tarih, IsEmri, Uretim_Adedi, Fire_Adedi) VALUES (N'sef', GETDATE()-1, N'IE-3', 1, 1), (N'sef', GETDATE()-5, N'IE-4', 1, 0)\n");
+            Ui.Run(() =>
+            {
+                var f = LogIn();
+                var grid = f.Get<DataGridView>("dataGridView1");
+                string[] Listed() => Ui.DataRows(grid).Select(r => (string)r.Cells["IsEmri"].Value).ToArray();
+                f.ShowAndPress("radioButton2");
+                Assert.Equal(new[] { "IE-3" }, Listed());
+                Assert.Equal(System.Drawing.Color.Red, grid.Rows[0].DefaultCellStyle.BackColor);
+                f.ShowAndPress("radioButton3");
+                Assert.Equal(new[] { "IE-4", "IE-3", "IE-2", "IE-1" }, Listed());
+                f.ShowAndPress("radioButton1");
+                Assert.Equal(new[] { "IE-2", "IE-1" }, Listed());
+            });
+        }
+
+        private const string Old = "INSERT INTO Pvb_MesajIstekBildiri (Tarih, Bolum, Mesaj) VALUES (GETDATE()-2, N'Pvb-1', N'Eski mesaj')\nGO\n" +
+            "USE [Yonerge]\nGO\nINSERT INTO Pvb_Yonerge (Tarih, Yonerge) VALUES (GETDATE()-2, N'Eski yönerge')\n";
+
+        [Fact]
+        public void DirectiveAndMessageFiltersShowTodaysAndAllRows()
+        {
+            using var db = StandIn.Start(Rows + Old);
+            Ui.Run(() =>
+            {
+                var f = LogIn();
+                var yonerge = f.Get<DataGridView>("dataGridView3");
+                var mesaj = f.Get<DataGridView>("dataGridView2");
+                f.ShowAndPress("radioButton4");
+                Assert.Single(Ui.DataRows(yonerge));
+                f.ShowAndPress("radioButton6");
+                Assert.Equal(2, Ui.DataRows(yonerge).Count());
+                f.ShowAndPress("radioButton5");
+                Assert.Equal("PVB rulosu bitiyor.", Ui.DataRows(mesaj).Single().Cells["Mesaj"].Value);
+                f.ShowAndPress("radioButton7");
+                Assert.Equal(2, Ui.DataRows(mesaj).Count());
+            });
+        }
+
+        [Fact]
+        public void SendingAMessageStoresItAndListsIt()
+        {
+            using var db = StandIn.Start(Rows);
+            Ui.Run(() =>
+            {
+                var f = LogIn();
+                f.Show<TextBox>("textBox6").Text = "PVB rulosu geldi.";
+                f.Press("button6");
+                Assert.Equal(new[] { "Mesaj/İstek/Bildiri Gönderildi." }, Ui.Messages);
+                Assert.Equal("Pvb-1|PVB rulosu geldi.", db.Column("SELECT Bolum, Mesaj FROM Pvb_MesajIstekBildiri ORDER BY ID").Last());
+                Assert.Equal(2, Ui.DataRows(f.Get<DataGridView>("dataGridView2")).Count());
             });
         }
 

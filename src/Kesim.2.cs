@@ -11,6 +11,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 {
     public partial class Kesim : Form
     {
+        private object bakimKayitID;
         /// <summary>
         /// Applies the edit fields to every selected row of dataGridView1, first to Kesim_Uretim by
         /// ID and then to the Kesim_Stok rows of the row's old work order. Each write is logged,
@@ -28,6 +29,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // ID, 2 Tarih, 3 IsEmri. Reordering that SELECT shifts both this read and
                         // the IsEmri read below.
                         int id = Convert.ToInt32(row.Cells[1].Value);
+                        bool uretimGuncellendi = false;
 
                         // The connection is closed after each update, so it must be reopened for
                         // every selected row. The Open sits outside the try, so a failed
@@ -61,6 +63,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                     myCommand.Connection = ConnString;
                                     myCommand.ExecuteNonQuery();
                                     ConnString.Close();
+                                    uretimGuncellendi = true;
                                     // This message appears once per selected row, not once per
                                     // batch.
                                     MessageBox.Show("Updated with Admin Login", "Table", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -120,6 +123,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     // The old work order is read from the grid row, which still holds its pre-edit
                     // value because the grid is only reloaded after the loop. It is the key for
                     // finding the stock rows, so reloading inside the loop would lose it.
+                    if (!uretimGuncellendi) continue;
                     string IEKodu = Convert.ToString(row.Cells[3].Value);
                         if (ConnString.State == ConnectionState.Closed)
                         {
@@ -247,6 +251,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             foreach (DataGridViewRow row in dataGridView1.SelectedRows)
                             {
                             int id = Convert.ToInt32(row.Cells[1].Value);
+                            bool uretimGuncellendi = false;
 
                                 if (ConnString.State == ConnectionState.Closed)
                                 {
@@ -270,6 +275,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                             myCommand.Connection = ConnString;
                                             myCommand.ExecuteNonQuery();
                                             ConnString.Close();
+                                            uretimGuncellendi = true;
 
                                         MessageBox.Show("Updated with Admin Authentication", "Table", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
@@ -321,6 +327,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                         // Taken from the unreloaded grid row, so this is still the work order from
                         // before the edit above.
+                        if (!uretimGuncellendi) continue;
                         string IEKodu = Convert.ToString(row.Cells[3].Value);
                                 if (ConnString.State == ConnectionState.Closed)
                                 {
@@ -461,10 +468,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     
                         // Proses is fixed to 'Kesim-1'. Bitis starts as an empty string and is
                         // filled in later by button1.
-                        MCmd.CommandText = "INSERT INTO Kesim_BakimAriza (Proses, Bakim_Nedeni, Baslangic, Bitis) VALUES('Kesim-1',@BakimNedeni,convert(varchar, getdate(), 113),'')";
+                        MCmd.CommandText = "INSERT INTO Kesim_BakimAriza (Proses, Bakim_Nedeni, Baslangic, Bitis) VALUES('Kesim-1',@BakimNedeni,convert(varchar, getdate(), 113),''); SELECT SCOPE_IDENTITY()";
                         MCmd.Parameters.AddWithValue("@BakimNedeni", richTextBox1.Text);
                         MCmd.Connection = Bkm;
-                        MCmd.ExecuteNonQuery();
+                        bakimKayitID = MCmd.ExecuteScalar();
                         Bkm.Close();
                         MessageBox.Show("Bakım Başladı.");
 
@@ -532,13 +539,14 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                     try { 
 
-                        // IDENT_CURRENT gives the last identity created in the table by any
-                        // session or scope. So this closes the most recently inserted maintenance
-                        // row, which is the one this form opened only if no other insert happened
-                        // in between.
-                        MCmd.CommandText = "UPDATE Kesim_BakimAriza SET Bitis = convert(varchar, getdate(), 113) where ID = IDENT_CURRENT ('Kesim_BakimAriza')";
+                        // The row opened by button4 is closed by its stored ID. IDENT_CURRENT,
+                        // the last identity created in the table by any session, is used only
+                        // when no ID was stored.
+                        MCmd.CommandText = "UPDATE Kesim_BakimAriza SET Bitis = convert(varchar, getdate(), 113) where ID = COALESCE(@ID, IDENT_CURRENT ('Kesim_BakimAriza'))";
+                        MCmd.Parameters.AddWithValue("@ID", bakimKayitID ?? DBNull.Value);
                         MCmd.Connection = Bkm;
                         MCmd.ExecuteNonQuery();
+                        bakimKayitID = null;
                         Bkm.Close();
                         MessageBox.Show("Bakım / Arıza Kaydı Oluşturuldu.");
 

@@ -172,7 +172,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 //Refreshing datagridview1
                 SqlDataAdapter sda = new SqlDataAdapter("SELECT Kesim_Uretim.Kullanici,Kesim_Uretim.ID,Kesim_Uretim.Tarih,Kesim_Uretim.IsEmri, IsEmri.UrunKodu, Kesim_Uretim.CamTarafi,Kesim_Uretim.LotNO,Kesim_Uretim.Plaka_Adedi,Kesim_Uretim.Uretim_Adedi,Kesim_Uretim.Fire_Adedi,Kesim_Uretim.Fire_Kodu,Kesim_Uretim.UretimM2,Kesim_Uretim.FireM2 FROM IsEmri RIGHT JOIN Kesim_Uretim ON IsEmri.IsEmri = Kesim_Uretim.IsEmri WHERE Kesim_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND Kesim_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", myConnection);
                 DataSet ds = new DataSet();
-                myConnection.Open();
+                if (myConnection.State == System.Data.ConnectionState.Closed)
+                    myConnection.Open();
                 sda.Fill(ds, "Kesim_Uretim");
                 dataGridView1.DataSource = ds.Tables["Kesim_Uretim"];
                 myConnection.Close();
@@ -346,7 +347,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     //Refreshing datagridview1
                     SqlDataAdapter sda = new SqlDataAdapter("SELECT Kesim_Uretim.Kullanici,Kesim_Uretim.ID,Kesim_Uretim.Tarih,Kesim_Uretim.IsEmri, IsEmri.UrunKodu, Kesim_Uretim.CamTarafi,Kesim_Uretim.LotNO,Kesim_Uretim.Plaka_Adedi,Kesim_Uretim.Uretim_Adedi,Kesim_Uretim.Fire_Adedi,Kesim_Uretim.Fire_Kodu,Kesim_Uretim.UretimM2,Kesim_Uretim.FireM2 FROM IsEmri RIGHT JOIN Kesim_Uretim ON IsEmri.IsEmri = Kesim_Uretim.IsEmri WHERE Kesim_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND Kesim_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", myConnection);
                     DataSet ds = new DataSet();
-                    myConnection.Open();
+                    if (myConnection.State == System.Data.ConnectionState.Closed)
+                        myConnection.Open();
                     sda.Fill(ds, "Kesim_Uretim");
                     dataGridView1.DataSource = ds.Tables["Kesim_Uretim"];
                     myConnection.Close();

@@ -14,7 +14,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
         /// Records one oven load for the chosen shift. The steps run in a fixed order: read the
         /// limits, insert the production row, add to oven stock, reduce the Rodaj and Serigrafi
         /// stocks, queue PVB, reduce the oven to-do list, then reload the grids. Each database step
-        /// has its own try, so a failure in one step does not stop the steps after it.
+        /// has its own try. In otomatik mode the steps after the insert run only when a production
+        /// row was saved; otherwise a failure in one step does not stop the steps after it.
         /// </summary>
         private void EkleButon_Click(object sender, System.EventArgs e)
         {
@@ -147,9 +148,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         }
                         baglan3.Close();
 
-                        // This parse runs outside any try. A non-numeric count raises out of the
-                        // click handler before anything is written.
-                        if (Convert.ToInt32(uretimadedi.Text) > yapilacakisemriadedi)
+                        // This parse runs outside any try. A blank count is taken as 0 here; any
+                        // other non-numeric count raises out of the click handler before anything
+                        // is written.
+                        if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > yapilacakisemriadedi)
                         {
                             // diyalog blocks every write below for this row. Only the to-do limit
                             // sets it.
@@ -192,6 +194,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         if (diyalog == false)
                         {
                             
+                            bool kaydedildi = false;
                             // The same connection is reopened before each step, because every step
                             // closes it when it succeeds.
                             if (baglaniyor.State == ConnectionState.Closed) { baglaniyor.Open(); }
@@ -221,8 +224,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 }
                                 // Only the two shift names insert a row. Any other text, including
                                 // the placeholders, shows at most a message. The stock, Rodaj,
-                                // Serigrafi, PVB and to-do steps after this try still run either
-                                // way.
+                                // Serigrafi, PVB and to-do steps after this try run only when a
+                                // row was inserted.
                                 switch (comboBox1.Text)
                                 {
                                     case "Gündüz Vardiyası":
@@ -251,8 +254,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                         ekle.Connection = baglaniyor;
                                         // If this throws, the outer catch below shows and logs the
                                         // failure. Both messages and the success log are skipped,
-                                        // and the later steps still go on.
+                                        // and the later steps are skipped for this row.
                                         ekle.ExecuteNonQuery();
+                                        kaydedildi = true;
                                         baglaniyor.Close();
                                         MessageBox.Show("Veri Tabloya Eklendi.");
                                         SqlConnection logyonerge1 = new SqlConnection("Data Source=" + Forms.AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + Forms.AnaForm.DATABASEID + "';Password='" + Forms.AnaForm.DATABASEPW + "'");
@@ -308,6 +312,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                         ekle1.Parameters.AddWithValue("@pFireKodu", firekodu.Text);
                                         ekle1.Connection = baglaniyor;
                                         ekle1.ExecuteNonQuery();
+                                        kaydedildi = true;
                                         baglaniyor.Close();
                                         MessageBox.Show("Veri Tabloya Eklendi.");
                                         SqlConnection logyonerge2 = new SqlConnection("Data Source=" + Forms.AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + Forms.AnaForm.DATABASEID + "';Password='" + Forms.AnaForm.DATABASEPW + "'");
@@ -371,6 +376,13 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 }
                                 logguncelle3.ExecuteNonQuery();
                                 logyonerge3.Close();
+                            }
+
+                            // Without a saved production row the later steps are skipped.
+                            if (!kaydedildi)
+                            {
+                                baglaniyor.Close();
+                                continue;
                             }
 
 
@@ -704,7 +716,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     }
                     baglan3.Close();
 
-                    if (Convert.ToInt32(uretimadedi.Text) > yapilacakisemriadedi)
+                    if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > yapilacakisemriadedi)
                     {
                         diyalog = true;
                         MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + yapilacakisemriadedi.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

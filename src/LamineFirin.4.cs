@@ -91,6 +91,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         if (vtbaglantihassas6.State == ConnectionState.Closed) { vtbaglantihassas6.Open(); }
                         loggerkmt2.ExecuteNonQuery();
                         vtbaglantihassas6.Close();
+                        continue;
                     }
 
 
@@ -102,8 +103,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                     if (vtbaglanti1.State == ConnectionState.Closed) { vtbaglanti1.Open(); }
 
-                    // Runs even when the production update above failed, so the stock can change
-                    // while its production row does not.
+                    // Runs only when the production update above succeeded, so the stock does not
+                    // change while its production row does not.
                     try
                     {
                         SqlCommand komut4 = new SqlCommand();
@@ -282,6 +283,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             if (vtbaglantihassas3.State == ConnectionState.Closed) { vtbaglantihassas3.Open(); }
                             loggerkmt1.ExecuteNonQuery();
                             vtbaglantihassas3.Close();
+                            continue;
 
 
                         }

@@ -30,7 +30,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 SqlConnection connection = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");
                 // Every selected row goes through three separate steps: delete the production
                 // entry, adjust LFirin_Stok, and adjust Pvb_Yapilacaklar. Each step has its own
-                // try, so a failure in one step does not stop the ones after it.
+                // try. A failed delete skips the other two steps for that row; a failure in a
+                // later step does not stop the ones after it.
                 foreach (DataGridViewRow row in dataGridView1.SelectedRows)
                 {
                     // The cell indexes follow the column order of the production SELECT below: 1
@@ -38,6 +39,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     // reorders columns, these indexes must change with it.
                     int id = Convert.ToInt32(row.Cells[1].Value);
                     String workOrder = Convert.ToString(row.Cells[5].Value);
+                    bool deleted = false;
                     // Every step closes the shared connection when it succeeds, so it is reopened
                     // here before use.
                     if (connection.State == System.Data.ConnectionState.Closed) { connection.Open(); }
@@ -52,6 +54,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         deleteCommand.Parameters.AddWithValue("@id", id);
                         deleteCommand.Connection = connection;
                         deleteCommand.ExecuteNonQuery();
+                        deleted = true;
                         connection.Close();
 
                         MessageBox.Show("Deleted with Admin Login", "Table", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -79,6 +82,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         logConnection.Close();
                     }
 
+                    catch (Exception) when (deleted)
+                    {
+                    }
                     catch (Exception)
                     {
                         // This log write has no handler of its own. If the log database cannot be
@@ -101,6 +107,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                     }
 
+                    if (!deleted) { continue; }
                     // Stock is reduced by the row's Uretim_Adedi (cell 12), keyed by its work
                     // order.
                     String stockWorkOrder = Convert.ToString(row.Cells[5].Value);
@@ -247,6 +254,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     {
                         int id = Convert.ToInt32(row.Cells[1].Value);
                         String workOrder = Convert.ToString(row.Cells[5].Value);
+                        bool deleted = false;
                         if (connection.State == System.Data.ConnectionState.Closed) { connection.Open(); }
                         try
                         {
@@ -258,6 +266,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             deleteCommand.Parameters.AddWithValue("@id", id);
                             deleteCommand.Connection = connection;
                             deleteCommand.ExecuteNonQuery();
+                            deleted = true;
                             connection.Close();
 
                             MessageBox.Show("Deleted with Admin Authentication", "Table", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -277,6 +286,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             logConnection.Close();
                         }
 
+                        catch (Exception) when (deleted)
+                        {
+                        }
                         catch (Exception)
                         {
                             // This text says "eklenirken" (while adding), but it is shown when a
@@ -299,6 +311,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                         }
 
+                        if (!deleted) { continue; }
                         String stockWorkOrder = Convert.ToString(row.Cells[5].Value);
                         // The PVB step below uses these same stock values, so stock and PVB are
                         // always reduced by the same amount.

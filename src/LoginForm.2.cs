@@ -41,19 +41,11 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             {
                 // For display only. The stored start time comes from the server clock.
                 textBox5.Text = DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString();
-                // The reason and the production box stay locked, with only the end button enabled,
-                // until the record is ended.
-                button1.Enabled = true;
-                button4.Enabled = false;
-                richTextBox1.Enabled = false;
-                UretimBox.Enabled = false;
 
                 // Maintenance rows use the PROSES credentials. The log writes further down use the
                 // general credentials.
                 System.Data.SqlClient.SqlConnection sqlConnection1 = new System.Data.SqlClient.SqlConnection(@"Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Mirotec Glass Factory;Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'");
                 System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand();
-
-                if (sqlConnection1.State == System.Data.ConnectionState.Closed) sqlConnection1.Open();
             
                 try
                 {
@@ -65,7 +57,15 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     cmd.Parameters.AddWithValue("@BakimNedeni", this.richTextBox1.Text ?? string.Empty);
                     cmd.Connection = sqlConnection1;
 
+                    if (sqlConnection1.State == System.Data.ConnectionState.Closed) sqlConnection1.Open();
                     cmd.ExecuteNonQuery();
+
+                    // The reason and the production box stay locked, with only the end button enabled,
+                    // until the record is ended.
+                    button1.Enabled = true;
+                    button4.Enabled = false;
+                    richTextBox1.Enabled = false;
+                    UretimBox.Enabled = false;
 
                     // The data connection is closed before logging, so each log write opens its
                     // own connection.
@@ -200,9 +200,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     // The batch compares today's date with the date of the row holding the table's
                     // latest identity value. A later day inserts a new row, and the same day
                     // overwrites that row's staff and note and stamps GuncellemeTarihi. When the
-                    // table is empty, @sontarih is NULL, both comparisons are unknown, and nothing
-                    // is written.
-                    cmd.CommandText = "declare @suan datetime set @suan = (select convert(date, GETDATE(), 101)) declare @sontarih datetime set @sontarih = (select convert(date, tarih, 101) from Pvb_CalisanKisilerNot where ID = IDENT_CURRENT('Pvb_CalisanKisilerNot')) if(@suan>@sontarih) begin INSERT INTO Pvb_CalisanKisilerNot(Tarih, CalisanKisi, Nott) values(convert(varchar, getdate(), 113),@CalisanKisi, @Nott) end if(@suan=@sontarih) begin UPDATE Pvb_CalisanKisilerNot SET GuncellemeTarihi = convert(varchar, getdate(), 113), CalisanKisi=@CalisanKisi, Nott=@Nott WHERE ID = IDENT_CURRENT ('Pvb_CalisanKisilerNot') end";
+                    // table is empty, @sontarih is NULL and a new row is inserted.
+                    cmd.CommandText = "declare @suan datetime set @suan = (select convert(date, GETDATE(), 101)) declare @sontarih datetime set @sontarih = (select convert(date, tarih, 101) from Pvb_CalisanKisilerNot where ID = IDENT_CURRENT('Pvb_CalisanKisilerNot')) if(@sontarih is null or @suan>@sontarih) begin INSERT INTO Pvb_CalisanKisilerNot(Tarih, CalisanKisi, Nott) values(convert(varchar, getdate(), 113),@CalisanKisi, @Nott) end if(@suan=@sontarih) begin UPDATE Pvb_CalisanKisilerNot SET GuncellemeTarihi = convert(varchar, getdate(), 113), CalisanKisi=@CalisanKisi, Nott=@Nott WHERE ID = IDENT_CURRENT ('Pvb_CalisanKisilerNot') end";
                     cmd.Parameters.AddWithValue("@CalisanKisi", this.textBox18.Text ?? string.Empty);
                     cmd.Parameters.AddWithValue("@Nott", this.textBox19.Text ?? string.Empty);
                     cmd.Connection = sqlConnection1;

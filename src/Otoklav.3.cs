@@ -77,6 +77,7 @@ public partial class Otoklav : Form
 				catch (Exception)
 				{
 					MessageBox.Show("Veri güncellenirken sorun oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					connection.Close();
 					// An exception thrown while writing this log is not caught and leaves the
 					// handler.
 					SqlConnection errorLogConnection = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");
@@ -137,6 +138,7 @@ public partial class Otoklav : Form
 				catch (Exception)
 				{
 					MessageBox.Show("Stok Güncellenirken hata oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					connection.Close();
 					SqlConnection stockErrorLogConnection = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");
 					if (stockErrorLogConnection.State == ConnectionState.Open)
 					{
@@ -251,6 +253,7 @@ public partial class Otoklav : Form
 				catch (Exception)
 				{
 					MessageBox.Show("Veri Güncellenirken sorun oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					connection.Close();
 					SqlConnection errorLogConnection = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");
 					if (errorLogConnection.State == ConnectionState.Open)
 					{
@@ -307,6 +310,7 @@ public partial class Otoklav : Form
 				catch (Exception)
 				{
 					MessageBox.Show("Stok Güncellenirken sorun oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					connection.Close();
 					SqlConnection stockErrorLogConnection = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");
 					if (stockErrorLogConnection.State == ConnectionState.Open)
 					{

@@ -53,6 +53,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 {
                     int selected = Convert.ToInt32(row.Cells[1].Value);
                     string isemriadminuzerindensil = Convert.ToString(row.Cells[3].Value);
+                    bool silindi = false;
                     // The connection is closed at the end of each step, so it is reopened here on
                     // every pass of the loop.
                     if (sqlconn.State == ConnectionState.Closed)
@@ -60,7 +61,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         sqlconn.Open();
                     }
                     // A failure here is shown and logged, but the loop does not stop. The stock
-                    // step below still runs for the same row even if this delete failed.
+                    // step below is skipped for a row whose delete failed.
                     try
                     {
                         SqlCommand okuma1 = new SqlCommand();
@@ -68,6 +69,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         okuma1.Parameters.AddWithValue("@ID", selected);
                         okuma1.Connection = sqlconn;
                         okuma1.ExecuteNonQuery();
+                        silindi = true;
                         // The connection is closed before the message box, so no connection stays
                         // open while the dialog waits for the user.
                         sqlconn.Close();
@@ -127,6 +129,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     #region Delete Row from otoklav_Stok (if exists)
                     // These values are read from the same row again. The stock correction is tied
                     // to the work order and the produced quantity of the deleted record.
+                    if (!silindi) continue;
                     string isemrikisilt = Convert.ToString(row.Cells[3].Value);
                     int adetsilt = Convert.ToInt32(row.Cells[6].Value);
                     if (sqlconn.State == ConnectionState.Closed)
@@ -187,9 +190,12 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 // rows whose work order has no IsEmri match, and those rows get an empty UrunKodu.
                 adapter = new SqlDataAdapter("SELECT otoklav_Uretim.Kullanici,otoklav_Uretim.ID,otoklav_Uretim.Tarih,otoklav_Uretim.IsEmri, IsEmri.UrunKodu,otoklav_Uretim.Yeniden_Islem_Adedi,otoklav_Uretim.Uretim_Adedi,otoklav_Uretim.Fire_Adedi,otoklav_Uretim.Fire_Kodu,otoklav_Uretim.UretimM2,otoklav_Uretim.FireM2 FROM IsEmri RIGHT JOIN otoklav_Uretim ON IsEmri.IsEmri = otoklav_Uretim.IsEmri WHERE otoklav_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND otoklav_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", sqlconn);
                 ds = new DataSet();
-                // The connection was closed at the end of the loop, so it is opened here
-                // unconditionally.
-                sqlconn.Open();
+                // The connection may still be open if a step in the loop failed, so it is opened
+                // here only when closed.
+                if (sqlconn.State == ConnectionState.Closed)
+                {
+                    sqlconn.Open();
+                }
                 adapter.Fill(ds, "otoklav_Uretim");
                 dataGridView1.DataSource = ds.Tables["otoklav_Uretim"];
                 sqlconn.Close();
@@ -256,6 +262,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     {
                         int selected = Convert.ToInt32(row.Cells[1].Value);
                         string isemriadmin2899uzerindensil = Convert.ToString(row.Cells[3].Value);
+                        bool silindi = false;
                         if (sqlconn.State == ConnectionState.Closed)
                         {
                             sqlconn.Open();
@@ -267,6 +274,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             okuma1.Parameters.AddWithValue("@ID", selected);
                             okuma1.Connection = sqlconn;
                             okuma1.ExecuteNonQuery();
+                            silindi = true;
                             sqlconn.Close();
                             MessageBox.Show("Deleted with Admin Authentication", "Table", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             #region Logger
@@ -317,6 +325,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         #region Delete Row from otoklav_Stok (if exists)
                         // The stock correction follows the same rules as in the admin branch and
                         // uses the same batch.
+                        if (!silindi) continue;
                         string isemrikisilt = Convert.ToString(row.Cells[3].Value);
                         int adetsilt = Convert.ToInt32(row.Cells[6].Value);
                         if (sqlconn.State == ConnectionState.Closed)
@@ -363,7 +372,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     // what the next tick shows.
                     adapter = new SqlDataAdapter("SELECT otoklav_Uretim.Kullanici,otoklav_Uretim.ID,otoklav_Uretim.Tarih,otoklav_Uretim.IsEmri, IsEmri.UrunKodu,otoklav_Uretim.Yeniden_Islem_Adedi,otoklav_Uretim.Uretim_Adedi,otoklav_Uretim.Fire_Adedi,otoklav_Uretim.Fire_Kodu,otoklav_Uretim.UretimM2,otoklav_Uretim.FireM2 FROM IsEmri RIGHT JOIN otoklav_Uretim ON IsEmri.IsEmri = otoklav_Uretim.IsEmri WHERE otoklav_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND otoklav_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", sqlconn);
                     ds = new DataSet();
-                    sqlconn.Open();
+                    if (sqlconn.State == ConnectionState.Closed)
+                    {
+                        sqlconn.Open();
+                    }
                     adapter.Fill(ds, "otoklav_Uretim");
                     dataGridView1.DataSource = ds.Tables["otoklav_Uretim"];
                     sqlconn.Close();

@@ -164,7 +164,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 // before tomorrow's. A row stamped exactly at midnight is therefore left out.
                 SqlDataAdapter sqlDataAdapter = new SqlDataAdapter("SELECT Rodaj_Uretim.Kullanici,Rodaj_Uretim.ID,Rodaj_Uretim.Tarih,Rodaj_Uretim.IsEmri, IsEmri.UrunKodu, Rodaj_Uretim.CamTarafi, Rodaj_Uretim.RodajTipi,Rodaj_Uretim.Uretim_Adedi,Rodaj_Uretim.Fire_Adedi,Rodaj_Uretim.Fire_Kodu,Rodaj_Uretim.UretimM2,Rodaj_Uretim.FireM2 FROM IsEmri RIGHT JOIN Rodaj_Uretim ON IsEmri.IsEmri = Rodaj_Uretim.IsEmri WHERE Rodaj_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND Rodaj_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", sqlConnection);
                 DataSet dataSet = new DataSet();
-                sqlConnection.Open();
+                if (sqlConnection.State == ConnectionState.Closed)
+                {
+                    sqlConnection.Open();
+                }
                 sqlDataAdapter.Fill(dataSet, "Rodaj_Uretim");
                 // Replacing the DataSource rebuilds the grid rows, so the previous selection and
                 // any row colours are lost and must be applied again below.
@@ -328,7 +331,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     // what is actually in the database.
                     SqlDataAdapter sqlDataAdapter3 = new SqlDataAdapter("SELECT Rodaj_Uretim.Kullanici,Rodaj_Uretim.ID,Rodaj_Uretim.Tarih,Rodaj_Uretim.IsEmri, IsEmri.UrunKodu, Rodaj_Uretim.CamTarafi, Rodaj_Uretim.RodajTipi,Rodaj_Uretim.Uretim_Adedi,Rodaj_Uretim.Fire_Adedi,Rodaj_Uretim.Fire_Kodu,Rodaj_Uretim.UretimM2,Rodaj_Uretim.FireM2 FROM IsEmri RIGHT JOIN Rodaj_Uretim ON IsEmri.IsEmri = Rodaj_Uretim.IsEmri WHERE Rodaj_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND Rodaj_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", sqlConnection6);
                     DataSet dataSet3 = new DataSet();
-                    sqlConnection6.Open();
+                    if (sqlConnection6.State == ConnectionState.Closed)
+                    {
+                        sqlConnection6.Open();
+                    }
                     sqlDataAdapter3.Fill(dataSet3, "Rodaj_Uretim");
                     dataGridView1.DataSource = dataSet3.Tables["Rodaj_Uretim"];
                     sqlConnection6.Close();

@@ -37,6 +37,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     // it.
                     int id = Convert.ToInt32(row.Cells[1].Value);
                     string isemri2 = Convert.ToString(row.Cells[3].Value);
+                    bool silindi = false;
                     if (s.State == ConnectionState.Closed)
                     {
                         s.Open();
@@ -50,6 +51,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         cmd.CommandText = "DELETE FROM Rodaj_Uretim WHERE ID='" + id + "'";
                         cmd.Connection = s;
                         cmd.ExecuteNonQuery();
+                        silindi = true;
                         // The connection is closed before the message box, so it is not held open
                         // while the dialog waits for the user.
                         s.Close();
@@ -104,8 +106,12 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         }
                         loggu.ExecuteNonQuery();
                         logs.Close();
+                        if (!silindi)
+                        {
+                            continue;
+                        }
                     }
-                    // Stock and queue adjustments still run after a failed delete, because they
+                    // Stock and queue adjustments run only after the delete has succeeded, and
                     // read their values from the grid row and not from the database.
                     string isemri = Convert.ToString(row.Cells[3].Value);
                     int adet = Convert.ToInt32(row.Cells[7].Value);
@@ -229,7 +235,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             "Delete Serigrafi_Yapilacaklar Where IsEmri=@isemri " +
                             "end " +
                             "set @nowadet = (Select Adet From Serigrafi_Yapilacaklar Where IsEmri=@isemri) " +
-                            "if(@nowadet>=@adetbul) " +
+                            "if(@adet>0 and @nowadet>=@adetbul) " +
                             "begin " +
                             "Delete Serigrafi_Yapilacaklar Where IsEmri=@isemri " +
                             "end " +
@@ -247,7 +253,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             "Delete LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi " +
                             "end " +
                             "set @nowadet = (Select Adet From LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi) " +
-                            "if(@nowadet>=@adetbul) " +
+                            "if(@adet>0 and @nowadet>=@adetbul) " +
                             "begin " +
                             "Delete LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi " +
                             "end " +
@@ -265,7 +271,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             "Delete Pvb_Yapilacaklar Where IsEmri=@isemri " +
                             "end " +
                             "set @nowadet = (Select Adet From Pvb_Yapilacaklar Where IsEmri=@isemri) " +
-                            "if(@nowadet>=@adetbul) " +
+                            "if(@adet>0 and @nowadet>=@adetbul) " +
                             "begin " +
                             "Delete Pvb_Yapilacaklar Where IsEmri=@isemri " +
                             "end " +
@@ -283,7 +289,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             "Delete Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi " +
                             "end " +
                             "set @nowadet = (Select Adet From Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi) " +
-                            "if(@nowadet>=@adetbul) " +
+                            "if(@adet>0 and @nowadet>=@adetbul) " +
                             "begin " +
                             "Delete Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi " +
                             "end " +
@@ -301,7 +307,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             "Delete LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi " +
                             "end " +
                             "set @nowadet = (Select Adet From LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi) " +
-                            "if(@nowadet>=@adetbul) " +
+                            "if(@adet>0 and @nowadet>=@adetbul) " +
                             "begin " +
                             "Delete LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi " +
                             "end " +
@@ -319,7 +325,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             "Delete Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi " +
                             "end " +
                             "set @nowadet = (Select Adet From Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi) " +
-                            "if(@nowadet>=@adetbul) " +
+                            "if(@adet>0 and @nowadet>=@adetbul) " +
                             "begin " +
                             "Delete Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi " +
                             "end " +
@@ -565,7 +571,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 "Delete Serigrafi_Yapilacaklar Where IsEmri=@isemri " +
                                 "end " +
                                 "set @nowadet = (Select Adet From Serigrafi_Yapilacaklar Where IsEmri=@isemri) " +
-                                "if(@nowadet>=@adetbul) " +
+                                "if(@adet>0 and @nowadet>=@adetbul) " +
                                 "begin " +
                                 "Delete Serigrafi_Yapilacaklar Where IsEmri=@isemri " +
                                 "end " +
@@ -583,7 +589,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 "Delete LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi " +
                                 "end " +
                                 "set @nowadet = (Select Adet From LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi) " +
-                                "if(@nowadet>=@adetbul) " +
+                                "if(@adet>0 and @nowadet>=@adetbul) " +
                                 "begin " +
                                 "Delete LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi " +
                                 "end " +
@@ -601,7 +607,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 "Delete Pvb_Yapilacaklar Where IsEmri=@isemri " +
                                 "end " +
                                 "set @nowadet = (Select Adet From Pvb_Yapilacaklar Where IsEmri=@isemri) " +
-                                "if(@nowadet>=@adetbul) " +
+                                "if(@adet>0 and @nowadet>=@adetbul) " +
                                 "begin " +
                                 "Delete Pvb_Yapilacaklar Where IsEmri=@isemri " +
                                 "end " +
@@ -619,7 +625,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 "Delete Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi " +
                                 "end " +
                                 "set @nowadet = (Select Adet From Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi) " +
-                                "if(@nowadet>=@adetbul) " +
+                                "if(@adet>0 and @nowadet>=@adetbul) " +
                                 "begin " +
                                 "Delete Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi " +
                                 "end " +
@@ -637,7 +643,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 "Delete LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi " +
                                 "end " +
                                 "set @nowadet = (Select Adet From LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi) " +
-                                "if(@nowadet>=@adetbul) " +
+                                "if(@adet>0 and @nowadet>=@adetbul) " +
                                 "begin " +
                                 "Delete LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi " +
                                 "end " +
@@ -655,7 +661,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 "Delete Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi " +
                                 "end " +
                                 "set @nowadet = (Select Adet From Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi) " +
-                                "if(@nowadet>=@adetbul) " +
+                                "if(@adet>0 and @nowadet>=@adetbul) " +
                                 "begin " +
                                 "Delete Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi " +
                                 "end " +

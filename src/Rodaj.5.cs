@@ -99,7 +99,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             try
             {
                 cmd.CommandText =
-                    "UPDATE Rodaj_BakimAriza SET Bitis = convert(varchar, getdate(), 113) where ID = IDENT_CURRENT ('Rodaj_BakimAriza')";
+                    "UPDATE Rodaj_BakimAriza SET Bitis = convert(varchar, getdate(), 113) where ID = (SELECT MAX(ID) FROM Rodaj_BakimAriza WHERE Proses = 'Rodaj-1' AND Bitis = '')";
                 cmd.Connection = cn;
 
                 cmd.ExecuteNonQuery();
@@ -171,7 +171,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 var cmd = new SqlCommand();
 
                 cmd.CommandText =
-                    "declare @suan datetime set @suan = (select convert(date, GETDATE(), 101)) declare @sontarih datetime set @sontarih = (select convert(date, tarih, 101) from Rodaj_CalisanKisilerNot where ID = IDENT_CURRENT('Rodaj_CalisanKisilerNot')) if(@suan>@sontarih) begin INSERT INTO Rodaj_CalisanKisilerNot(Tarih, CalisanKisi, Nott) values(convert(varchar, getdate(), 113)," +
+                    "declare @suan datetime set @suan = (select convert(date, GETDATE(), 101)) declare @sontarih datetime set @sontarih = (select convert(date, tarih, 101) from Rodaj_CalisanKisilerNot where ID = IDENT_CURRENT('Rodaj_CalisanKisilerNot')) if(@sontarih is null or @suan>@sontarih) begin INSERT INTO Rodaj_CalisanKisilerNot(Tarih, CalisanKisi, Nott) values(convert(varchar, getdate(), 113)," +
                     "@calisanKisi, @nott" +
                     ") end if(@suan=@sontarih) begin UPDATE Rodaj_CalisanKisilerNot SET GuncellemeTarihi = convert(varchar, getdate(), 113), CalisanKisi=" +
                     "@calisanKisi" +

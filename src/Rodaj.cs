@@ -57,6 +57,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             {
                 // Lets the window repaint and take input while every row is styled.
                 Application.DoEvents();
+                if (dataGridView1.DataSource != ds.Tables["Rodaj_Uretim"]) break;
                 // A new style per row keeps each row's colour its own. One shared instance would
                 // colour every row once any row had waste.
                 DataGridViewCellStyle style = new DataGridViewCellStyle();
@@ -88,6 +89,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
             {
                 Application.DoEvents();
+                if (dataGridView1.DataSource != ds.Tables["Rodaj_Uretim"]) break;
                 DataGridViewCellStyle style = new DataGridViewCellStyle();
                 if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
                 {
@@ -116,6 +118,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 // The row-by-row loop is longest here, and this keeps the window responsive while
                 // it runs.
                 Application.DoEvents();
+                if (dataGridView1.DataSource != ds.Tables["Rodaj_Uretim"]) break;
                 DataGridViewCellStyle style = new DataGridViewCellStyle();
                 if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
                 {

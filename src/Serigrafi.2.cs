@@ -26,6 +26,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             {
                 // This keeps the form responsive while the rows are coloured one by one.
                 Application.DoEvents();
+                if (dataGridView1.DataSource != bul.Tables["Serigrafi_Uretim"])
+                    break;
                 // A fresh style is made for every row, so a row without scrap goes back to default
                 // colours instead of keeping red from an earlier load.
                 DataGridViewCellStyle stil = new DataGridViewCellStyle();

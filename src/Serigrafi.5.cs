@@ -173,8 +173,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             " if(@adetbul<=0) begin Delete From LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end " +
                             " set @nowadet = " +
                             " (Select  Adet From LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi='Küçük Cam (İç)') " +
-                            " if(@nowadet>0) begin " +
-                            " 	    Update LFirin_Yapilacaklar Set Adet=Adet-@adet Where IsEmri=@isemri and CamTarafi='Küçük Cam (İç)' end " +
                             " if(@nowadet<=0) begin Delete From LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end end " +
 
                             " if(@camtipi='Temperli Cam' and @serigrafi='Var') begin " +
@@ -185,8 +183,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             " if(@adetbul<=0) begin Delete From Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end " +
                             " set @nowadet = " +
                             " (Select  Adet From Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi='Küçük Cam (İç)') " +
-                            " if(@nowadet>0) begin " +
-                            " 	    Update Temper_Yapilacaklar Set Adet=Adet-@adet Where IsEmri=@isemri and CamTarafi='Küçük Cam (İç)' end " +
                             " if(@nowadet<=0) begin Delete From Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end end " +
 
                             " if(@camtipi='Düz Cam' and @serigrafi='Var') begin " +
@@ -197,8 +193,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             " if(@adetbul<=0) begin Delete From Pvb_Yapilacaklar Where IsEmri=@isemri end " +
                             " set @nowadet = " +
                             " (Select  Adet From Pvb_Yapilacaklar Where IsEmri=@isemri) " +
-                            " if(@nowadet>0) begin " +
-                            " 	    Update Pvb_Yapilacaklar Set Adet=Adet-@adet Where IsEmri=@isemri end " +
                             " if(@nowadet<=0) begin Delete From Pvb_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end end";
                         cmdDBSSProses.Parameters.AddWithValue("@prmIsEmri", isemri ?? "");
                         cmdDBSSProses.Connection = myConnectionDGV;
@@ -388,8 +382,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 " if(@adetbul<=0) begin Delete From LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end " +
                                 " set @nowadet = " +
                                 " (Select  Adet From LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi='Küçük Cam (İç)') " +
-                                " if(@nowadet>0) begin " +
-                                " 	    Update LFirin_Yapilacaklar Set Adet=Adet-@adet Where IsEmri=@isemri and CamTarafi='Küçük Cam (İç)' end " +
                                 " if(@nowadet<=0) begin Delete From LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end end " +
 
                                 " if(@camtipi='Temperli Cam' and @serigrafi='Var') begin " +
@@ -400,8 +392,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 " if(@adetbul<=0) begin Delete From Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end " +
                                 " set @nowadet = " +
                                 " (Select  Adet From Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi='Küçük Cam (İç)') " +
-                                " if(@nowadet>0) begin " +
-                                " 	    Update Temper_Yapilacaklar Set Adet=Adet-@adet Where IsEmri=@isemri and CamTarafi='Küçük Cam (İç)' end " +
                                 " if(@nowadet<=0) begin Delete From Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end end " +
 
                                 " if(@camtipi='Düz Cam' and @serigrafi='Var') begin " +
@@ -412,8 +402,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 " if(@adetbul<=0) begin Delete From Pvb_Yapilacaklar Where IsEmri=@isemri end " +
                                 " set @nowadet = " +
                                 " (Select  Adet From Pvb_Yapilacaklar Where IsEmri=@isemri) " +
-                                " if(@nowadet>0) begin " +
-                                " 	    Update Pvb_Yapilacaklar Set Adet=Adet-@adet Where IsEmri=@isemri end " +
                                 " if(@nowadet<=0) begin Delete From Pvb_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end end";
                             cmdDBSSProses.Parameters.AddWithValue("@prmIsEmri", isemri ?? "");
                             cmdDBSSProses.Connection = myConnectionDGV;

@@ -108,7 +108,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             // produced count with the remaining vacuum queue quantity. For
                             // example, with 10 waiting, an entry of 12 is rejected and 10 is
                             // accepted.
-                            if (Convert.ToInt32(uretimadedi.Text) > uretimadediint)
+                            if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > uretimadediint)
                             {
                                 mukerrer = true;
                                 MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + uretimadediint, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -152,6 +152,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             if (baglanti.State == ConnectionState.Closed)
                             { baglanti.Open(); }
 
+                            bool uretimEklendi = false;
                             #region datagridview
                             // The produced and scrap texts are parsed here and passed twice: as
                             // numbers for the square-metre calculation and as raw text for the
@@ -209,6 +210,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 ekle.Connection = baglanti;
 
                                 ekle.ExecuteNonQuery();
+                                uretimEklendi = true;
                                 baglanti.Close();
                                 // The confirmation appears once the production row is written,
                                 // before the stock and queue updates that follow. Those updates
@@ -269,6 +271,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 { baglantisidb2bd.Open(); }
                                 loggidb2d.ExecuteNonQuery();
                                 baglantisidb2bd.Close();
+                                if (!uretimEklendi) { baglanti.Close(); continue; }
                             }
                             #endregion
                             #region VAKUM_STOK_EKLE/GUNCELLE
@@ -658,7 +661,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                 // This is the same blocking check as in the grid mode, against the remaining
                 // quantity for the typed work order.
-                if (Convert.ToInt32(uretimadedi.Text) > uretimadediint)
+                if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > uretimadediint)
                 {
                     mukerrer = true;
                     MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + uretimadediint, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -782,7 +785,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         try
                         {
                             SqlCommand ekllle = new SqlCommand();
-                            ekllle.CommandText = "INSERT INTO Monitor(Monitor) Values('Pvb (' + @pKullanici + ') - ' + @pIsEmri + ' / '+@urunkodu+' / Üretim ad. : ' + @pUretimAdedi + ' / Fire ad. : ' + @pFireAdedi)";
+                            ekllle.CommandText = "INSERT INTO Monitor(Monitor) Values('Vakum (' + @pKullanici + ') - ' + @pIsEmri + ' / '+@urunkodu+' / Üretim ad. : ' + @pUretimAdedi + ' / Fire ad. : ' + @pFireAdedi)";
                             ekllle.Parameters.AddWithValue("@pKullanici", kullanici ?? "");
                             ekllle.Parameters.AddWithValue("@pIsEmri", isemri.Text);
                             ekllle.Parameters.AddWithValue("@pUretimAdedi", uretimadedi.Text);

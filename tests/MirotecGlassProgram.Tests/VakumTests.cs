@@ -161,7 +161,7 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
                 f.Press("EkleButon");
                 Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
                 Assert.Equal(new[] { "2", "3" }, db.Column("SELECT Uretim_Adedi FROM vakum_Uretim ORDER BY ID"));
-                Assert.Equal("Pvb (vak) - IE-1 / MRT-1 / Üretim ad. : 2 / Fire ad. : ", db.Column("SELECT Monitor FROM Monitor ORDER BY ID")[0]);
+                Assert.Equal("Vakum (vak) - IE-1 / MRT-1 / Üretim ad. : 2 / Fire ad. : ", db.Column("SELECT Monitor FROM Monitor ORDER BY ID")[0]);
                 Assert.Equal(new[] { "5" }, db.Column("SELECT Adet FROM vakum_Stok"));
                 Assert.Equal(new[] { "5", "10" }, db.Column("SELECT Adet FROM Pvb_Stok ORDER BY IsEmri"));
                 Assert.Equal(new[] { "4", "10" }, db.Column("SELECT Adet FROM Vakum_Yapilacaklar ORDER BY IsEmri"));

@@ -27,6 +27,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     // Column 1 is ID in the grid's SELECT order (Kullanici, ID, Tarih, IsEmri,
                     // ...). Reordering that query's columns changes which row gets updated.
                     int index = Convert.ToInt32(item.Cells[1].Value);
+                    bool updated = false;
                     // The connection is closed after each command, so it has to be reopened on
                     // every iteration and before the stock step.
                     if (con.State == System.Data.ConnectionState.Closed)
@@ -49,6 +50,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         command.Parameters.AddWithValue("@ID", index);
                         command.Connection = con;
                         command.ExecuteNonQuery();
+                        updated = true;
                         con.Close();
                         // One message box per selected row. Selecting three rows shows three
                         // boxes.
@@ -102,8 +104,12 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     // it from the isemri box instead would miss the stock row whenever the work
                     // order was changed.
                     string block = Convert.ToString(item.Cells[3].Value);
-                    // This runs even when the production UPDATE failed, so the stock row can be
+                    // This runs only when the production UPDATE succeeded, so the stock row is not
                     // changed while its production row is not.
+                    if (!updated)
+                    {
+                        continue;
+                    }
                     if (con.State == System.Data.ConnectionState.Closed)
                     {
                         con.Open();
@@ -211,6 +217,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     {
                         // Same column rule as the admin path: column 1 must be ID.
                         int index = Convert.ToInt32(item.Cells[1].Value);
+                        bool updated = false;
                         if (con.State == System.Data.ConnectionState.Closed)
                         {
                             con.Open();
@@ -227,6 +234,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             command.Parameters.AddWithValue("@ID", index);
                             command.Connection = con;
                             command.ExecuteNonQuery();
+                            updated = true;
                             con.Close();
                             MessageBox.Show("Updated with Admin Authentication", "Table", MessageBoxButtons.OK,
                             MessageBoxIcon.Information);
@@ -272,6 +280,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // Same rule as the admin path: the old work order from column 3 is what
                         // finds the stock row.
                         string block = Convert.ToString(item.Cells[3].Value);
+                        if (!updated)
+                        {
+                            continue;
+                        }
                         if (con.State == System.Data.ConnectionState.Closed)
                         {
                             con.Open();

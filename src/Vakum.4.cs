@@ -13,7 +13,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
         /// Deletes the selected production rows. Each row runs three separate steps, each in its
         /// own try: remove the vakum_Uretim record, take its count out of vakum_stok, then take it
         /// out of the Otoklav_Yapilacaklar queue. A failure in one step shows a message and the
-        /// loop goes on with the next step and the next row. The first branch runs for an admin
+        /// loop goes on with the next step and the next row; if the delete itself fails, that
+        /// row's stock and queue steps are skipped. The first branch runs for an admin
         /// already signed in; the second asks for admin approval first. The two branches differ
         /// only in their message and log texts.
         /// </summary>
@@ -33,6 +34,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     //Veri silme
                     int deleteid = Convert.ToInt32(secilensatir.Cells[1].Value);
                     string deleteisemri2 = Convert.ToString(secilensatir.Cells[3].Value);
+                    bool silindi = false;
 
                     // Every step closes the shared connection when it finishes, so each step
                     // reopens it here. Otherwise the second row would hit a closed connection.
@@ -48,9 +50,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         silcmd.CommandText = "DELETE FROM vakum_Uretim WHERE ID='" + deleteid + "'";
                         silcmd.Connection = silconnection;
                         silcmd.ExecuteNonQuery();
+                        silindi = true;
                         // The success message and the log entry come after this Close. A failure
-                        // while logging is therefore caught by the handler below and reported as a
-                        // delete error, even though the row is already gone.
+                        // while logging is caught by the first handler below, so the stock and
+                        // queue steps still run for the deleted row.
                         silconnection.Close();
 
                         MessageBox.Show("Deleted with Admin Login", "Table", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -80,6 +83,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         LOGGERCMD.ExecuteNonQuery();
                         LOGGERCONNECT.Close();
                     }
+                    catch (Exception) when (silindi)
+                    {
+                        // The record is already deleted; only the log entry failed.
+                    }
                     catch (Exception ex)
                     {
                         // The log entry below still names the work order, so failed attempts can
@@ -102,6 +109,11 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         }
                         LOGGERCMD.ExecuteNonQuery();
                         LOGGERCONNECT.Close();
+                    }
+                    // A row whose record was not deleted keeps its stock and queue counts.
+                    if (silindi == false)
+                    {
+                        continue;
                     }
 
                     //Veri silerken stoktan düşme
@@ -257,6 +269,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         //Veri silme
                         int deleteid = Convert.ToInt32(secilensatir.Cells[1].Value);
                         string deleteisemri2 = Convert.ToString(secilensatir.Cells[3].Value);
+                        bool silindi = false;
 
                         if (silconnection.State == ConnectionState.Closed)
                         {
@@ -268,6 +281,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             silcmd.CommandText = "DELETE FROM vakum_Uretim WHERE ID='" + deleteid + "'";
                             silcmd.Connection = silconnection;
                             silcmd.ExecuteNonQuery();
+                            silindi = true;
                             silconnection.Close();
 
                             MessageBox.Show("Deleted with Admin Authentication", "Table", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -311,6 +325,11 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             }
                             LOGGERCMD.ExecuteNonQuery();
                             LOGGERCONNECT.Close();
+                        }
+                        // A row whose record was not deleted keeps its stock and queue counts.
+                        if (silindi == false)
+                        {
+                            continue;
                         }
 
                         //Veri silerken stoktan düşme

@@ -446,12 +446,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 // This start time is only shown on the form. The stored Baslangic comes from the
                 // server clock.
                 textBox5.Text = DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString();
-                // The controls are switched before the insert runs, so they stay locked even if
-                // the insert fails.
-                button1.Enabled = true;
-                button4.Enabled = false;
-                richTextBox1.Enabled = false;
-                UretimBox.Enabled = false;
 
                 // Maintenance records use the process account, not the account used for the
                 // production tables and logging.
@@ -472,6 +466,11 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         MCmd.Parameters.AddWithValue("@BakimNedeni", richTextBox1.Text);
                         MCmd.Connection = Bkm;
                         bakimKayitID = MCmd.ExecuteScalar();
+                        // The controls are locked only once the record is written.
+                        button1.Enabled = true;
+                        button4.Enabled = false;
+                        richTextBox1.Enabled = false;
+                        UretimBox.Enabled = false;
                         Bkm.Close();
                         MessageBox.Show("Bakım Başladı.");
 

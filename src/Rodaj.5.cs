@@ -29,10 +29,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             }
 
             textBox5.Text = DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString();
-            button1.Enabled = true;
-            button4.Enabled = false;
-            richTextBox1.Enabled = false;
-            UretimBox.Enabled = false;
             var cn = new SqlConnection("Data Source=" + AnaForm.DATABASENAME +
                                        ";Initial Catalog=Mirotec Glass Factory;" +
                                        "Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID +
@@ -49,6 +45,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 cmd.Connection = cn;
 
                 cmd.ExecuteNonQuery();
+                button1.Enabled = true;
+                button4.Enabled = false;
+                richTextBox1.Enabled = false;
+                UretimBox.Enabled = false;
                 cn.Close();
 
                 MessageBox.Show("Bakım Başladı.");

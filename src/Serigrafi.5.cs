@@ -462,14 +462,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             }
             else
             {
-                // The controls are switched before the insert runs. If the insert fails, the form
-                // still looks like a stop has started: button4 and the reason box stay locked and
-                // button1 is enabled.
                 this.textBox5.Text = DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString();
-                button1.Enabled = true;
-                button4.Enabled = false;
-                richTextBox1.Enabled = false;
-                UretimBox.Enabled = false;
 
                 // This insert uses the process login (DATABASEPROSESID), while the log below uses
                 // the general login. Both must be valid for a stop to be recorded and logged.
@@ -487,6 +480,11 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     cmd.Parameters.AddWithValue("@bakimNedeni", richTextBox1.Text ?? "");
                     cmd.Connection = myConnection;
                     cmd.ExecuteNonQuery();
+                    // The controls are switched only once the stop is recorded.
+                    button1.Enabled = true;
+                    button4.Enabled = false;
+                    richTextBox1.Enabled = false;
+                    UretimBox.Enabled = false;
                     myConnection.Close();
                     MessageBox.Show("Bakım Başladı.");
 

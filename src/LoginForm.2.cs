@@ -119,10 +119,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             try
             {
                 
-                // Closes whichever row has the table's latest identity value. This assumes the
-                // newest Pvb_BakimAriza row is the one this screen started, so a row inserted by
-                // anyone else in between would be the one closed.
-                cmd.CommandText = "UPDATE Pvb_BakimAriza SET Bitis = convert(varchar, getdate(), 113) where ID = IDENT_CURRENT ('Pvb_BakimAriza')";
+                // Closes the newest Pvb-1 row that is still open.
+                cmd.CommandText = "UPDATE Pvb_BakimAriza SET Bitis = convert(varchar, getdate(), 113) where ID = (SELECT MAX(ID) FROM Pvb_BakimAriza WHERE Proses = 'Pvb-1' AND Bitis = '')";
                 cmd.Connection = sqlConnection1;
 
                 cmd.ExecuteNonQuery();

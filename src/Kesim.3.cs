@@ -408,6 +408,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
             {
                 Application.DoEvents();
+                if (dataGridView1.DataSource != ds.Tables["Kesim_Uretim"]) break;
                 DataGridViewCellStyle style = new DataGridViewCellStyle();
                 if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
                 {
@@ -445,6 +446,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
             {
                 Application.DoEvents();
+                if (dataGridView1.DataSource != ds.Tables["Kesim_Uretim"]) break;
                 DataGridViewCellStyle style = new DataGridViewCellStyle();
                 if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
                 {
@@ -473,6 +475,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
             {
                 Application.DoEvents();
+                if (dataGridView1.DataSource != ds.Tables["Kesim_Uretim"]) break;
                 DataGridViewCellStyle style = new DataGridViewCellStyle();
                 if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
                 {

@@ -530,6 +530,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             for (int gezen0 = 0; gezen0 < (dataGridView1.Rows.Count - 1); gezen0++)
             {
                 Application.DoEvents();
+                if (dataGridView1.DataSource != ds.Tables["LFirin_Uretim"]) break;
                 DataGridViewCellStyle style3 = new DataGridViewCellStyle();
                 if (Convert.ToInt32(dataGridView1.Rows[gezen0].Cells["Fire_Adedi"].Value) >= 1)
                 {

@@ -511,6 +511,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             for (int satir = 0; satir < dataGridView1.Rows.Count - 1; satir++)
             {
                 Application.DoEvents();
+                if (dataGridView1.DataSource != ds.Tables["Pvb_Uretim"]) break;
 
                 DataGridViewCellStyle stil = new DataGridViewCellStyle();
 
@@ -541,6 +542,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             for (int satir = 0; satir < dataGridView1.Rows.Count - 1; satir++)
             {
                 Application.DoEvents();
+                if (dataGridView1.DataSource != ds.Tables["Pvb_Uretim"]) break;
 
                 DataGridViewCellStyle stil = new DataGridViewCellStyle();
 
@@ -566,6 +568,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             for (int satir = 0; satir < dataGridView1.Rows.Count - 1; satir++)
             {
                 Application.DoEvents();
+                if (dataGridView1.DataSource != ds.Tables["Pvb_Uretim"]) break;
 
                 DataGridViewCellStyle stil = new DataGridViewCellStyle();
 

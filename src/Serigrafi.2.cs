@@ -54,6 +54,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
             {
                 Application.DoEvents();
+                if (dataGridView1.DataSource != bul.Tables["Serigrafi_Uretim"])
+                    break;
                 DataGridViewCellStyle stil = new DataGridViewCellStyle();
                 if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
                     stil.BackColor = Color.Red;
@@ -75,6 +77,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
             {
                 Application.DoEvents();
+                if (dataGridView1.DataSource != bul.Tables["Serigrafi_Uretim"])
+                    break;
                 DataGridViewCellStyle stil = new DataGridViewCellStyle();
                 if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
                     stil.BackColor = Color.Red;

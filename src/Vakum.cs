@@ -462,6 +462,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
             {
                 Application.DoEvents();
+                if (dataGridView1.DataSource != ds.Tables["vakum_Uretim"]) break;
                 DataGridViewCellStyle aa = new DataGridViewCellStyle();
                 if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
                 {
@@ -483,6 +484,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
             {
                 Application.DoEvents();
+                if (dataGridView1.DataSource != ds.Tables["vakum_Uretim"]) break;
                 DataGridViewCellStyle aa = new DataGridViewCellStyle();
                 if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
                 {

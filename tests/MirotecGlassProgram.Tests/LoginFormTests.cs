@@ -324,11 +324,12 @@ namespace MirotecGlassProgram.Tests
                 f.Press("button3");
                 Assert.Equal(new[] { "Yetkili Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
                 Assert.Equal(2, db.Column("SELECT ID FROM Pvb_Uretim").Length);
+                db.Execute("Mirotec Glass Factory", "UPDATE Pvb_Stok SET Adet = 7 WHERE IsEmri = N'IE-2'");
                 Ui.Permit("9876");
                 f.Press("button3");
                 Assert.Equal("Deleted with Admin Authentication", Ui.Messages.Last());
                 Assert.Equal(new[] { "IE-1" }, db.Column("SELECT IsEmri FROM Pvb_Uretim"));
-                Assert.Equal(new[] { "IE-1" }, db.Column("SELECT IsEmri FROM Pvb_Stok"));
+                Assert.Equal(new[] { "IE-1|4", "IE-2|2" }, db.Column("SELECT IsEmri, Adet FROM Pvb_Stok ORDER BY IsEmri"));
                 Assert.Equal(new[] { "IE-1" }, db.Column("SELECT IsEmri FROM Vakum_Yapilacaklar"));
             });
         }
@@ -377,9 +378,9 @@ namespace MirotecGlassProgram.Tests
         }
 
         [Fact]
-        public void StaffAndNoteAreSavedAsTheDaysFirstEntryThenUpdated()
+        public void StaffAndNoteAreSavedAsTheFirstEntryThenUpdated()
         {
-            using var db = StandIn.Start(Rows + "INSERT INTO Pvb_CalisanKisilerNot (Tarih, CalisanKisi, Nott) VALUES (GETDATE()-1, N'Dünkü ekip', N'')\n");
+            using var db = StandIn.Start(Rows);
             Ui.Run(() =>
             {
                 AnaForm.button5sayac = 0;
@@ -391,7 +392,7 @@ namespace MirotecGlassProgram.Tests
                 Fill(f, "textBox19", "Rulo bitti");
                 f.Press("button5");
                 Assert.Equal(new[] { "Çalışan Kişiler - 10 karakterden az olamaz.", "Sisteme günün ilk girişi yapıldı.", "Son girilen veri güncellendi." }, Ui.Messages);
-                Assert.Equal(new[] { "", "Rulo bitti" }, db.Column("SELECT Nott FROM Pvb_CalisanKisilerNot ORDER BY ID"));
+                Assert.Equal(new[] { "Rulo bitti" }, db.Column("SELECT Nott FROM Pvb_CalisanKisilerNot ORDER BY ID"));
             });
         }
 

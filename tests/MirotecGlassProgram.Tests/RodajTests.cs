@@ -264,10 +264,11 @@ INSERT INTO LFirin_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Ad
             using var db = StandIn.Start(Rows + Produced);
             Ui.Run(() =>
             {
+                db.Execute("Mirotec Glass Factory", "INSERT INTO Rodaj_Uretim (Kullanici, Tarih, IsEmri, CamTarafi, Uretim_Adedi, Fire_Adedi) VALUES (N'rodaj', GETDATE(), N'IE-1', N'Küçük Cam (İç)', 0, 2)");
                 var f = Login("sef", "9876", admin: true);
-                Ui.Select(f.Show<DataGridView>("dataGridView1"), 0, 1);
+                Ui.Select(f.Show<DataGridView>("dataGridView1"), 0, 1, 2);
                 f.ShowAndPress("button3");
-                Assert.Equal(new[] { "Deleted with Admin Login", "Deleted with Admin Login" }, Ui.Messages);
+                Assert.Equal(new[] { "Deleted with Admin Login", "Deleted with Admin Login", "Deleted with Admin Login" }, Ui.Messages);
                 Assert.Equal(new[] { "3" }, db.Column("SELECT ID FROM Rodaj_Uretim"));
                 Assert.Equal(new[] { "Küçük Cam (İç)|2" }, db.Column("SELECT CamTarafi, Adet FROM Rodaj_Stok"));
                 Assert.Equal(new[] { "Küçük Cam (İç)|2" }, db.Column("SELECT CamTarafi, Adet FROM LFirin_Yapilacaklar"));

@@ -224,9 +224,11 @@ GO";
             using var db = StandIn.Start(Printed);
             Ui.Run(() =>
             {
+                db.Execute(Factory, "INSERT INTO LFirin_Yapilacaklar (IsEmri, UrunKodu, Adet, CamTarafi) VALUES (N'IE-1', N'MRT-1', 20, N'Küçük Cam (İç)')");
                 var f = Open("sef", "9876", admin: true);
                 foreach (DataGridViewRow r in f.Get<DataGridView>("dataGridView1").Rows) r.Selected = !r.IsNewRow;
                 f.Press("button3");
+                Assert.Equal(new[] { "15" }, db.Column("SELECT Adet FROM LFirin_Yapilacaklar"));
 
                 Assert.Equal(new[] { "Deleted with Admin Login", "Deleted with Admin Login" }, Ui.Messages);
                 Assert.Equal(new[] { "IE-2|4" }, db.Column("SELECT IsEmri, Uretim_Adedi FROM Serigrafi_Uretim"));

@@ -113,7 +113,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // Rejects a single entry larger than the remaining order amount. For
                         // example, with 30 left, an entry of 31 sets hata_sayisi and nothing is
                         // saved.
-                        if (Convert.ToInt32(uretimadedi.Text) > is_adedi_karsilastirma_bt)
+                        if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > is_adedi_karsilastirma_bt)
                         {
                             hata_sayisi = true;
                             MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + is_adedi_karsilastirma_bt.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -659,7 +659,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             toplam_uretim_adedi_bt = toplam_uretim_adedi_bt + Convert.ToInt32(reader_Isemri_Kontrol_Top[7]);
                         }
                         conn_Isemri_Kontrol_Top.Close();
-                        if (Convert.ToInt32(uretimadedi.Text) > is_adedi_karsilastirma_bt)
+                        if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > is_adedi_karsilastirma_bt)
                         {
                             hata_sayisi = true;
                             MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + is_adedi_karsilastirma_bt.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1168,9 +1168,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         toplam_uretim_adedi_bt = toplam_uretim_adedi_bt + Convert.ToInt32(reader_Isemri_Kontrol_Top[7]);
                     }
                     conn_Isemri_Kontrol_Top.Close();
-                    // An empty production box throws here, before the later empty-means-zero
-                    // default can take effect.
-                    if (Convert.ToInt32(uretimadedi.Text) > is_adedi_karsilastirma_bt)
+                    // An empty production box skips this check; the later empty-means-zero
+                    // default then takes effect.
+                    if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > is_adedi_karsilastirma_bt)
                     {
                         hata_sayisi = true;
                         MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + is_adedi_karsilastirma_bt.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);

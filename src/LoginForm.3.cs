@@ -91,11 +91,11 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         DbConnection3.Close();
 
                         //Yapılmak İstenilenden Fazla Üretim Yapmaya Çalıştığında Uyarı Ver
-                        if (Convert.ToInt32(uretimadedi.Text) > yapilacaksiparisadedi)
+                        if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > yapilacaksiparisadedi)
                         {
-                            // This is the only check that stops the save. Convert.ToInt32 above
-                            // throws on empty or non-numeric text, and there is no catch at that
-                            // point, so the handler ends before anything is written.
+                            // This is the only check that stops the save; a blank count skips it.
+                            // Other non-numeric text throws in Convert.ToInt32 above, with no
+                            // catch at that point, so the handler ends before anything is written.
                             problemvarmi = true;
                             MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + yapilacaksiparisadedi, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
@@ -548,7 +548,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     DbConnection3.Close();
 
                     //Yapılmak İstenilenden Fazla Üretim Yapmaya Çalıştığında Uyarı Ver
-                    if (Convert.ToInt32(uretimadedi.Text) > yapilacaksiparisadedi)
+                    if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > yapilacaksiparisadedi)
                     {
                         problemvarmi = true;
                         MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + yapilacaksiparisadedi, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -94,10 +94,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             toplamuretilenadet += Convert.ToInt32(reader3[6]);
                         }
                         SqlCon3.Close();
-                        // Runs before the blank handling further down, so the production text must
-                        // already parse as an integer here. An empty text converts to 0 and
-                        // passes.
-                        if (Convert.ToInt32(uretimadedi.Text) > adet2)
+                        // Runs before the blank handling further down. A blank text skips the
+                        // check; any other production text must already parse as an integer
+                        // here.
+                        if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > adet2)
                         {
                             a = true;
                             MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + adet2.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -593,8 +593,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     toplamuretilenadet += Convert.ToInt32(reader3[6]);
                 }
                 SqlCon3.Close();
-                // Same integer parse as in automatic mode, done before any blank handling.
-                if (Convert.ToInt32(uretimadedi.Text) > adet2)
+                // Same integer parse as in automatic mode, skipped for a blank text.
+                if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > adet2)
                 {
                     a = true;
                     MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + adet2.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -121,7 +121,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // Compares only against the to-do row of the side picked in the grid. For
                         // example, 12 entered against 10 remaining on the inner side sets the
                         // block flag.
-                        if (Convert.ToInt32(uretimadedi.Text) > varolanadedik && camecetvel == "Küçük Cam (İç)")
+                        if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > varolanadedik && camecetvel == "Küçük Cam (İç)")
                         {
                             // Orders starting with "D" are samples: neither flagged nor warned.
                             if (!iselectTaraf.StartsWith("D")) //Numune üretimi hariç tutldu kontrolden
@@ -133,7 +133,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         }
                         // An entry is checked against only one side, because the selected side can
                         // match just one of these two labels.
-                        if (Convert.ToInt32(uretimadedi.Text) > varolanadedib && camecetvel == "Büyük Cam (Dış)")
+                        if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > varolanadedib && camecetvel == "Büyük Cam (Dış)")
                         {
                             if (!iselectTaraf.StartsWith("D")) //Numune üretimi hariç tutldu kontrolden
                             {
@@ -761,13 +761,13 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     {
                         // Only the side typed in the side field is checked. For example, 15
                         // entered against 12 remaining blocks the entry.
-                        if (Camtarafi.Text == "Küçük Cam (İç)" && Convert.ToInt32(uretimadedi.Text) > varolanadedik)
+                        if (Camtarafi.Text == "Küçük Cam (İç)" && !String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > varolanadedik)
                         {
                             buyukmu = true;
                             MessageBox.Show("Küçük Cam (İç) - Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + varolanadedik.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                         }
-                        else if (Camtarafi.Text == "Büyük Cam (Dış)" && Convert.ToInt32(uretimadedi.Text) > varolanadedib2)
+                        else if (Camtarafi.Text == "Büyük Cam (Dış)" && !String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > varolanadedib2)
                         {
                             buyukmu = true;
                             MessageBox.Show("Büyük Cam (Dış) - Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + varolanadedib2.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -126,7 +126,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                     //Miktar Sınır Kontrol
 
-                    if (Convert.ToInt32(uretimadedi.Text) > miktar2)
+                    if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > miktar2)
                     {
                         // Only the per-entry check blocks the entry. Work orders starting with "D"
                         // are blocked too, just without a message.
@@ -736,7 +736,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                 //Miktar Sınır Kontrol
 
-                if (Convert.ToInt32(uretimadedi.Text) > miktar2)
+                if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > miktar2)
                 {
                     // Blocks the entry; only the message is suppressed for "D" orders.
                     hatali = true;

@@ -192,6 +192,14 @@ GO";
                 Assert.Equal(new[] { "IE-1|5" }, db.Column("SELECT IsEmri, Adet FROM LFirin_Yapilacaklar"));
                 Assert.Equal(new[] { "Serigrafi (ayse) - IE-1 / MRT-1 / Üretim ad. : 3 / Fire ad. : ", "Serigrafi (ayse) - IE-1 / MRT-1 / Üretim ad. : 2 / Fire ad. : " }, db.Column("SELECT Monitor FROM Monitor ORDER BY ID"));
                 Assert.Equal(2, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());
+                // Only scrap: the blank count is saved as 0 and the scrap is taken off the pending amount.
+                f.Get<TextBox>("isemri").Text = "IE-1";
+                f.Get<TextBox>("uretimadedi").Text = "";
+                f.Get<TextBox>("fireadedi").Text = "1";
+                f.Get<ComboBox>("firekodu").Text = "S01 - Baskı Hatası : Kayma";
+                f.Press("EkleButon");
+                Assert.Equal("IE-1|0|1", db.Column("SELECT IsEmri, Uretim_Adedi, Fire_Adedi FROM Serigrafi_Uretim ORDER BY ID").Last());
+                Assert.Equal(new[] { "IE-1|4", "IE-2|10" }, db.Column("SELECT IsEmri, Adet FROM Serigrafi_Yapilacaklar ORDER BY IsEmri"));
             });
         }
 

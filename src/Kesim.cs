@@ -219,6 +219,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             if (GlassConn.State == ConnectionState.Open)
                                 GlassConn.Close();
 
+                            bool uretimEklendi = false;
                             #region Kesim_Uretim'e veri ekleme
 
                             try
@@ -276,6 +277,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 GlassConn.Open();
                                 //şimdi işlem
                                 glassCommand.ExecuteNonQuery();
+                                uretimEklendi = true;
                                 GlassConn.Close();
                                 MessageBox.Show("Veri Tabloya Otomatik Eklendi.");
 
@@ -302,9 +304,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             }
                             catch (Exception hata)
                             {
-                                // Shows the full exception text. The steps that follow still run,
-                                // so stock and order amounts change even when the cutting record
-                                // was not saved.
+                                // Shows the full exception text. When the cutting record was not
+                                // saved, the steps that follow are skipped for this row, so stock
+                                // and order amounts do not change.
                                 MessageBox.Show(hata.ToString());
 
                                 #region DB'ye Loglayıcı kodları
@@ -324,6 +326,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 #endregion
                             }
                             #endregion
+                            if (!uretimEklendi) { GlassConn.Close(); continue; }
 
                             #region Kesim_İşEmri tablosundaki var olan miktarın düzenlenmesi
 
@@ -751,6 +754,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             if (GlassConn.State == ConnectionState.Closed)
                                 GlassConn.Open();
 
+                            bool uretimEklendi = false;
                             #region Kesim_Uretim'e veri ekleme
 
                             try
@@ -801,6 +805,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 glassCommand.Connection = GlassConn;
                                 //şimdi işlem
                                 glassCommand.ExecuteNonQuery();
+                                uretimEklendi = true;
                                 GlassConn.Close();
                                 MessageBox.Show("Veri Tabloya Eklendi.");
 
@@ -863,6 +868,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 #endregion
                             }
                             #endregion
+                            if (!uretimEklendi) { GlassConn.Close(); return; }
 
                             #region Kesim_İşEmri tablosundaki var olan miktarın düzenlenmesi
 
@@ -1260,6 +1266,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         if (GlassConn.State == ConnectionState.Closed)
                             GlassConn.Open();
 
+                        bool uretimEklendi = false;
                         #region Kesim_Uretim'e veri ekleme
 
                         try
@@ -1304,6 +1311,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             glassCommand.Connection = GlassConn;
                             //şimdi işlem
                             glassCommand.ExecuteNonQuery();
+                            uretimEklendi = true;
                             GlassConn.Close();
                             MessageBox.Show("Veri Tabloya Eklendi.");
 
@@ -1366,6 +1374,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             #endregion
                         }
                         #endregion
+                        if (!uretimEklendi) { GlassConn.Close(); return; }
 
                         #region Kesim_İşEmri tablosundaki var olan miktarın düzenlenmesi
 

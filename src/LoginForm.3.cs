@@ -129,9 +129,11 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         if (problemvarmi == false)
                         {
                             // connection2 is opened and closed around each step, and every step
-                            // reopens it if it is closed. That lets each later step run even when
-                            // an earlier one failed with the connection left open or closed.
+                            // reopens it if it is closed. That lets each step after the production
+                            // row run even when an earlier one failed with the connection left open
+                            // or closed.
                             if (connection2.State == System.Data.ConnectionState.Closed) { connection2.Open(); }
+                            bool uretimEklendi = false;
 
                             try
                             {
@@ -186,9 +188,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 cmd.Parameters.AddWithValue("@pFireKodu", firekodu.Text);
                                 cmd.Connection = connection2;
                                 // This insert must finish before the stock and queue updates. If
-                                // it throws, the catch logs the failure, but the stock and queue
-                                // steps after that catch still run.
+                                // it throws, the catch logs the failure, and the stock and queue
+                                // steps after that catch are skipped for this row.
                                 cmd.ExecuteNonQuery();
+                                uretimEklendi = true;
                                 connection2.Close();
                                 MessageBox.Show("Veri Tabloya Eklendi.");
 
@@ -232,6 +235,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 MyCommand7.ExecuteNonQuery();
                                 connection7.Close();
                             }
+                            if (!uretimEklendi) { connection2.Close(); continue; }
                             if (connection2.State == System.Data.ConnectionState.Closed) { connection2.Open(); }
 
                             try
@@ -416,7 +420,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     }
                 }
                 // Once, after every selected row, whether the last was saved or refused.
-                // The inputs are cleared only after every step has been tried, even if
+                // The inputs are cleared only after every row has been tried, even if
                 // some steps failed.
                 uretimadedi.Text = null;
                 fireadedi.Text = null;
@@ -576,6 +580,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     if (problemvarmi == false)
                     {
                         if (connection2.State == System.Data.ConnectionState.Closed) { connection2.Open(); }
+                        bool uretimEklendi = false;
 
                         try
                         {
@@ -646,6 +651,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             cmd.Parameters.AddWithValue("@pFireKodu", firekodu.Text);
                             cmd.Connection = connection2;
                             cmd.ExecuteNonQuery();
+                            uretimEklendi = true;
                             connection2.Close();
                             MessageBox.Show("Veri Tabloya Eklendi.");
 
@@ -692,6 +698,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             MyCommand7.ExecuteNonQuery();
                             connection7.Close();
                         }
+                        if (!uretimEklendi) { connection2.Close(); return; }
                         if (connection2.State == System.Data.ConnectionState.Closed) { connection2.Open(); }
 
                         try

@@ -236,8 +236,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 baglanti.Open();
                             }
                             // Each block below has its own try. If the production insert fails,
-                            // the stock, cutting-stock, queue and to-do steps still run
-                            // afterwards.
+                            // the stock, cutting-stock, queue and to-do steps are skipped for
+                            // this row.
+                            bool uretimEklendi = false;
                             try
                             {
                                 // m2, burada double veriable ile böyle alınmalı
@@ -291,6 +292,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                                 komutu.Connection = baglanti;
                                 komutu.ExecuteNonQuery();
+                                uretimEklendi = true;
                                 baglanti.Close();
 
                                 MessageBox.Show("Veri Tabloya Eklendi.");
@@ -365,6 +367,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 komuty61.ExecuteNonQuery();
                                 baglantiy61.Close();
                             }
+                            if (!uretimEklendi) { baglanti.Close(); continue; }
 
                             if (baglanti.State == ConnectionState.Closed)
                             {
@@ -866,6 +869,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         {
                             baglanti.Open();
                         }
+                        bool uretimEklendi = false;
                         try
                         {
                             // m2, burada double veriable ile böyle alınmalı
@@ -913,6 +917,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             komutu.Parameters.AddWithValue("@pFireKodu", firekodu.Text);
                             komutu.Connection = baglanti;
                             komutu.ExecuteNonQuery();
+                            uretimEklendi = true;
                             baglanti.Close();
 
                             MessageBox.Show("Veri Tabloya Eklendi.");
@@ -978,6 +983,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             komuty61.ExecuteNonQuery();
                             baglantiy61.Close();
                         }
+                        if (!uretimEklendi) { baglanti.Close(); return; }
 
                         if (baglanti.State == ConnectionState.Closed)
                         {

@@ -18,8 +18,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
         /// checked, one work order typed into the box is entered. Each entry runs the same chain: a
         /// limit check, the production row, the stock upsert, the deduction from Rodaj_Stok, the
         /// next-process queues, the pending decrement, the logs and a grid refresh. Each step has
-        /// its own connection open and its own try block, so a failure in one step does not stop
-        /// the steps after it.
+        /// its own connection open and its own try block. The steps after the production row run
+        /// only when that row was written; otherwise a failure in one step does not stop the steps
+        /// after it.
         /// </summary>
         private void EkleButon_Click(object sender, EventArgs e)
         {
@@ -177,6 +178,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     if (!hatali)
                     {
                         if (baglanti.State == ConnectionState.Closed) baglanti.Open();
+                        bool uretimEklendi = false;
                         try
                         {
                             double uretimm2veriniciktiolarak, firem2veriniciktiolarak;
@@ -226,8 +228,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             komut.Parameters.AddWithValue("@pUretimAdedi", uretimadedi.Text);
                             komut.Parameters.AddWithValue("@pFireAdedi", fireadedi.Text);
                             // The stock, deduction, queue and pending steps further down run
-                            // whether or not this batch inserted a row.
-                            komut.ExecuteNonQuery();
+                            // only when this batch inserted a row.
+                            uretimEklendi = komut.ExecuteNonQuery() > 0;
                             baglanti.Close();
 
                             // This is shown after every run of the batch, including one that
@@ -289,7 +291,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         catch (Exception hata)
                         {
                             // This catch covers the production insert and its log. The stock,
-                            // deduction, queue and pending steps below still run afterwards.
+                            // deduction, queue and pending steps below are skipped for this row
+                            // when no production row was written.
                             MessageBox.Show(@"Veri eklenirken sorun oluştu.", @"Error", MessageBoxButtons.OK,
                                 MessageBoxIcon.Warning);
 
@@ -309,6 +312,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             komutlog.ExecuteNonQuery();
                             baglantilog.Close();
                         }
+                        if (!uretimEklendi) { baglanti.Close(); continue; }
 
                         if (baglanti.State == ConnectionState.Closed) baglanti.Open();
                         try
@@ -779,6 +783,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 if (!hatali)
                 {
                     if (baglanti.State == ConnectionState.Closed) baglanti.Open();
+                    bool uretimEklendi = false;
                     try
                     {
                         double uretimm2veriniciktiolarak, firem2veriniciktiolarak;
@@ -829,7 +834,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         komut.Parameters.AddWithValue("@pUretimAdedi", uretimadedi.Text);
                         komut.Parameters.AddWithValue("@pFireAdedi", fireadedi.Text);
                         komut.Connection = baglanti;
-                        komut.ExecuteNonQuery();
+                        uretimEklendi = komut.ExecuteNonQuery() > 0;
                         baglanti.Close();
 
                         // This is shown even when the flag check skipped the insert; the two
@@ -893,8 +898,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     }
                     catch (Exception hata)
                     {
-                        // The stock, deduction, queue and pending steps below still run after this
-                        // failure.
+                        // The stock, deduction, queue and pending steps below are skipped when no
+                        // production row was written.
                         MessageBox.Show(@"Veri eklenirken sorun oluştu.", @"Error", MessageBoxButtons.OK,
                             MessageBoxIcon.Warning);
 
@@ -914,6 +919,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         komutlog.ExecuteNonQuery();
                         baglantilog.Close();
                     }
+                    if (!uretimEklendi) { baglanti.Close(); return; }
 
                     if (baglanti.State == ConnectionState.Closed) baglanti.Open();
                     try

@@ -207,6 +207,14 @@ namespace MirotecGlassProgram.Tests
                 Assert.Equal(3, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());
                 Assert.Equal(new object[] { 5, 3 }, Ui.DataRows(f.Get<DataGridView>("dataGridView4")).Select(r => r.Cells["Adet"].Value));
                 Assert.Equal(new object[] { 4, 1 }, Ui.DataRows(f.Get<DataGridView>("dataGridView5")).Select(r => r.Cells["Adet"].Value));
+                // A scrap count that is not a number saves no record, so no stock or queue moves either.
+                Ui.Messages.Clear();
+                Ui.Select(f.Get<DataGridView>("dataGridView5"), 0);
+                Fill(f, "uretimadedi", "2", "fireadedi", "x", "firekodu", "P01 - PVB Kayması : Kenarda");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Veri eklenirken sorun oluştu." }, Ui.Messages);
+                Assert.Equal(new[] { "5", "3" }, db.Column("SELECT Adet FROM Pvb_Stok ORDER BY IsEmri"));
+                Assert.Equal(new[] { "5", "3" }, db.Column("SELECT Adet FROM Vakum_Yapilacaklar ORDER BY IsEmri"));
             });
         }
 

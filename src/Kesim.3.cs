@@ -12,8 +12,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
         /// <summary>
         /// Deletes every selected cutting record and takes its quantities back out of Kesim_Stok
         /// and Rodaj_Yapilacaklar. Each record is handled on its own: a failure in one step is
-        /// reported and logged, and the loop goes on with the next step and the next row. Nothing
-        /// here is wrapped in a transaction, so one record can be partly undone.
+        /// reported and logged, and the loop goes on with the next step and the next row; a failed
+        /// delete skips the steps after it. Nothing here is wrapped in a transaction, so one
+        /// record can be partly undone.
         /// </summary>
         private void button3_Click(object sender, EventArgs e)
         {
@@ -118,6 +119,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     // DELETE fails, the quantities above stay lowered.
                     id = Convert.ToInt32(row.Cells[1].Value);
                     isemribilgisi = Convert.ToString(row.Cells[3].Value);
+                    bool silindi = false;
                     if (myConnection.State == System.Data.ConnectionState.Closed)
                         myConnection.Open();
                     SqlCommand cmd = new SqlCommand();
@@ -127,6 +129,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         cmd.CommandText = "DELETE FROM Kesim_Uretim WHERE ID='" + id + "'";
                         cmd.Connection = myConnection;
                         cmd.ExecuteNonQuery();
+                        silindi = true;
                         myConnection.Close();
                         // One message box is shown per deleted row. Selecting many rows means
                         // clicking through that many boxes.
@@ -147,6 +150,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         }
                         cmmmddd.ExecuteNonQuery();
                         yoneconnn.Close();
+                    }
+                    catch (Exception) when (silindi)
+                    {
+                        // The record is already deleted; only the log entry failed.
                     }
                     catch (Exception ee)
                     {
@@ -271,10 +278,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         }
 
                         // On this path the record is deleted before the edging list is adjusted.
-                        // The Rodaj step still runs when the delete fails, because its values were
-                        // read from the grid row earlier.
+                        // The Rodaj step is skipped when the delete fails.
                         id = Convert.ToInt32(row.Cells[1].Value);
                         isemribilgisi = Convert.ToString(row.Cells[3].Value);
+                        bool silindi = false;
                         if (myConnection.State == System.Data.ConnectionState.Closed)
                             myConnection.Open();
                         SqlCommand cmd = new SqlCommand();
@@ -283,6 +290,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             cmd.CommandText = "DELETE FROM Kesim_Uretim WHERE ID='" + id + "'";
                             cmd.Connection = myConnection;
                             cmd.ExecuteNonQuery();
+                            silindi = true;
                             myConnection.Close();
                             // The message and the log text below say admin, since the action was
                             // approved through PermissionForm.
@@ -304,6 +312,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             cmmmddd.ExecuteNonQuery();
                             yoneconnn.Close();
                         }
+                        catch (Exception) when (silindi)
+                        {
+                            // The record is already deleted; only the log entry failed.
+                        }
                         catch (Exception ee)
                         {
                             MessageBox.Show("Veri silinirken sorun oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -324,6 +336,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             cmmmddd.ExecuteNonQuery();
                             yoneconnn.Close();
                         }
+                        if (!silindi) continue;
                         if (myConnection.State == System.Data.ConnectionState.Closed)
                             myConnection.Open();
                         try

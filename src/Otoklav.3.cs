@@ -29,6 +29,7 @@ public partial class Otoklav : Form
 				// Column 1 of the production grid is the ID, as set by the SELECT order used when
 				// the grid is reloaded.
 				int id = Convert.ToInt32(selectedRow.Cells[1].Value);
+				bool updated = false;
 				// The connection is closed after each command, so it has to be reopened for every
 				// row and every statement.
 				if (connection.State == ConnectionState.Closed)
@@ -49,6 +50,7 @@ public partial class Otoklav : Form
 					updateCommand.Parameters.AddWithValue("@ID", id);
 					updateCommand.Connection = connection;
 					updateCommand.ExecuteNonQuery();
+					updated = true;
 					// Closed before the message box so the connection is not held open while the
 					// user reads it.
 					connection.Close();
@@ -96,6 +98,7 @@ public partial class Otoklav : Form
 					errorLogCommand.ExecuteNonQuery();
 					errorLogConnection.Close();
 				}
+				if (!updated) continue;
 				// Column 3 holds the work order as it was before the edit. It is read from the
 				// grid, which is not rebound until after the loop, so it still holds the old
 				// value. The stock row is matched by this value.
@@ -212,6 +215,7 @@ public partial class Otoklav : Form
 			foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
 			{
 				int id = Convert.ToInt32(selectedRow.Cells[1].Value);
+				bool updated = false;
 				if (connection.State == ConnectionState.Closed)
 				{
 					connection.Open();
@@ -228,6 +232,7 @@ public partial class Otoklav : Form
 					updateCommand.Parameters.AddWithValue("@ID", id);
 					updateCommand.Connection = connection;
 					updateCommand.ExecuteNonQuery();
+					updated = true;
 					connection.Close();
 					// The message and log texts say "Admin Authentication" so these entries can be
 					// told apart from admin-session edits.
@@ -271,6 +276,7 @@ public partial class Otoklav : Form
 					errorLogCommand.ExecuteNonQuery();
 					errorLogConnection.Close();
 				}
+				if (!updated) continue;
 				// Read before any rebind, so this is still the pre-edit work order, as in the
 				// admin path.
 				string oldWorkOrder = Convert.ToString(selectedRow.Cells[3].Value);

@@ -213,6 +213,11 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
                 f.Press("button2");
                 Assert.Equal(new[] { "Updated with Admin Login" }, Ui.Messages);
                 Assert.Equal(new[] { "5", "6", "4" }, db.Column("SELECT Uretim_Adedi FROM otoklav_Uretim ORDER BY ID"));
+                Ui.Messages.Clear();
+                Ui.Fill(f, "IE-1", "9", "abc");
+                f.Press("button2");
+                Assert.Equal(new[] { "Veri güncellenirken sorun oluştu." }, Ui.Messages);
+                Assert.Equal(new[] { "6" }, db.Column("SELECT Adet FROM otoklav_Stok"));
                 AnaForm.activeadmin = false;
                 Ui.Messages.Clear();
                 Ui.Permit("9876");

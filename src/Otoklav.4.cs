@@ -61,7 +61,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         sqlconn.Open();
                     }
                     // A failure here is shown and logged, but the loop does not stop. The stock
-                    // step below is skipped for a row whose delete failed.
+                    // step below is skipped for a row whose delete failed. A failed log entry
+                    // after a successful delete is ignored.
                     try
                     {
                         SqlCommand okuma1 = new SqlCommand();
@@ -101,6 +102,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         cmdloginaddaction.ExecuteNonQuery();
                         sqlconnloginaddaction.Close();
                         #endregion
+                    }
+                    catch (Exception) when (silindi)
+                    {
+                        // The record is already deleted; only the log entry failed.
                     }
                     catch (Exception)
                     {
@@ -295,6 +300,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             cmdloginaddaction.ExecuteNonQuery();
                             sqlconnloginaddaction.Close();
                             #endregion
+                        }
+                        catch (Exception) when (silindi)
+                        {
+                            // The record is already deleted; only the log entry failed.
                         }
                         catch (Exception)
                         {

@@ -28,13 +28,14 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     // as Kullanici, ID, Tarih, IsEmri and so on. Changing that column order shifts
                     // this index.
                     int iD = Convert.ToInt32(selectedRow.Cells[1].Value);
+                    bool updated = false;
                     // The connection is closed after each successful command, so it has to be
                     // reopened on every pass.
                     if (sqlConnection.State == ConnectionState.Closed)
                     {
                         sqlConnection.Open();
                     }
-                    // A failure here is reported and logged, but the stock update below still runs
+                    // A failure here is reported and logged, and the stock update below is skipped
                     // for the same row.
                     try
                     {
@@ -52,6 +53,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         sqlCommand.Parameters.AddWithValue("@FireKodu", firekodu.Text);
                         sqlCommand.Connection = sqlConnection;
                         sqlCommand.ExecuteNonQuery();
+                        updated = true;
                         sqlConnection.Close();
                         // One message box appears for every selected row, not one per click.
                         MessageBox.Show("Updated with Admin Login", "Table", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -94,12 +96,12 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         sqlCommand3.ExecuteNonQuery();
                         sqlConnection3.Close();
                     }
+                    if (!updated) continue;
                     // Cells[3] holds the work order as it was when the grid was loaded, before
                     // this update. It is the old key used to find the stock rows, so it must be
                     // read from the grid and not from the isemri field.
                     string value = Convert.ToString(selectedRow.Cells[3].Value);
-                    // If the production update threw before its Close call, the connection is
-                    // still open here. The state check stops it from being opened twice.
+                    // The production update closed the connection, so it is reopened here.
                     if (sqlConnection.State == ConnectionState.Closed)
                     {
                         sqlConnection.Open();
@@ -213,6 +215,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     foreach (DataGridViewRow selectedRow2 in dataGridView1.SelectedRows)
                     {
                         int iD2 = Convert.ToInt32(selectedRow2.Cells[1].Value);
+                        bool updated = false;
                         if (sqlConnection6.State == ConnectionState.Closed)
                         {
                             sqlConnection6.Open();
@@ -230,6 +233,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             sqlCommand7.Parameters.AddWithValue("@FireKodu", firekodu.Text);
                             sqlCommand7.Connection = sqlConnection6;
                             sqlCommand7.ExecuteNonQuery();
+                            updated = true;
                             sqlConnection6.Close();
                             MessageBox.Show("Updated with Admin Authentication", "Table", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             SqlConnection sqlConnection7 = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");
@@ -271,6 +275,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             sqlCommand9.ExecuteNonQuery();
                             sqlConnection8.Close();
                         }
+                        if (!updated) continue;
                         // Same rule as the administrator path: the old work order from column 3 is
                         // the key for finding the stock rows.
                         string value2 = Convert.ToString(selectedRow2.Cells[3].Value);

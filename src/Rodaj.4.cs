@@ -84,6 +84,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         loggu.ExecuteNonQuery();
                         logs.Close();
                     }
+                    catch (Exception) when (silindi)
+                    {
+                        // The record is already deleted; only the log entry failed.
+                    }
                     catch (Exception hata)
                     {
                         // If the delete fails, a failure log row is written. If that log insert
@@ -411,6 +415,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     {
                         int id = Convert.ToInt32(row.Cells[1].Value);
                         string isemri2 = Convert.ToString(row.Cells[3].Value);
+                        bool silindi = false;
                         if (s.State == ConnectionState.Closed)
                         {
                             s.Open();
@@ -423,6 +428,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             cmd.CommandText = "DELETE FROM Rodaj_Uretim WHERE ID='" + id + "'";
                             cmd.Connection = s;
                             cmd.ExecuteNonQuery();
+                            silindi = true;
                             s.Close();
                             MessageBox.Show("Deleted with Admin Authentication", "Table", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             SqlConnection logs = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");
@@ -441,6 +447,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             }
                             loggu.ExecuteNonQuery();
                             logs.Close();
+                        }
+                        catch (Exception) when (silindi)
+                        {
+                            // The record is already deleted; only the log entry failed.
                         }
                         catch (Exception hata)
                         {

@@ -24,6 +24,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     // Cell 1 is the ID column of the reload query below, so the grid column order
                     // must stay in step with that SELECT.
                     int num = Convert.ToInt32(selectedRow.Cells[1].Value);
+                    bool updated = false;
                     if (sqlConnection.State == ConnectionState.Closed)
                     {
                         sqlConnection.Open();
@@ -45,6 +46,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         sqlCommand.Parameters.AddWithValue("@Fire_Kodu", firekodu.Text);
                         sqlCommand.Connection = sqlConnection;
                         sqlCommand.ExecuteNonQuery();
+                        updated = true;
                         // The shared connection is closed after each command and reopened at the
                         // top of the next step, which is why the State checks before each use are
                         // needed.
@@ -70,8 +72,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     }
                     catch (Exception)
                     {
-                        // A failed production update does not stop the stock update that follows;
-                        // each step is tried and logged on its own. If the failure log insert also
+                        // A failed production update skips the stock update that follows for this
+                        // row, so its stock stays as it was. If the failure log insert also
                         // throws, that exception leaves the handler and the remaining rows and the
                         // reload are skipped.
                         MessageBox.Show("Veri Güncellenirken sorun oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -90,6 +92,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         }
                         sqlCommand2.ExecuteNonQuery();
                         sqlConnection2.Close();
+                    }
+                    if (!updated)
+                    {
+                        continue;
                     }
                     // Cell 3 holds the work order as it was when the grid was loaded, which is the
                     // key for finding the stock row; the edit box may already hold a new one.
@@ -205,6 +211,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     foreach (DataGridViewRow selectedRow2 in dataGridView1.SelectedRows)
                     {
                         int num2 = Convert.ToInt32(selectedRow2.Cells[1].Value);
+                        bool updated = false;
                         if (sqlConnection4.State == ConnectionState.Closed)
                         {
                             sqlConnection4.Open();
@@ -224,6 +231,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             sqlCommand5.Parameters.AddWithValue("@Fire_Kodu", firekodu.Text);
                             sqlCommand5.Connection = sqlConnection4;
                             sqlCommand5.ExecuteNonQuery();
+                            updated = true;
                             sqlConnection4.Close();
                             MessageBox.Show("Updated with Admin Authentication", "Table", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             SqlConnection sqlConnection5 = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");
@@ -262,6 +270,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             }
                             sqlCommand6.ExecuteNonQuery();
                             sqlConnection5.Close();
+                        }
+                        if (!updated)
+                        {
+                            continue;
                         }
                         // The work order from before the edit, read from the grid, is used again
                         // as the key for finding the stock row.

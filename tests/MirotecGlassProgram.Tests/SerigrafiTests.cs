@@ -223,6 +223,17 @@ GO";
                 Assert.Contains("Updated with Admin Authentication", Ui.Messages);
                 Assert.Equal(new[] { "7", "2", "4" }, db.Column("SELECT Uretim_Adedi FROM Serigrafi_Uretim ORDER BY ID"));
                 Assert.Equal(new[] { "IE-1|7" }, db.Column("SELECT IsEmri, Adet FROM Serigrafi_Stok"));
+
+                // A non-numeric scrap count fails the record's update, so its stock is left as it was.
+                Ui.Messages.Clear();
+                Ui.Select(list, 0);
+                f.Get<TextBox>("isemri").Text = "IE-2";
+                f.Get<TextBox>("fireadedi").Text = "abc";
+                Ui.Permit("9876");
+                f.Press("button2");
+                Assert.Equal(new[] { "Veri Güncellenirken sorun oluştu." }, Ui.Messages);
+                Assert.Equal(new[] { "IE-1|7" }, db.Column("SELECT IsEmri, Adet FROM Serigrafi_Stok"));
+                Assert.Equal(2, Ui.DataRows(list).Count());
             });
         }
 

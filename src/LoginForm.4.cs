@@ -28,6 +28,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     // Every selected row gets the same edit-box values, so selecting several rows
                     // makes them identical apart from ID and the columns not in the SET list.
                     int s = Convert.ToInt32(satir.Cells[1].Value);
+                    bool guncellendi = false;
                     if (con.State==ConnectionState.Closed)
                         con.Open();
                     try
@@ -52,6 +53,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // A row whose ID no longer exists updates nothing and raises no error. The
                         // success message and log entry below still follow.
                         cmd.ExecuteNonQuery();
+                        guncellendi = true;
                         con.Close();
                         // This message is shown once per selected row.
                         MessageBox.Show("Updated with Admin Login", "Table", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -77,8 +79,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     }
                     catch (Exception)
                     {
-                        // A failed production update does not stop the loop. The stock update for
-                        // the same row is still attempted in its own try block.
+                        // A failed production update does not stop the loop, but the stock update
+                        // for the same row is skipped.
                         MessageBox.Show("Veri Güncellenirken sorun oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         // This insert runs inside the catch, so any exception it throws leaves
                         // this method uncaught.
@@ -96,6 +98,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             connection.Close();
                         }
                     }
+                    if (!guncellendi)
+                        continue;
                     // The old work order must come from the grid row, not the edit box. The grid
                     // is reloaded only after the loop, so cell 3 still holds the value from before
                     // this row's update and keys the matching stock rows.
@@ -212,6 +216,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // ID, and the production update and stock update each have their own try
                         // block and log entry.
                         int s = Convert.ToInt32(satir.Cells[1].Value);
+                        bool guncellendi = false;
                         if (con.State == ConnectionState.Closed)
                             con.Open();
                         try
@@ -229,6 +234,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             cmd.Parameters.AddWithValue("@Fire_Kodu", firekodu.Text);
                             cmd.Connection = con;
                             cmd.ExecuteNonQuery();
+                            guncellendi = true;
                             con.Close();
 
                             // This message is shown once per selected row. The log entry below
@@ -252,7 +258,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         }
                         catch (Exception)
                         {
-                            // The stock update below still runs after this failure.
+                            // The stock update below is skipped after this failure.
                             MessageBox.Show("Veri güncellenirken sorun oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             // An exception from this log insert is not caught in this method.
                             using (SqlConnection connection = new SqlConnection($"Data Source={AnaForm.DATABASENAME};Initial Catalog=Yonerge;Integrated Security=false;User ID='{AnaForm.DATABASEID}';Password='{AnaForm.DATABASEPW}'"))
@@ -270,6 +276,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 connection.Close();
                             }
                         }
+                        if (!guncellendi)
+                            continue;
                         // This is the row's work order before the update. The grid still shows
                         // pre-update values until the reload after the loop.
                         string isemri2 = Convert.ToString(satir.Cells[3].Value);

@@ -32,6 +32,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     // The order number is kept before the delete so the log entry can still name
                     // it after the row is gone.
                     String isemrialinan = Convert.ToString(row.Cells[3].Value);
+                    bool silindi = false;
                     if (myConnectionDGV.State == ConnectionState.Closed)
                     {
                         myConnectionDGV.Open();
@@ -42,6 +43,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         cmdDB.CommandText = "DELETE FROM Serigrafi_Uretim WHERE ID='" + ID.ToString() + "'";
                         cmdDB.Connection = myConnectionDGV;
                         cmdDB.ExecuteNonQuery();
+                        silindi = true;
                         // The connection is closed after every step and reopened by the state
                         // check before the next one. Each statement therefore runs on its own, and
                         // a failure in one step does not undo the earlier ones.
@@ -69,10 +71,14 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         cmdDBlog.ExecuteNonQuery();
                         myConnectionLogger.Close();
                     }
+                    catch (Exception) when (silindi)
+                    {
+                        // The record is already deleted; only the log entry failed.
+                    }
                     catch (Exception ex)
                     {
                         // A failed delete is shown and logged with the order number, then the loop
-                        // carries on with the stock and queue steps for the same row.
+                        // skips the stock and queue steps for the same row.
                         MessageBox.Show("Veri silinirken sorun oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                         //Logger
@@ -95,10 +101,13 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         myConnectionLoggerEx.Close();
                     }
 
-                    // The stock and queue adjustments below run whether or not the delete above
-                    // succeeded, because the delete's catch only reports and logs. The quantities
-                    // are read from the grid row, which still holds the values shown before the
-                    // delete.
+                    // The stock and queue adjustments below run only when the delete above
+                    // succeeded. The quantities are read from the grid row, which still holds the
+                    // values shown before the delete.
+                    if (!silindi)
+                    {
+                        continue;
+                    }
                     string isemri = Convert.ToString(row.Cells[3].Value);
                     int uretim_adedi = Convert.ToInt32(row.Cells[8].Value);
                     int fire_adedi = Convert.ToInt32(row.Cells[9].Value);
@@ -267,6 +276,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     {
                         int ID = Convert.ToInt32(row.Cells[1].Value);
                         String isemrialinan = Convert.ToString(row.Cells[3].Value);
+                        bool silindi = false;
                         if (myConnectionDGV.State == ConnectionState.Closed)
                         {
                             myConnectionDGV.Open();
@@ -279,6 +289,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             cmdDB.CommandText = "DELETE FROM Serigrafi_Uretim WHERE ID='" + ID.ToString() + "'";
                             cmdDB.Connection = myConnectionDGV;
                             cmdDB.ExecuteNonQuery();
+                            silindi = true;
                             myConnectionDGV.Close();
                             MessageBox.Show("Deleted with Admin Authentication", "Table", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
@@ -299,6 +310,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             }
                             cmdDBlog.ExecuteNonQuery();
                             myConnectionLogger.Close();
+                        }
+                        catch (Exception) when (silindi)
+                        {
+                            // The record is already deleted; only the log entry failed.
                         }
                         catch (Exception ex)
                         {
@@ -321,6 +336,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             }
                             cmdDBlogEx.ExecuteNonQuery();
                             myConnectionLoggerEx.Close();
+                        }
+                        if (!silindi)
+                        {
+                            continue;
                         }
                         String isemri = Convert.ToString(row.Cells[3].Value);
                         int uretim_adedi = Convert.ToInt32(row.Cells[8].Value);

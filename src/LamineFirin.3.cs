@@ -751,6 +751,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     {
 
                         if (baglaniyor.State == ConnectionState.Closed) { baglaniyor.Open(); }
+                        bool kaydedildi = false;
                         try
                         {
                             double intble; double fireble;
@@ -794,6 +795,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                         ekle.Parameters.AddWithValue("@pFireKodu", firekodu.Text);
                                         ekle.Connection = baglaniyor;
                                         ekle.ExecuteNonQuery();
+                                        kaydedildi = true;
                                         baglaniyor.Close();
                                         MessageBox.Show("Veri Tabloya Eklendi.");
                                         SqlConnection logyonerge1 = new SqlConnection("Data Source=" + Forms.AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + Forms.AnaForm.DATABASEID + "';Password='" + Forms.AnaForm.DATABASEPW + "'");
@@ -846,6 +848,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                         ekle1.Parameters.AddWithValue("@pFireKodu", firekodu.Text);
                                         ekle1.Connection = baglaniyor;
                                         ekle1.ExecuteNonQuery();
+                                        kaydedildi = true;
                                         baglaniyor.Close();
                                         MessageBox.Show("Veri Tabloya Eklendi.");
                                         SqlConnection logyonerge2 = new SqlConnection("Data Source=" + Forms.AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + Forms.AnaForm.DATABASEID + "';Password='" + Forms.AnaForm.DATABASEPW + "'");
@@ -914,6 +917,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                         ekle.Parameters.AddWithValue("@pFireKodu", firekodu.Text);
                                         ekle.Connection = baglaniyor;
                                         ekle.ExecuteNonQuery();
+                                        kaydedildi = true;
                                         baglaniyor.Close();
                                         MessageBox.Show("Veri Tabloya Eklendi.");
                                         SqlConnection logyonerge1 = new SqlConnection("Data Source=" + Forms.AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + Forms.AnaForm.DATABASEID + "';Password='" + Forms.AnaForm.DATABASEPW + "'");
@@ -952,6 +956,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                         ekle1.Parameters.AddWithValue("@pFireKodu", firekodu.Text);
                                         ekle1.Connection = baglaniyor;
                                         ekle1.ExecuteNonQuery();
+                                        kaydedildi = true;
                                         baglaniyor.Close();
                                         MessageBox.Show("Veri Tabloya Eklendi.");
                                         SqlConnection logyonerge2 = new SqlConnection("Data Source=" + Forms.AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + Forms.AnaForm.DATABASEID + "';Password='" + Forms.AnaForm.DATABASEPW + "'");
@@ -1004,6 +1009,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             logguncelle3.ExecuteNonQuery();
                             logyonerge3.Close();
                         }
+                        if (!kaydedildi) { baglaniyor.Close(); return; }
 
 
 

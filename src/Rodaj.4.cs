@@ -474,6 +474,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             loggu.ExecuteNonQuery();
                             logs.Close();
                         }
+                        if (!silindi)
+                        {
+                            continue;
+                        }
                         string isemri = Convert.ToString(row.Cells[3].Value);
                         int adet = Convert.ToInt32(row.Cells[7].Value);
                         int fireadet = Convert.ToInt32(row.Cells[8].Value);

@@ -145,8 +145,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             }
 
                         // Each block below runs in its own try and opens and closes the shared
-                        // connection itself. A failure in one block is reported and the later
-                        // blocks still run, so the tables can be left partly updated.
+                        // connection itself. A failed production row skips the later blocks; a
+                        // failure in a later block is reported and the blocks after it still
+                        // run, so the tables can be left partly updated.
                         if (mukerrer == false)
                         {
                             if (baglanti.State == ConnectionState.Closed)
@@ -698,6 +699,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     if (baglanti.State == ConnectionState.Closed)
                     { baglanti.Open(); }
 
+                    bool uretimEklendi = false;
                     #region Manuel_Eleman_Girisi
                     try
                     {
@@ -763,6 +765,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         ekle.Connection = baglanti;
 
                         ekle.ExecuteNonQuery();
+                        uretimEklendi = true;
                         baglanti.Close();
                         MessageBox.Show("Veri Tabloya Eklendi.");
                         SqlConnection baglantisidbd = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=" + "Yonerge" + ";Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");
@@ -821,6 +824,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         baglantisidb2bd.Close();
                     }
                     #endregion
+                    if (!uretimEklendi) { baglanti.Close(); return; }
                     #region VAKUM_STOK_EKLE/GUNCELLE
                     // Vacuum stock is kept at one row per work order: insert on the first entry,
                     // add on later ones.

@@ -303,6 +303,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             LOGGERCMD.ExecuteNonQuery();
                             LOGGERCONNECT.Close();
                         }
+                        catch (Exception) when (silindi)
+                        {
+                            // The record is already deleted; only the log entry failed.
+                        }
                         catch (Exception ex)
                         {
                             // The text says adding even though this is the delete path. Error code

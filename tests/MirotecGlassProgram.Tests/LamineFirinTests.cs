@@ -253,6 +253,8 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
                 f.Press("EkleButon");
                 Assert.Equal("Lütfen vardiya seçimi yapınız.", Ui.Messages.First());
                 Assert.Empty(db.Column("SELECT * FROM LFirin_Uretim"));
+                Assert.Empty(db.Column("SELECT * FROM LFirin_Stok"));
+                Assert.Equal(new[] { "10" }, db.Column("SELECT Adet FROM Rodaj_Stok WHERE IsEmri = N'IE1'"));
             });
         }
 

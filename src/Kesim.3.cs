@@ -12,8 +12,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
         /// <summary>
         /// Deletes every selected cutting record and takes its quantities back out of Kesim_Stok
         /// and Rodaj_Yapilacaklar. Each record is handled on its own: a failure in one step is
-        /// reported and logged, and the loop goes on with the next step and the next row. Nothing
-        /// here is wrapped in a transaction, so one record can be partly undone.
+        /// reported and logged, and the loop goes on with the next step and the next row; a failed
+        /// delete skips the steps after it. Nothing here is wrapped in a transaction, so one
+        /// record can be partly undone.
         /// </summary>
         private void button3_Click(object sender, EventArgs e)
         {
@@ -118,6 +119,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     // DELETE fails, the quantities above stay lowered.
                     id = Convert.ToInt32(row.Cells[1].Value);
                     isemribilgisi = Convert.ToString(row.Cells[3].Value);
+                    bool silindi = false;
                     if (myConnection.State == System.Data.ConnectionState.Closed)
                         myConnection.Open();
                     SqlCommand cmd = new SqlCommand();
@@ -127,6 +129,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         cmd.CommandText = "DELETE FROM Kesim_Uretim WHERE ID='" + id + "'";
                         cmd.Connection = myConnection;
                         cmd.ExecuteNonQuery();
+                        silindi = true;
                         myConnection.Close();
                         // One message box is shown per deleted row. Selecting many rows means
                         // clicking through that many boxes.
@@ -147,6 +150,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         }
                         cmmmddd.ExecuteNonQuery();
                         yoneconnn.Close();
+                    }
+                    catch (Exception) when (silindi)
+                    {
+                        // The record is already deleted; only the log entry failed.
                     }
                     catch (Exception ee)
                     {
@@ -172,7 +179,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 //Refreshing datagridview1
                 SqlDataAdapter sda = new SqlDataAdapter("SELECT Kesim_Uretim.Kullanici,Kesim_Uretim.ID,Kesim_Uretim.Tarih,Kesim_Uretim.IsEmri, IsEmri.UrunKodu, Kesim_Uretim.CamTarafi,Kesim_Uretim.LotNO,Kesim_Uretim.Plaka_Adedi,Kesim_Uretim.Uretim_Adedi,Kesim_Uretim.Fire_Adedi,Kesim_Uretim.Fire_Kodu,Kesim_Uretim.UretimM2,Kesim_Uretim.FireM2 FROM IsEmri RIGHT JOIN Kesim_Uretim ON IsEmri.IsEmri = Kesim_Uretim.IsEmri WHERE Kesim_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND Kesim_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", myConnection);
                 DataSet ds = new DataSet();
-                myConnection.Open();
+                if (myConnection.State == System.Data.ConnectionState.Closed)
+                    myConnection.Open();
                 sda.Fill(ds, "Kesim_Uretim");
                 dataGridView1.DataSource = ds.Tables["Kesim_Uretim"];
                 myConnection.Close();
@@ -270,10 +278,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         }
 
                         // On this path the record is deleted before the edging list is adjusted.
-                        // The Rodaj step still runs when the delete fails, because its values were
-                        // read from the grid row earlier.
+                        // The Rodaj step is skipped when the delete fails.
                         id = Convert.ToInt32(row.Cells[1].Value);
                         isemribilgisi = Convert.ToString(row.Cells[3].Value);
+                        bool silindi = false;
                         if (myConnection.State == System.Data.ConnectionState.Closed)
                             myConnection.Open();
                         SqlCommand cmd = new SqlCommand();
@@ -282,6 +290,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             cmd.CommandText = "DELETE FROM Kesim_Uretim WHERE ID='" + id + "'";
                             cmd.Connection = myConnection;
                             cmd.ExecuteNonQuery();
+                            silindi = true;
                             myConnection.Close();
                             // The message and the log text below say admin, since the action was
                             // approved through PermissionForm.
@@ -303,6 +312,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             cmmmddd.ExecuteNonQuery();
                             yoneconnn.Close();
                         }
+                        catch (Exception) when (silindi)
+                        {
+                            // The record is already deleted; only the log entry failed.
+                        }
                         catch (Exception ee)
                         {
                             MessageBox.Show("Veri silinirken sorun oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -323,6 +336,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             cmmmddd.ExecuteNonQuery();
                             yoneconnn.Close();
                         }
+                        if (!silindi) continue;
                         if (myConnection.State == System.Data.ConnectionState.Closed)
                             myConnection.Open();
                         try
@@ -346,7 +360,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     //Refreshing datagridview1
                     SqlDataAdapter sda = new SqlDataAdapter("SELECT Kesim_Uretim.Kullanici,Kesim_Uretim.ID,Kesim_Uretim.Tarih,Kesim_Uretim.IsEmri, IsEmri.UrunKodu, Kesim_Uretim.CamTarafi,Kesim_Uretim.LotNO,Kesim_Uretim.Plaka_Adedi,Kesim_Uretim.Uretim_Adedi,Kesim_Uretim.Fire_Adedi,Kesim_Uretim.Fire_Kodu,Kesim_Uretim.UretimM2,Kesim_Uretim.FireM2 FROM IsEmri RIGHT JOIN Kesim_Uretim ON IsEmri.IsEmri = Kesim_Uretim.IsEmri WHERE Kesim_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND Kesim_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", myConnection);
                     DataSet ds = new DataSet();
-                    myConnection.Open();
+                    if (myConnection.State == System.Data.ConnectionState.Closed)
+                        myConnection.Open();
                     sda.Fill(ds, "Kesim_Uretim");
                     dataGridView1.DataSource = ds.Tables["Kesim_Uretim"];
                     myConnection.Close();
@@ -406,6 +421,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
             {
                 Application.DoEvents();
+                if (dataGridView1.DataSource != ds.Tables["Kesim_Uretim"]) break;
                 DataGridViewCellStyle style = new DataGridViewCellStyle();
                 if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
                 {
@@ -443,6 +459,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
             {
                 Application.DoEvents();
+                if (dataGridView1.DataSource != ds.Tables["Kesim_Uretim"]) break;
                 DataGridViewCellStyle style = new DataGridViewCellStyle();
                 if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
                 {
@@ -471,6 +488,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
             {
                 Application.DoEvents();
+                if (dataGridView1.DataSource != ds.Tables["Kesim_Uretim"]) break;
                 DataGridViewCellStyle style = new DataGridViewCellStyle();
                 if (Convert.ToInt32(dataGridView1.Rows[i].Cells["Fire_Adedi"].Value) >= 1)
                 {

@@ -113,7 +113,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // Rejects a single entry larger than the remaining order amount. For
                         // example, with 30 left, an entry of 31 sets hata_sayisi and nothing is
                         // saved.
-                        if (Convert.ToInt32(uretimadedi.Text) > is_adedi_karsilastirma_bt)
+                        if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > is_adedi_karsilastirma_bt)
                         {
                             hata_sayisi = true;
                             MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + is_adedi_karsilastirma_bt.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -219,6 +219,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             if (GlassConn.State == ConnectionState.Open)
                                 GlassConn.Close();
 
+                            bool uretimEklendi = false;
                             #region Kesim_Uretim'e veri ekleme
 
                             try
@@ -276,6 +277,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 GlassConn.Open();
                                 //şimdi işlem
                                 glassCommand.ExecuteNonQuery();
+                                uretimEklendi = true;
                                 GlassConn.Close();
                                 MessageBox.Show("Veri Tabloya Otomatik Eklendi.");
 
@@ -302,9 +304,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             }
                             catch (Exception hata)
                             {
-                                // Shows the full exception text. The steps that follow still run,
-                                // so stock and order amounts change even when the cutting record
-                                // was not saved.
+                                // Shows the full exception text. When the cutting record was not
+                                // saved, the steps that follow are skipped for this row, so stock
+                                // and order amounts do not change.
                                 MessageBox.Show(hata.ToString());
 
                                 #region DB'ye Loglayıcı kodları
@@ -324,6 +326,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 #endregion
                             }
                             #endregion
+                            if (!uretimEklendi) { GlassConn.Close(); continue; }
 
                             #region Kesim_İşEmri tablosundaki var olan miktarın düzenlenmesi
 
@@ -659,7 +662,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             toplam_uretim_adedi_bt = toplam_uretim_adedi_bt + Convert.ToInt32(reader_Isemri_Kontrol_Top[7]);
                         }
                         conn_Isemri_Kontrol_Top.Close();
-                        if (Convert.ToInt32(uretimadedi.Text) > is_adedi_karsilastirma_bt)
+                        if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > is_adedi_karsilastirma_bt)
                         {
                             hata_sayisi = true;
                             MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + is_adedi_karsilastirma_bt.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -751,6 +754,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             if (GlassConn.State == ConnectionState.Closed)
                                 GlassConn.Open();
 
+                            bool uretimEklendi = false;
                             #region Kesim_Uretim'e veri ekleme
 
                             try
@@ -801,6 +805,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 glassCommand.Connection = GlassConn;
                                 //şimdi işlem
                                 glassCommand.ExecuteNonQuery();
+                                uretimEklendi = true;
                                 GlassConn.Close();
                                 MessageBox.Show("Veri Tabloya Eklendi.");
 
@@ -863,6 +868,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 #endregion
                             }
                             #endregion
+                            if (!uretimEklendi) { GlassConn.Close(); return; }
 
                             #region Kesim_İşEmri tablosundaki var olan miktarın düzenlenmesi
 
@@ -1168,9 +1174,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         toplam_uretim_adedi_bt = toplam_uretim_adedi_bt + Convert.ToInt32(reader_Isemri_Kontrol_Top[7]);
                     }
                     conn_Isemri_Kontrol_Top.Close();
-                    // An empty production box throws here, before the later empty-means-zero
-                    // default can take effect.
-                    if (Convert.ToInt32(uretimadedi.Text) > is_adedi_karsilastirma_bt)
+                    // An empty production box skips this check; the later empty-means-zero
+                    // default then takes effect.
+                    if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > is_adedi_karsilastirma_bt)
                     {
                         hata_sayisi = true;
                         MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + is_adedi_karsilastirma_bt.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1260,6 +1266,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         if (GlassConn.State == ConnectionState.Closed)
                             GlassConn.Open();
 
+                        bool uretimEklendi = false;
                         #region Kesim_Uretim'e veri ekleme
 
                         try
@@ -1304,6 +1311,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             glassCommand.Connection = GlassConn;
                             //şimdi işlem
                             glassCommand.ExecuteNonQuery();
+                            uretimEklendi = true;
                             GlassConn.Close();
                             MessageBox.Show("Veri Tabloya Eklendi.");
 
@@ -1366,6 +1374,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             #endregion
                         }
                         #endregion
+                        if (!uretimEklendi) { GlassConn.Close(); return; }
 
                         #region Kesim_İşEmri tablosundaki var olan miktarın düzenlenmesi
 

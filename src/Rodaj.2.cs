@@ -121,7 +121,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // Compares only against the to-do row of the side picked in the grid. For
                         // example, 12 entered against 10 remaining on the inner side sets the
                         // block flag.
-                        if (Convert.ToInt32(uretimadedi.Text) > varolanadedik && camecetvel == "Küçük Cam (İç)")
+                        if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > varolanadedik && camecetvel == "Küçük Cam (İç)")
                         {
                             // Orders starting with "D" are samples: neither flagged nor warned.
                             if (!iselectTaraf.StartsWith("D")) //Numune üretimi hariç tutldu kontrolden
@@ -133,7 +133,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         }
                         // An entry is checked against only one side, because the selected side can
                         // match just one of these two labels.
-                        if (Convert.ToInt32(uretimadedi.Text) > varolanadedib && camecetvel == "Büyük Cam (Dış)")
+                        if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > varolanadedib && camecetvel == "Büyük Cam (Dış)")
                         {
                             if (!iselectTaraf.StartsWith("D")) //Numune üretimi hariç tutldu kontrolden
                             {
@@ -236,8 +236,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 baglanti.Open();
                             }
                             // Each block below has its own try. If the production insert fails,
-                            // the stock, cutting-stock, queue and to-do steps still run
-                            // afterwards.
+                            // the stock, cutting-stock, queue and to-do steps are skipped for
+                            // this row.
+                            bool uretimEklendi = false;
                             try
                             {
                                 // m2, burada double veriable ile böyle alınmalı
@@ -291,6 +292,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                                 komutu.Connection = baglanti;
                                 komutu.ExecuteNonQuery();
+                                uretimEklendi = true;
                                 baglanti.Close();
 
                                 MessageBox.Show("Veri Tabloya Eklendi.");
@@ -365,6 +367,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 komuty61.ExecuteNonQuery();
                                 baglantiy61.Close();
                             }
+                            if (!uretimEklendi) { baglanti.Close(); continue; }
 
                             if (baglanti.State == ConnectionState.Closed)
                             {
@@ -761,13 +764,13 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     {
                         // Only the side typed in the side field is checked. For example, 15
                         // entered against 12 remaining blocks the entry.
-                        if (Camtarafi.Text == "Küçük Cam (İç)" && Convert.ToInt32(uretimadedi.Text) > varolanadedik)
+                        if (Camtarafi.Text == "Küçük Cam (İç)" && !String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > varolanadedik)
                         {
                             buyukmu = true;
                             MessageBox.Show("Küçük Cam (İç) - Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + varolanadedik.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                         }
-                        else if (Camtarafi.Text == "Büyük Cam (Dış)" && Convert.ToInt32(uretimadedi.Text) > varolanadedib2)
+                        else if (Camtarafi.Text == "Büyük Cam (Dış)" && !String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > varolanadedib2)
                         {
                             buyukmu = true;
                             MessageBox.Show("Büyük Cam (Dış) - Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + varolanadedib2.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -866,6 +869,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         {
                             baglanti.Open();
                         }
+                        bool uretimEklendi = false;
                         try
                         {
                             // m2, burada double veriable ile böyle alınmalı
@@ -913,6 +917,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             komutu.Parameters.AddWithValue("@pFireKodu", firekodu.Text);
                             komutu.Connection = baglanti;
                             komutu.ExecuteNonQuery();
+                            uretimEklendi = true;
                             baglanti.Close();
 
                             MessageBox.Show("Veri Tabloya Eklendi.");
@@ -978,6 +983,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             komuty61.ExecuteNonQuery();
                             baglantiy61.Close();
                         }
+                        if (!uretimEklendi) { baglanti.Close(); return; }
 
                         if (baglanti.State == ConnectionState.Closed)
                         {

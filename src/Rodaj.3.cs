@@ -28,13 +28,14 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     // as Kullanici, ID, Tarih, IsEmri and so on. Changing that column order shifts
                     // this index.
                     int iD = Convert.ToInt32(selectedRow.Cells[1].Value);
+                    bool updated = false;
                     // The connection is closed after each successful command, so it has to be
                     // reopened on every pass.
                     if (sqlConnection.State == ConnectionState.Closed)
                     {
                         sqlConnection.Open();
                     }
-                    // A failure here is reported and logged, but the stock update below still runs
+                    // A failure here is reported and logged, and the stock update below is skipped
                     // for the same row.
                     try
                     {
@@ -52,6 +53,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         sqlCommand.Parameters.AddWithValue("@FireKodu", firekodu.Text);
                         sqlCommand.Connection = sqlConnection;
                         sqlCommand.ExecuteNonQuery();
+                        updated = true;
                         sqlConnection.Close();
                         // One message box appears for every selected row, not one per click.
                         MessageBox.Show("Updated with Admin Login", "Table", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -94,12 +96,12 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         sqlCommand3.ExecuteNonQuery();
                         sqlConnection3.Close();
                     }
+                    if (!updated) continue;
                     // Cells[3] holds the work order as it was when the grid was loaded, before
                     // this update. It is the old key used to find the stock rows, so it must be
                     // read from the grid and not from the isemri field.
                     string value = Convert.ToString(selectedRow.Cells[3].Value);
-                    // If the production update threw before its Close call, the connection is
-                    // still open here. The state check stops it from being opened twice.
+                    // The production update closed the connection, so it is reopened here.
                     if (sqlConnection.State == ConnectionState.Closed)
                     {
                         sqlConnection.Open();
@@ -164,7 +166,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 // before tomorrow's. A row stamped exactly at midnight is therefore left out.
                 SqlDataAdapter sqlDataAdapter = new SqlDataAdapter("SELECT Rodaj_Uretim.Kullanici,Rodaj_Uretim.ID,Rodaj_Uretim.Tarih,Rodaj_Uretim.IsEmri, IsEmri.UrunKodu, Rodaj_Uretim.CamTarafi, Rodaj_Uretim.RodajTipi,Rodaj_Uretim.Uretim_Adedi,Rodaj_Uretim.Fire_Adedi,Rodaj_Uretim.Fire_Kodu,Rodaj_Uretim.UretimM2,Rodaj_Uretim.FireM2 FROM IsEmri RIGHT JOIN Rodaj_Uretim ON IsEmri.IsEmri = Rodaj_Uretim.IsEmri WHERE Rodaj_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND Rodaj_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", sqlConnection);
                 DataSet dataSet = new DataSet();
-                sqlConnection.Open();
+                if (sqlConnection.State == ConnectionState.Closed)
+                {
+                    sqlConnection.Open();
+                }
                 sqlDataAdapter.Fill(dataSet, "Rodaj_Uretim");
                 // Replacing the DataSource rebuilds the grid rows, so the previous selection and
                 // any row colours are lost and must be applied again below.
@@ -210,6 +215,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     foreach (DataGridViewRow selectedRow2 in dataGridView1.SelectedRows)
                     {
                         int iD2 = Convert.ToInt32(selectedRow2.Cells[1].Value);
+                        bool updated = false;
                         if (sqlConnection6.State == ConnectionState.Closed)
                         {
                             sqlConnection6.Open();
@@ -227,6 +233,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             sqlCommand7.Parameters.AddWithValue("@FireKodu", firekodu.Text);
                             sqlCommand7.Connection = sqlConnection6;
                             sqlCommand7.ExecuteNonQuery();
+                            updated = true;
                             sqlConnection6.Close();
                             MessageBox.Show("Updated with Admin Authentication", "Table", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             SqlConnection sqlConnection7 = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");
@@ -268,6 +275,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             sqlCommand9.ExecuteNonQuery();
                             sqlConnection8.Close();
                         }
+                        if (!updated) continue;
                         // Same rule as the administrator path: the old work order from column 3 is
                         // the key for finding the stock rows.
                         string value2 = Convert.ToString(selectedRow2.Cells[3].Value);
@@ -328,7 +336,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     // what is actually in the database.
                     SqlDataAdapter sqlDataAdapter3 = new SqlDataAdapter("SELECT Rodaj_Uretim.Kullanici,Rodaj_Uretim.ID,Rodaj_Uretim.Tarih,Rodaj_Uretim.IsEmri, IsEmri.UrunKodu, Rodaj_Uretim.CamTarafi, Rodaj_Uretim.RodajTipi,Rodaj_Uretim.Uretim_Adedi,Rodaj_Uretim.Fire_Adedi,Rodaj_Uretim.Fire_Kodu,Rodaj_Uretim.UretimM2,Rodaj_Uretim.FireM2 FROM IsEmri RIGHT JOIN Rodaj_Uretim ON IsEmri.IsEmri = Rodaj_Uretim.IsEmri WHERE Rodaj_Uretim.Tarih>CONVERT(DATE,GETDATE(),104) AND Rodaj_Uretim.Tarih<CONVERT(DATE,GETDATE()+1,104) ORDER BY ID DESC", sqlConnection6);
                     DataSet dataSet3 = new DataSet();
-                    sqlConnection6.Open();
+                    if (sqlConnection6.State == ConnectionState.Closed)
+                    {
+                        sqlConnection6.Open();
+                    }
                     sqlDataAdapter3.Fill(dataSet3, "Rodaj_Uretim");
                     dataGridView1.DataSource = dataSet3.Tables["Rodaj_Uretim"];
                     sqlConnection6.Close();

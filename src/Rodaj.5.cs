@@ -29,10 +29,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             }
 
             textBox5.Text = DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString();
-            button1.Enabled = true;
-            button4.Enabled = false;
-            richTextBox1.Enabled = false;
-            UretimBox.Enabled = false;
             var cn = new SqlConnection("Data Source=" + AnaForm.DATABASENAME +
                                        ";Initial Catalog=Mirotec Glass Factory;" +
                                        "Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID +
@@ -49,6 +45,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 cmd.Connection = cn;
 
                 cmd.ExecuteNonQuery();
+                button1.Enabled = true;
+                button4.Enabled = false;
+                richTextBox1.Enabled = false;
+                UretimBox.Enabled = false;
                 cn.Close();
 
                 MessageBox.Show("Bakım Başladı.");
@@ -99,7 +99,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             try
             {
                 cmd.CommandText =
-                    "UPDATE Rodaj_BakimAriza SET Bitis = convert(varchar, getdate(), 113) where ID = IDENT_CURRENT ('Rodaj_BakimAriza')";
+                    "UPDATE Rodaj_BakimAriza SET Bitis = convert(varchar, getdate(), 113) where ID = (SELECT MAX(ID) FROM Rodaj_BakimAriza WHERE Proses = 'Rodaj-1' AND Bitis = '')";
                 cmd.Connection = cn;
 
                 cmd.ExecuteNonQuery();
@@ -171,7 +171,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 var cmd = new SqlCommand();
 
                 cmd.CommandText =
-                    "declare @suan datetime set @suan = (select convert(date, GETDATE(), 101)) declare @sontarih datetime set @sontarih = (select convert(date, tarih, 101) from Rodaj_CalisanKisilerNot where ID = IDENT_CURRENT('Rodaj_CalisanKisilerNot')) if(@suan>@sontarih) begin INSERT INTO Rodaj_CalisanKisilerNot(Tarih, CalisanKisi, Nott) values(convert(varchar, getdate(), 113)," +
+                    "declare @suan datetime set @suan = (select convert(date, GETDATE(), 101)) declare @sontarih datetime set @sontarih = (select convert(date, tarih, 101) from Rodaj_CalisanKisilerNot where ID = IDENT_CURRENT('Rodaj_CalisanKisilerNot')) if(@sontarih is null or @suan>@sontarih) begin INSERT INTO Rodaj_CalisanKisilerNot(Tarih, CalisanKisi, Nott) values(convert(varchar, getdate(), 113)," +
                     "@calisanKisi, @nott" +
                     ") end if(@suan=@sontarih) begin UPDATE Rodaj_CalisanKisilerNot SET GuncellemeTarihi = convert(varchar, getdate(), 113), CalisanKisi=" +
                     "@calisanKisi" +

@@ -32,6 +32,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     // The order number is kept before the delete so the log entry can still name
                     // it after the row is gone.
                     String isemrialinan = Convert.ToString(row.Cells[3].Value);
+                    bool silindi = false;
                     if (myConnectionDGV.State == ConnectionState.Closed)
                     {
                         myConnectionDGV.Open();
@@ -42,6 +43,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         cmdDB.CommandText = "DELETE FROM Serigrafi_Uretim WHERE ID='" + ID.ToString() + "'";
                         cmdDB.Connection = myConnectionDGV;
                         cmdDB.ExecuteNonQuery();
+                        silindi = true;
                         // The connection is closed after every step and reopened by the state
                         // check before the next one. Each statement therefore runs on its own, and
                         // a failure in one step does not undo the earlier ones.
@@ -69,10 +71,14 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         cmdDBlog.ExecuteNonQuery();
                         myConnectionLogger.Close();
                     }
+                    catch (Exception) when (silindi)
+                    {
+                        // The record is already deleted; only the log entry failed.
+                    }
                     catch (Exception ex)
                     {
                         // A failed delete is shown and logged with the order number, then the loop
-                        // carries on with the stock and queue steps for the same row.
+                        // skips the stock and queue steps for the same row.
                         MessageBox.Show("Veri silinirken sorun oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                         //Logger
@@ -95,10 +101,13 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         myConnectionLoggerEx.Close();
                     }
 
-                    // The stock and queue adjustments below run whether or not the delete above
-                    // succeeded, because the delete's catch only reports and logs. The quantities
-                    // are read from the grid row, which still holds the values shown before the
-                    // delete.
+                    // The stock and queue adjustments below run only when the delete above
+                    // succeeded. The quantities are read from the grid row, which still holds the
+                    // values shown before the delete.
+                    if (!silindi)
+                    {
+                        continue;
+                    }
                     string isemri = Convert.ToString(row.Cells[3].Value);
                     int uretim_adedi = Convert.ToInt32(row.Cells[8].Value);
                     int fire_adedi = Convert.ToInt32(row.Cells[9].Value);
@@ -173,8 +182,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             " if(@adetbul<=0) begin Delete From LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end " +
                             " set @nowadet = " +
                             " (Select  Adet From LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi='Küçük Cam (İç)') " +
-                            " if(@nowadet>0) begin " +
-                            " 	    Update LFirin_Yapilacaklar Set Adet=Adet-@adet Where IsEmri=@isemri and CamTarafi='Küçük Cam (İç)' end " +
                             " if(@nowadet<=0) begin Delete From LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end end " +
 
                             " if(@camtipi='Temperli Cam' and @serigrafi='Var') begin " +
@@ -185,8 +192,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             " if(@adetbul<=0) begin Delete From Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end " +
                             " set @nowadet = " +
                             " (Select  Adet From Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi='Küçük Cam (İç)') " +
-                            " if(@nowadet>0) begin " +
-                            " 	    Update Temper_Yapilacaklar Set Adet=Adet-@adet Where IsEmri=@isemri and CamTarafi='Küçük Cam (İç)' end " +
                             " if(@nowadet<=0) begin Delete From Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end end " +
 
                             " if(@camtipi='Düz Cam' and @serigrafi='Var') begin " +
@@ -197,8 +202,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             " if(@adetbul<=0) begin Delete From Pvb_Yapilacaklar Where IsEmri=@isemri end " +
                             " set @nowadet = " +
                             " (Select  Adet From Pvb_Yapilacaklar Where IsEmri=@isemri) " +
-                            " if(@nowadet>0) begin " +
-                            " 	    Update Pvb_Yapilacaklar Set Adet=Adet-@adet Where IsEmri=@isemri end " +
                             " if(@nowadet<=0) begin Delete From Pvb_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end end";
                         cmdDBSSProses.Parameters.AddWithValue("@prmIsEmri", isemri ?? "");
                         cmdDBSSProses.Connection = myConnectionDGV;
@@ -273,6 +276,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     {
                         int ID = Convert.ToInt32(row.Cells[1].Value);
                         String isemrialinan = Convert.ToString(row.Cells[3].Value);
+                        bool silindi = false;
                         if (myConnectionDGV.State == ConnectionState.Closed)
                         {
                             myConnectionDGV.Open();
@@ -285,6 +289,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             cmdDB.CommandText = "DELETE FROM Serigrafi_Uretim WHERE ID='" + ID.ToString() + "'";
                             cmdDB.Connection = myConnectionDGV;
                             cmdDB.ExecuteNonQuery();
+                            silindi = true;
                             myConnectionDGV.Close();
                             MessageBox.Show("Deleted with Admin Authentication", "Table", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
@@ -305,6 +310,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             }
                             cmdDBlog.ExecuteNonQuery();
                             myConnectionLogger.Close();
+                        }
+                        catch (Exception) when (silindi)
+                        {
+                            // The record is already deleted; only the log entry failed.
                         }
                         catch (Exception ex)
                         {
@@ -327,6 +336,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             }
                             cmdDBlogEx.ExecuteNonQuery();
                             myConnectionLoggerEx.Close();
+                        }
+                        if (!silindi)
+                        {
+                            continue;
                         }
                         String isemri = Convert.ToString(row.Cells[3].Value);
                         int uretim_adedi = Convert.ToInt32(row.Cells[8].Value);
@@ -388,8 +401,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 " if(@adetbul<=0) begin Delete From LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end " +
                                 " set @nowadet = " +
                                 " (Select  Adet From LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi='Küçük Cam (İç)') " +
-                                " if(@nowadet>0) begin " +
-                                " 	    Update LFirin_Yapilacaklar Set Adet=Adet-@adet Where IsEmri=@isemri and CamTarafi='Küçük Cam (İç)' end " +
                                 " if(@nowadet<=0) begin Delete From LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end end " +
 
                                 " if(@camtipi='Temperli Cam' and @serigrafi='Var') begin " +
@@ -400,8 +411,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 " if(@adetbul<=0) begin Delete From Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end " +
                                 " set @nowadet = " +
                                 " (Select  Adet From Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi='Küçük Cam (İç)') " +
-                                " if(@nowadet>0) begin " +
-                                " 	    Update Temper_Yapilacaklar Set Adet=Adet-@adet Where IsEmri=@isemri and CamTarafi='Küçük Cam (İç)' end " +
                                 " if(@nowadet<=0) begin Delete From Temper_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end end " +
 
                                 " if(@camtipi='Düz Cam' and @serigrafi='Var') begin " +
@@ -412,8 +421,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 " if(@adetbul<=0) begin Delete From Pvb_Yapilacaklar Where IsEmri=@isemri end " +
                                 " set @nowadet = " +
                                 " (Select  Adet From Pvb_Yapilacaklar Where IsEmri=@isemri) " +
-                                " if(@nowadet>0) begin " +
-                                " 	    Update Pvb_Yapilacaklar Set Adet=Adet-@adet Where IsEmri=@isemri end " +
                                 " if(@nowadet<=0) begin Delete From Pvb_Yapilacaklar Where IsEmri=@isemri and CamTarafi=@camtarafi end end";
                             cmdDBSSProses.Parameters.AddWithValue("@prmIsEmri", isemri ?? "");
                             cmdDBSSProses.Connection = myConnectionDGV;
@@ -474,14 +481,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             }
             else
             {
-                // The controls are switched before the insert runs. If the insert fails, the form
-                // still looks like a stop has started: button4 and the reason box stay locked and
-                // button1 is enabled.
                 this.textBox5.Text = DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString();
-                button1.Enabled = true;
-                button4.Enabled = false;
-                richTextBox1.Enabled = false;
-                UretimBox.Enabled = false;
 
                 // This insert uses the process login (DATABASEPROSESID), while the log below uses
                 // the general login. Both must be valid for a stop to be recorded and logged.
@@ -499,6 +499,11 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     cmd.Parameters.AddWithValue("@bakimNedeni", richTextBox1.Text ?? "");
                     cmd.Connection = myConnection;
                     cmd.ExecuteNonQuery();
+                    // The controls are switched only once the stop is recorded.
+                    button1.Enabled = true;
+                    button4.Enabled = false;
+                    richTextBox1.Enabled = false;
+                    UretimBox.Enabled = false;
                     myConnection.Close();
                     MessageBox.Show("Bakım Başladı.");
 

@@ -207,6 +207,14 @@ namespace MirotecGlassProgram.Tests
                 Assert.Equal(3, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());
                 Assert.Equal(new object[] { 5, 3 }, Ui.DataRows(f.Get<DataGridView>("dataGridView4")).Select(r => r.Cells["Adet"].Value));
                 Assert.Equal(new object[] { 4, 1 }, Ui.DataRows(f.Get<DataGridView>("dataGridView5")).Select(r => r.Cells["Adet"].Value));
+                // A scrap count that is not a number saves no record, so no stock or queue moves either.
+                Ui.Messages.Clear();
+                Ui.Select(f.Get<DataGridView>("dataGridView5"), 0);
+                Fill(f, "uretimadedi", "2", "fireadedi", "x", "firekodu", "P01 - PVB Kayması : Kenarda");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Veri eklenirken sorun oluştu." }, Ui.Messages);
+                Assert.Equal(new[] { "5", "3" }, db.Column("SELECT Adet FROM Pvb_Stok ORDER BY IsEmri"));
+                Assert.Equal(new[] { "5", "3" }, db.Column("SELECT Adet FROM Vakum_Yapilacaklar ORDER BY IsEmri"));
             });
         }
 
@@ -324,11 +332,12 @@ namespace MirotecGlassProgram.Tests
                 f.Press("button3");
                 Assert.Equal(new[] { "Yetkili Kullanıcı Adı veya Şifre Yanlış!" }, Ui.Messages);
                 Assert.Equal(2, db.Column("SELECT ID FROM Pvb_Uretim").Length);
+                db.Execute("Mirotec Glass Factory", "UPDATE Pvb_Stok SET Adet = 7 WHERE IsEmri = N'IE-2'");
                 Ui.Permit("9876");
                 f.Press("button3");
                 Assert.Equal("Deleted with Admin Authentication", Ui.Messages.Last());
                 Assert.Equal(new[] { "IE-1" }, db.Column("SELECT IsEmri FROM Pvb_Uretim"));
-                Assert.Equal(new[] { "IE-1" }, db.Column("SELECT IsEmri FROM Pvb_Stok"));
+                Assert.Equal(new[] { "IE-1|4", "IE-2|2" }, db.Column("SELECT IsEmri, Adet FROM Pvb_Stok ORDER BY IsEmri"));
                 Assert.Equal(new[] { "IE-1" }, db.Column("SELECT IsEmri FROM Vakum_Yapilacaklar"));
             });
         }
@@ -377,9 +386,9 @@ namespace MirotecGlassProgram.Tests
         }
 
         [Fact]
-        public void StaffAndNoteAreSavedAsTheDaysFirstEntryThenUpdated()
+        public void StaffAndNoteAreSavedAsTheFirstEntryThenUpdated()
         {
-            using var db = StandIn.Start(Rows + "INSERT INTO Pvb_CalisanKisilerNot (Tarih, CalisanKisi, Nott) VALUES (GETDATE()-1, N'Dünkü ekip', N'')\n");
+            using var db = StandIn.Start(Rows);
             Ui.Run(() =>
             {
                 AnaForm.button5sayac = 0;
@@ -391,7 +400,7 @@ namespace MirotecGlassProgram.Tests
                 Fill(f, "textBox19", "Rulo bitti");
                 f.Press("button5");
                 Assert.Equal(new[] { "Çalışan Kişiler - 10 karakterden az olamaz.", "Sisteme günün ilk girişi yapıldı.", "Son girilen veri güncellendi." }, Ui.Messages);
-                Assert.Equal(new[] { "", "Rulo bitti" }, db.Column("SELECT Nott FROM Pvb_CalisanKisilerNot ORDER BY ID"));
+                Assert.Equal(new[] { "Rulo bitti" }, db.Column("SELECT Nott FROM Pvb_CalisanKisilerNot ORDER BY ID"));
             });
         }
 

@@ -192,6 +192,14 @@ GO";
                 Assert.Equal(new[] { "IE-1|5" }, db.Column("SELECT IsEmri, Adet FROM LFirin_Yapilacaklar"));
                 Assert.Equal(new[] { "Serigrafi (ayse) - IE-1 / MRT-1 / Üretim ad. : 3 / Fire ad. : ", "Serigrafi (ayse) - IE-1 / MRT-1 / Üretim ad. : 2 / Fire ad. : " }, db.Column("SELECT Monitor FROM Monitor ORDER BY ID"));
                 Assert.Equal(2, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());
+                // Only scrap: the blank count is saved as 0 and the scrap is taken off the pending amount.
+                f.Get<TextBox>("isemri").Text = "IE-1";
+                f.Get<TextBox>("uretimadedi").Text = "";
+                f.Get<TextBox>("fireadedi").Text = "1";
+                f.Get<ComboBox>("firekodu").Text = "S01 - Baskı Hatası : Kayma";
+                f.Press("EkleButon");
+                Assert.Equal("IE-1|0|1", db.Column("SELECT IsEmri, Uretim_Adedi, Fire_Adedi FROM Serigrafi_Uretim ORDER BY ID").Last());
+                Assert.Equal(new[] { "IE-1|4", "IE-2|10" }, db.Column("SELECT IsEmri, Adet FROM Serigrafi_Yapilacaklar ORDER BY IsEmri"));
             });
         }
 
@@ -215,6 +223,17 @@ GO";
                 Assert.Contains("Updated with Admin Authentication", Ui.Messages);
                 Assert.Equal(new[] { "7", "2", "4" }, db.Column("SELECT Uretim_Adedi FROM Serigrafi_Uretim ORDER BY ID"));
                 Assert.Equal(new[] { "IE-1|7" }, db.Column("SELECT IsEmri, Adet FROM Serigrafi_Stok"));
+
+                // A non-numeric scrap count fails the record's update, so its stock is left as it was.
+                Ui.Messages.Clear();
+                Ui.Select(list, 0);
+                f.Get<TextBox>("isemri").Text = "IE-2";
+                f.Get<TextBox>("fireadedi").Text = "abc";
+                Ui.Permit("9876");
+                f.Press("button2");
+                Assert.Equal(new[] { "Veri Güncellenirken sorun oluştu." }, Ui.Messages);
+                Assert.Equal(new[] { "IE-1|7" }, db.Column("SELECT IsEmri, Adet FROM Serigrafi_Stok"));
+                Assert.Equal(2, Ui.DataRows(list).Count());
             });
         }
 
@@ -224,9 +243,11 @@ GO";
             using var db = StandIn.Start(Printed);
             Ui.Run(() =>
             {
+                db.Execute(Factory, "INSERT INTO LFirin_Yapilacaklar (IsEmri, UrunKodu, Adet, CamTarafi) VALUES (N'IE-1', N'MRT-1', 20, N'Küçük Cam (İç)')");
                 var f = Open("sef", "9876", admin: true);
                 foreach (DataGridViewRow r in f.Get<DataGridView>("dataGridView1").Rows) r.Selected = !r.IsNewRow;
                 f.Press("button3");
+                Assert.Equal(new[] { "15" }, db.Column("SELECT Adet FROM LFirin_Yapilacaklar"));
 
                 Assert.Equal(new[] { "Deleted with Admin Login", "Deleted with Admin Login" }, Ui.Messages);
                 Assert.Equal(new[] { "IE-2|4" }, db.Column("SELECT IsEmri, Uretim_Adedi FROM Serigrafi_Uretim"));

@@ -52,7 +52,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                     try
                     {
-                        SqlCommand cmddd = new SqlCommand();
+                        SqlCommand stokDuzelt = new SqlCommand();
                         // Only the integer counts are joined into the SQL text; work order and
                         // glass side go in as parameters. The batch lowers Adet only when the
                         // stored value is above zero. If the result goes negative, the subtraction
@@ -62,11 +62,11 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // lookups yield NULL and nothing changes. PRINT only raises an
                         // informational message, so the user never sees that text and no exception
                         // is thrown.
-                        cmddd.CommandText = "declare @print nvarchar(max) set @print='HATA - Üretilen Miktardan Fazla Bir Miktar Girdiniz. 10 Cam üretilmişse, 15 Cam girişi yapıyorsun gibi...' declare @isemri nvarchar(50) set @isemri = @pIsEmri declare @adet int set @adet = " + uadedi + "+" + fadedi + " declare @camtarafi nvarchar(50) set @camtarafi = @pCamTarafi declare @isemribul nvarchar(50) set @isemribul = (Select top 1 IsEmri From Kesim_Stok Where IsEmri=@isemri) declare @camtarafibul nvarchar(50) set @camtarafibul = (Select top 1 CamTarafi From Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafi) declare @adetbul int set @adetbul = (Select top 1 Adet from Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafibul) if(@adetbul>0) begin UPDATE Kesim_Stok SET Adet=@adetbul-@adet Where IsEmri=@isemri and CamTarafi=@camtarafibul declare @adetbulsondurum int set @adetbulsondurum = (Select top 1 Adet from Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafibul) if(@adetbulsondurum<0) begin UPDATE Kesim_Stok SET Adet=@adetbulsondurum+@adet Where IsEmri=@isemri and CamTarafi=@camtarafibul end print @print end set @adetbulsondurum = (Select top 1 Adet from Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafibul) if(@adetbulsondurum=0) begin DELETE FROM Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafibul end";
-                        cmddd.Parameters.AddWithValue("@pIsEmri", isemri);
-                        cmddd.Parameters.AddWithValue("@pCamTarafi", camtarafi);
-                        cmddd.Connection = myConnection;
-                        cmddd.ExecuteNonQuery();
+                        stokDuzelt.CommandText = "declare @print nvarchar(max) set @print='HATA - Üretilen Miktardan Fazla Bir Miktar Girdiniz. 10 Cam üretilmişse, 15 Cam girişi yapıyorsun gibi...' declare @isemri nvarchar(50) set @isemri = @pIsEmri declare @adet int set @adet = " + uadedi + "+" + fadedi + " declare @camtarafi nvarchar(50) set @camtarafi = @pCamTarafi declare @isemribul nvarchar(50) set @isemribul = (Select top 1 IsEmri From Kesim_Stok Where IsEmri=@isemri) declare @camtarafibul nvarchar(50) set @camtarafibul = (Select top 1 CamTarafi From Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafi) declare @adetbul int set @adetbul = (Select top 1 Adet from Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafibul) if(@adetbul>0) begin UPDATE Kesim_Stok SET Adet=@adetbul-@adet Where IsEmri=@isemri and CamTarafi=@camtarafibul declare @adetbulsondurum int set @adetbulsondurum = (Select top 1 Adet from Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafibul) if(@adetbulsondurum<0) begin UPDATE Kesim_Stok SET Adet=@adetbulsondurum+@adet Where IsEmri=@isemri and CamTarafi=@camtarafibul end print @print end set @adetbulsondurum = (Select top 1 Adet from Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafibul) if(@adetbulsondurum=0) begin DELETE FROM Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafibul end";
+                        stokDuzelt.Parameters.AddWithValue("@pIsEmri", isemri);
+                        stokDuzelt.Parameters.AddWithValue("@pCamTarafi", camtarafi);
+                        stokDuzelt.Connection = myConnection;
+                        stokDuzelt.ExecuteNonQuery();
                         myConnection.Close();
                     }
                     catch (Exception ee)
@@ -75,23 +75,23 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // The log connection opens the Yonerge catalog, but the INSERT names
                         // [Mirotec Glass Factory].[dbo].[LOGGER] with three parts. The row
                         // therefore lands in the factory database whatever the catalog is.
-                        SqlConnection yoneconnn = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEID + ";Password=" + AnaForm.DATABASEPW);
-                        if (yoneconnn.State == ConnectionState.Open)
+                        SqlConnection stokLogBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEID + ";Password=" + AnaForm.DATABASEPW);
+                        if (stokLogBaglanti.State == ConnectionState.Open)
                         {
-                            yoneconnn.Close();
+                            stokLogBaglanti.Close();
                         }
-                        SqlCommand cmmmddd = new SqlCommand();
+                        SqlCommand stokLog = new SqlCommand();
                         // The log time is stored as text in style 113, day mon year hh:mi:ss:mmm,
                         // not as a datetime value.
-                        cmmmddd.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Kesim_Stok - Kesim_Uretime göre silinme/güncellenme işlemi yapılırken sorun oluştu.',convert(varchar, getdate(), 113))";
-                        cmmmddd.Parameters.AddWithValue("@kullanici", kullanici ?? "");
-                        cmmmddd.Connection = yoneconnn;
-                        if (yoneconnn.State == ConnectionState.Closed)
+                        stokLog.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Kesim_Stok - Kesim_Uretime göre silinme/güncellenme işlemi yapılırken sorun oluştu.',convert(varchar, getdate(), 113))";
+                        stokLog.Parameters.AddWithValue("@kullanici", kullanici ?? "");
+                        stokLog.Connection = stokLogBaglanti;
+                        if (stokLogBaglanti.State == ConnectionState.Closed)
                         {
-                            yoneconnn.Open();
+                            stokLogBaglanti.Open();
                         }
-                        cmmmddd.ExecuteNonQuery();
-                        yoneconnn.Close();
+                        stokLog.ExecuteNonQuery();
+                        stokLogBaglanti.Close();
                     }
 
                     if (myConnection.State == System.Data.ConnectionState.Closed)
@@ -134,22 +134,22 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // One message box is shown per deleted row. Selecting many rows means
                         // clicking through that many boxes.
                         MessageBox.Show("Deleted with Admin Login", "Table", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        SqlConnection yoneconnn = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEID + ";Password=" + AnaForm.DATABASEPW);
-                        if (yoneconnn.State == ConnectionState.Open)
+                        SqlConnection stokLogBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEID + ";Password=" + AnaForm.DATABASEPW);
+                        if (stokLogBaglanti.State == ConnectionState.Open)
                         {
-                            yoneconnn.Close();
+                            stokLogBaglanti.Close();
                         }
-                        SqlCommand cmmmddd = new SqlCommand();
-                        cmmmddd.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Admin girişiyle Kesim_Uretimden veri silindi. İşEmri=' + @isemribilgisi,convert(varchar, getdate(), 113))";
-                        cmmmddd.Parameters.AddWithValue("@kullanici", kullanici ?? "");
-                        cmmmddd.Parameters.AddWithValue("@isemribilgisi", isemribilgisi);
-                        cmmmddd.Connection = yoneconnn;
-                        if (yoneconnn.State == ConnectionState.Closed)
+                        SqlCommand stokLog = new SqlCommand();
+                        stokLog.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Admin girişiyle Kesim_Uretimden veri silindi. İşEmri=' + @isemribilgisi,convert(varchar, getdate(), 113))";
+                        stokLog.Parameters.AddWithValue("@kullanici", kullanici ?? "");
+                        stokLog.Parameters.AddWithValue("@isemribilgisi", isemribilgisi);
+                        stokLog.Connection = stokLogBaglanti;
+                        if (stokLogBaglanti.State == ConnectionState.Closed)
                         {
-                            yoneconnn.Open();
+                            stokLogBaglanti.Open();
                         }
-                        cmmmddd.ExecuteNonQuery();
-                        yoneconnn.Close();
+                        stokLog.ExecuteNonQuery();
+                        stokLogBaglanti.Close();
                     }
                     catch (Exception) when (silindi)
                     {
@@ -158,22 +158,22 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     catch (Exception ee)
                     {
                         MessageBox.Show("Veri silinirken sorun oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        SqlConnection yoneconnn = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEID + ";Password=" + AnaForm.DATABASEPW);
-                        if (yoneconnn.State == ConnectionState.Open)
+                        SqlConnection stokLogBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEID + ";Password=" + AnaForm.DATABASEPW);
+                        if (stokLogBaglanti.State == ConnectionState.Open)
                         {
-                            yoneconnn.Close();
+                            stokLogBaglanti.Close();
                         }
-                        SqlCommand cmmmddd = new SqlCommand();
-                        cmmmddd.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Admin girişiyle Kesim_Uretimden veri silinirken sorun oluştu. Silinmeye çalışılan veri İşEmri=' + @isemribilgisi,convert(varchar, getdate(), 113))";
-                        cmmmddd.Parameters.AddWithValue("@kullanici", kullanici ?? "");
-                        cmmmddd.Parameters.AddWithValue("@isemribilgisi", isemribilgisi);
-                        cmmmddd.Connection = yoneconnn;
-                        if (yoneconnn.State == ConnectionState.Closed)
+                        SqlCommand stokLog = new SqlCommand();
+                        stokLog.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Admin girişiyle Kesim_Uretimden veri silinirken sorun oluştu. Silinmeye çalışılan veri İşEmri=' + @isemribilgisi,convert(varchar, getdate(), 113))";
+                        stokLog.Parameters.AddWithValue("@kullanici", kullanici ?? "");
+                        stokLog.Parameters.AddWithValue("@isemribilgisi", isemribilgisi);
+                        stokLog.Connection = stokLogBaglanti;
+                        if (stokLogBaglanti.State == ConnectionState.Closed)
                         {
-                            yoneconnn.Open();
+                            stokLogBaglanti.Open();
                         }
-                        cmmmddd.ExecuteNonQuery();
-                        yoneconnn.Close();
+                        stokLog.ExecuteNonQuery();
+                        stokLogBaglanti.Close();
                     }
                 }
                 //Refreshing datagridview1
@@ -246,35 +246,35 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                         try
                         {
-                            SqlCommand cmddd = new SqlCommand();
+                            SqlCommand stokDuzelt = new SqlCommand();
                             // Unlike the admin path, only the produced count is removed from
                             // Kesim_Stok here. Example: 8 produced and 2 scrap lowers Adet by 8.
                             // The limit, restore and delete-at-zero rules are the same.
-                            cmddd.CommandText = "declare @print nvarchar(max) set @print='HATA - Üretilen Miktardan Fazla Bir Miktar Girdiniz. 10 Cam üretilmişse, 15 Cam girişi yapıyorsun gibi...' declare @isemri nvarchar(50) set @isemri = @pIsEmri declare @adet int set @adet = " + uadedi + " declare @camtarafi nvarchar(50) set @camtarafi = @pCamTarafi declare @isemribul nvarchar(50) set @isemribul = (Select top 1 IsEmri From Kesim_Stok Where IsEmri=@isemri) declare @camtarafibul nvarchar(50) set @camtarafibul = (Select top 1 CamTarafi From Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafi) declare @adetbul int set @adetbul = (Select top 1 Adet from Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafibul) if(@adetbul>0) begin UPDATE Kesim_Stok SET Adet=@adetbul-@adet Where IsEmri=@isemri and CamTarafi=@camtarafibul declare @adetbulsondurum int set @adetbulsondurum = (Select top 1 Adet from Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafibul) if(@adetbulsondurum<0) begin UPDATE Kesim_Stok SET Adet=@adetbulsondurum+@adet Where IsEmri=@isemri and CamTarafi=@camtarafibul end print @print end set @adetbulsondurum = (Select top 1 Adet from Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafibul) if(@adetbulsondurum=0) begin DELETE FROM Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafibul end";
-                            cmddd.Parameters.AddWithValue("@pIsEmri", isemri);
-                            cmddd.Parameters.AddWithValue("@pCamTarafi", camtarafi);
-                            cmddd.Connection = myConnection;
-                            cmddd.ExecuteNonQuery();
+                            stokDuzelt.CommandText = "declare @print nvarchar(max) set @print='HATA - Üretilen Miktardan Fazla Bir Miktar Girdiniz. 10 Cam üretilmişse, 15 Cam girişi yapıyorsun gibi...' declare @isemri nvarchar(50) set @isemri = @pIsEmri declare @adet int set @adet = " + uadedi + " declare @camtarafi nvarchar(50) set @camtarafi = @pCamTarafi declare @isemribul nvarchar(50) set @isemribul = (Select top 1 IsEmri From Kesim_Stok Where IsEmri=@isemri) declare @camtarafibul nvarchar(50) set @camtarafibul = (Select top 1 CamTarafi From Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafi) declare @adetbul int set @adetbul = (Select top 1 Adet from Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafibul) if(@adetbul>0) begin UPDATE Kesim_Stok SET Adet=@adetbul-@adet Where IsEmri=@isemri and CamTarafi=@camtarafibul declare @adetbulsondurum int set @adetbulsondurum = (Select top 1 Adet from Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafibul) if(@adetbulsondurum<0) begin UPDATE Kesim_Stok SET Adet=@adetbulsondurum+@adet Where IsEmri=@isemri and CamTarafi=@camtarafibul end print @print end set @adetbulsondurum = (Select top 1 Adet from Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafibul) if(@adetbulsondurum=0) begin DELETE FROM Kesim_Stok Where IsEmri=@isemri and CamTarafi=@camtarafibul end";
+                            stokDuzelt.Parameters.AddWithValue("@pIsEmri", isemri);
+                            stokDuzelt.Parameters.AddWithValue("@pCamTarafi", camtarafi);
+                            stokDuzelt.Connection = myConnection;
+                            stokDuzelt.ExecuteNonQuery();
                             myConnection.Close();
                         }
                         catch (Exception ee)
                         {
                             MessageBox.Show("Üretim formuna bağlı olarak, Kesim_Stok'tan silinmeye/güncellenmeye çalışılan veride hata meydana geldi.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            SqlConnection yoneconnn = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEPROSESID + ";Password=" + AnaForm.DATABASEPROSESPW);
-                            if (yoneconnn.State == ConnectionState.Open)
+                            SqlConnection stokLogBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEPROSESID + ";Password=" + AnaForm.DATABASEPROSESPW);
+                            if (stokLogBaglanti.State == ConnectionState.Open)
                             {
-                                yoneconnn.Close();
+                                stokLogBaglanti.Close();
                             }
-                            SqlCommand cmmmddd = new SqlCommand();
-                            cmmmddd.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Kesim_Stok - Kesim_Uretime göre silinme/güncellenme işlemi yapılırken sorun oluştu.',convert(varchar, getdate(), 113))";
-                            cmmmddd.Parameters.AddWithValue("@kullanici", kullanici ?? "");
-                            cmmmddd.Connection = yoneconnn;
-                            if (yoneconnn.State == ConnectionState.Closed)
+                            SqlCommand stokLog = new SqlCommand();
+                            stokLog.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Kesim_Stok - Kesim_Uretime göre silinme/güncellenme işlemi yapılırken sorun oluştu.',convert(varchar, getdate(), 113))";
+                            stokLog.Parameters.AddWithValue("@kullanici", kullanici ?? "");
+                            stokLog.Connection = stokLogBaglanti;
+                            if (stokLogBaglanti.State == ConnectionState.Closed)
                             {
-                                yoneconnn.Open();
+                                stokLogBaglanti.Open();
                             }
-                            cmmmddd.ExecuteNonQuery();
-                            yoneconnn.Close();
+                            stokLog.ExecuteNonQuery();
+                            stokLogBaglanti.Close();
                         }
 
                         // On this path the record is deleted before the edging list is adjusted.
@@ -295,22 +295,22 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             // The message and the log text below say admin, since the action was
                             // approved through PermissionForm.
                             MessageBox.Show("Deleted with Admin Login", "Table", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                            SqlConnection yoneconnn = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEPROSESID + ";Password=" + AnaForm.DATABASEPROSESPW);
-                            if (yoneconnn.State == ConnectionState.Open)
+                            SqlConnection stokLogBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEPROSESID + ";Password=" + AnaForm.DATABASEPROSESPW);
+                            if (stokLogBaglanti.State == ConnectionState.Open)
                             {
-                                yoneconnn.Close();
+                                stokLogBaglanti.Close();
                             }
-                            SqlCommand cmmmddd = new SqlCommand();
-                            cmmmddd.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Admin Authentication ile Kesim_Uretimden veri silindi. İşEmri=' + @isemribilgisi,convert(varchar, getdate(), 113))";
-                            cmmmddd.Parameters.AddWithValue("@kullanici", kullanici ?? "");
-                            cmmmddd.Parameters.AddWithValue("@isemribilgisi", isemribilgisi);
-                            cmmmddd.Connection = yoneconnn;
-                            if (yoneconnn.State == ConnectionState.Closed)
+                            SqlCommand stokLog = new SqlCommand();
+                            stokLog.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Admin Authentication ile Kesim_Uretimden veri silindi. İşEmri=' + @isemribilgisi,convert(varchar, getdate(), 113))";
+                            stokLog.Parameters.AddWithValue("@kullanici", kullanici ?? "");
+                            stokLog.Parameters.AddWithValue("@isemribilgisi", isemribilgisi);
+                            stokLog.Connection = stokLogBaglanti;
+                            if (stokLogBaglanti.State == ConnectionState.Closed)
                             {
-                                yoneconnn.Open();
+                                stokLogBaglanti.Open();
                             }
-                            cmmmddd.ExecuteNonQuery();
-                            yoneconnn.Close();
+                            stokLog.ExecuteNonQuery();
+                            stokLogBaglanti.Close();
                         }
                         catch (Exception) when (silindi)
                         {
@@ -319,22 +319,22 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         catch (Exception ee)
                         {
                             MessageBox.Show("Veri silinirken sorun oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            SqlConnection yoneconnn = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEPROSESID + ";Password=" + AnaForm.DATABASEPROSESPW);
-                            if (yoneconnn.State == ConnectionState.Open)
+                            SqlConnection stokLogBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEPROSESID + ";Password=" + AnaForm.DATABASEPROSESPW);
+                            if (stokLogBaglanti.State == ConnectionState.Open)
                             {
-                                yoneconnn.Close();
+                                stokLogBaglanti.Close();
                             }
-                            SqlCommand cmmmddd = new SqlCommand();
-                            cmmmddd.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Admin Authentication ile Kesim_Uretimden veri silinirken sorun oluştu. Silinmeye çalışılan veri İşEmri=' + @isemribilgisi,convert(varchar, getdate(), 113))";
-                            cmmmddd.Parameters.AddWithValue("@kullanici", kullanici ?? "");
-                            cmmmddd.Parameters.AddWithValue("@isemribilgisi", isemribilgisi);
-                            cmmmddd.Connection = yoneconnn;
-                            if (yoneconnn.State == ConnectionState.Closed)
+                            SqlCommand stokLog = new SqlCommand();
+                            stokLog.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Admin Authentication ile Kesim_Uretimden veri silinirken sorun oluştu. Silinmeye çalışılan veri İşEmri=' + @isemribilgisi,convert(varchar, getdate(), 113))";
+                            stokLog.Parameters.AddWithValue("@kullanici", kullanici ?? "");
+                            stokLog.Parameters.AddWithValue("@isemribilgisi", isemribilgisi);
+                            stokLog.Connection = stokLogBaglanti;
+                            if (stokLogBaglanti.State == ConnectionState.Closed)
                             {
-                                yoneconnn.Open();
+                                stokLogBaglanti.Open();
                             }
-                            cmmmddd.ExecuteNonQuery();
-                            yoneconnn.Close();
+                            stokLog.ExecuteNonQuery();
+                            stokLogBaglanti.Close();
                         }
                         if (!silindi) continue;
                         if (myConnection.State == System.Data.ConnectionState.Closed)

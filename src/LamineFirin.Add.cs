@@ -638,21 +638,21 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
             }
             else if(elilegiris.Checked==true)
             {
-                // bbb is the minimum side-reading length that fails the check. -1 makes the side
+                // yetersizUzunluk is the longest side reading that fails the check. -1 makes the side
                 // readings optional for the repeat/discard statuses or when scrap is entered. 0
                 // requires all three to be filled.
-                int bbb;
+                int yetersizUzunluk;
                 if(durum.Text=="Tekrar Gitti" || durum.Text == "Tekrar Atılacak" || fireadedi.TextLength>0 || durum.Text=="Cam Atıldı")
                 {
-                    bbb = -1;
+                    yetersizUzunluk = -1;
                 }
                 else
                 {
-                    bbb = 0;
+                    yetersizUzunluk = 0;
                 }
                 // The order must be longer than 2 characters and the wagon must be given. The
                 // scrap count and scrap code must be filled together or left empty together.
-                if (isemri.TextLength <= 2 || vagon.TextLength <= 0 || sol.TextLength <= bbb || orta.TextLength <= bbb || sag.TextLength <= bbb || (fireadedi.TextLength>0 && firekodu.Text=="") || (fireadedi.TextLength==0 && firekodu.Text!=""))
+                if (isemri.TextLength <= 2 || vagon.TextLength <= 0 || sol.TextLength <= yetersizUzunluk || orta.TextLength <= yetersizUzunluk || sag.TextLength <= yetersizUzunluk || (fireadedi.TextLength>0 && firekodu.Text=="") || (fireadedi.TextLength==0 && firekodu.Text!=""))
                 {
                     MessageBox.Show("Lütfen tabloya girilmesi gereken verileri boş bırakmayınız.", "Veri Girişi", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     // Nothing is read or written when this check fails.

@@ -250,8 +250,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 // read and the confirmation flag checked.
                 PermissionForm iz = new PermissionForm();
                 iz.ShowDialog();
-                string metinkutusuydeyazilanadmin2899 = iz.ya;
-                string metinkutusuypdeyazilanadmin77684 = iz.yp;
+                string yetkiliAdi = iz.ya;
+                string yetkiliSifresi = iz.yp;
                 // The deletion runs only when AnaForm.IsConfirmed is true after the dialog.
                 // Otherwise the method ends without touching any data.
                 if (AnaForm.IsConfirmed == true)
@@ -266,7 +266,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     foreach (DataGridViewRow row in dataGridView1.SelectedRows)
                     {
                         int selected = Convert.ToInt32(row.Cells[1].Value);
-                        string isemriadmin2899uzerindensil = Convert.ToString(row.Cells[3].Value);
+                        string isemriadminuzerindensil = Convert.ToString(row.Cells[3].Value);
                         bool silindi = false;
                         if (sqlconn.State == ConnectionState.Closed)
                         {
@@ -291,7 +291,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             SqlCommand cmdloginaddaction = new SqlCommand();
                             cmdloginaddaction.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@Kullanici,'Admin Authentication ile Otoklav_Uretimden veri silindi. Silinen İş Emri=' + @IsEmri,convert(varchar, getdate(), 113))";
                             cmdloginaddaction.Parameters.AddWithValue("@Kullanici", kullanici ?? "");
-                            cmdloginaddaction.Parameters.AddWithValue("@IsEmri", isemriadmin2899uzerindensil);
+                            cmdloginaddaction.Parameters.AddWithValue("@IsEmri", isemriadminuzerindensil);
                             cmdloginaddaction.Connection = sqlconnloginaddaction;
                             if (sqlconnloginaddaction.State == ConnectionState.Closed)
                             {
@@ -319,7 +319,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             SqlCommand cmdloginaddaction = new SqlCommand();
                             cmdloginaddaction.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@Kullanici,'Admin Authentication ile Otoklav_Uretimden veri silinirken sorun oluştu. İşEmri=' + @IsEmri,convert(varchar, getdate(), 113))";
                             cmdloginaddaction.Parameters.AddWithValue("@Kullanici", kullanici ?? "");
-                            cmdloginaddaction.Parameters.AddWithValue("@IsEmri", isemriadmin2899uzerindensil);
+                            cmdloginaddaction.Parameters.AddWithValue("@IsEmri", isemriadminuzerindensil);
                             cmdloginaddaction.Connection = sqlconnloginaddaction;
                             if (sqlconnloginaddaction.State == ConnectionState.Closed)
                             {

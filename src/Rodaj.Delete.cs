@@ -110,10 +110,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         }
                         loggu.ExecuteNonQuery();
                         logs.Close();
-                        if (!silindi)
-                        {
-                            continue;
-                        }
+                        continue;
                     }
                     // Stock and queue adjustments run only after the delete has succeeded, and
                     // read their values from the grid row and not from the database.

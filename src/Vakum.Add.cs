@@ -60,16 +60,16 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             }
                             conn.Close();
 
-                            SqlConnection connn = new
+                            SqlConnection yapilacakConn = new
                                 SqlConnection();
-                            connn.ConnectionString = "Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=" + "Mirotec Glass Factory" + ";Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'";
+                            yapilacakConn.ConnectionString = "Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=" + "Mirotec Glass Factory" + ";Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'";
                             SqlCommand cmd = new SqlCommand();
 
                             cmd.CommandText = "SELECT * FROM Vakum_Yapilacaklar Where IsEmri=@pIsEmri";
                             cmd.Parameters.AddWithValue("@pIsEmri", isemrikodu);
-                            cmd.Connection = connn;
+                            cmd.Connection = yapilacakConn;
                             cmd.CommandType = CommandType.Text;
-                            connn.Open();
+                            yapilacakConn.Open();
                             SqlDataReader drr = cmd.ExecuteReader();
                             while (drr.Read())
                             {
@@ -79,28 +79,28 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 uretimadediint = Convert.ToInt32(drr[6]);
 
                             }
-                            connn.Close();
+                            yapilacakConn.Close();
 
-                            SqlConnection connnn = new
+                            SqlConnection uretimConn = new
                                 SqlConnection();
-                            connnn.ConnectionString = "Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=" + "Mirotec Glass Factory" + ";Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'";
+                            uretimConn.ConnectionString = "Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=" + "Mirotec Glass Factory" + ";Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'";
                             SqlCommand cmmd = new SqlCommand();
 
                             cmmd.CommandText = "SELECT * FROM Vakum_Uretim Where IsEmri=@pIsEmri";
                             cmmd.Parameters.AddWithValue("@pIsEmri", isemrikodu);
-                            cmmd.Connection = connnn;
+                            cmmd.Connection = uretimConn;
                             cmmd.CommandType = CommandType.Text;
-                            connnn.Open();
-                            SqlDataReader drrr = cmmd.ExecuteReader();
-                            while (drrr.Read())
+                            uretimConn.Open();
+                            SqlDataReader uretimOkuyucu = cmmd.ExecuteReader();
+                            while (uretimOkuyucu.Read())
                             {
                                 // This sums column 5 over every earlier Vakum_Uretim row of this
                                 // work order. The sum is read before the new entry is saved, so it
                                 // excludes the amount being entered now.
-                                uretimadedii = uretimadedii + Convert.ToInt32(drrr[5]);
+                                uretimadedii = uretimadedii + Convert.ToInt32(uretimOkuyucu[5]);
 
                             }
-                            connnn.Close();
+                            uretimConn.Close();
 
 
 
@@ -129,19 +129,19 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 // The connection opens the Yonerge catalog with the other
                                 // credential pair. The INSERT reaches LOGGER through the
                                 // three-part name, so that login needs rights on both databases.
-                                SqlConnection baglantisidbdddd = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=" + "Yonerge" + ";Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");
-                                if (baglantisidbdddd.State == ConnectionState.Open)
+                                SqlConnection fazlaUretimLogBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=" + "Yonerge" + ";Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");
+                                if (fazlaUretimLogBaglanti.State == ConnectionState.Open)
                                 {
-                                    baglantisidbdddd.Close();
+                                    fazlaUretimLogBaglanti.Close();
                                 }
-                                SqlCommand loggidbddd = new SqlCommand();
+                                SqlCommand fazlaUretimLog = new SqlCommand();
 
-                                loggidbddd.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@pKullanici,'Toplamda üretilmesi gerekenden fazla üretim yapıldı. İş Emri adedi =  " + isemriadediint + "  Toplamda üretilen adet = " + uretimadedii + "',convert(varchar, getdate(), 113))";
-                                loggidbddd.Parameters.AddWithValue("@pKullanici", kullanici ?? "");
-                                loggidbddd.Connection = baglantisidbdddd; if (baglantisidbdddd.State == ConnectionState.Closed)
-                                { baglantisidbdddd.Open(); }
-                                loggidbddd.ExecuteNonQuery();
-                                baglantisidbdddd.Close();
+                                fazlaUretimLog.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@pKullanici,'Toplamda üretilmesi gerekenden fazla üretim yapıldı. İş Emri adedi =  " + isemriadediint + "  Toplamda üretilen adet = " + uretimadedii + "',convert(varchar, getdate(), 113))";
+                                fazlaUretimLog.Parameters.AddWithValue("@pKullanici", kullanici ?? "");
+                                fazlaUretimLog.Connection = fazlaUretimLogBaglanti; if (fazlaUretimLogBaglanti.State == ConnectionState.Closed)
+                                { fazlaUretimLogBaglanti.Open(); }
+                                fazlaUretimLog.ExecuteNonQuery();
+                                fazlaUretimLogBaglanti.Close();
                             }
 
                         // Each block below runs in its own try and opens and closes the shared
@@ -240,16 +240,16 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 // never blocks the production flow.
                                 try
                                 {
-                                    SqlCommand ekllle = new SqlCommand();
-                                    ekllle.CommandText = "INSERT INTO Monitor(Monitor) Values('Vakum (' + @pKullanici + ') - ' + @pIsEmri + ' / ' + @pStokKodu + ' / Üretim ad. : ' + @pUretimAdedi + ' / Fire ad. : ' + @pFireAdedi)";
-                                    ekllle.Parameters.AddWithValue("@pKullanici", kullanici ?? "");
-                                    ekllle.Parameters.AddWithValue("@pIsEmri", isemrikodu);
-                                    ekllle.Parameters.AddWithValue("@pStokKodu", stokkoduT);
-                                    ekllle.Parameters.AddWithValue("@pUretimAdedi", uretimadedi.Text);
-                                    ekllle.Parameters.AddWithValue("@pFireAdedi", fireadedi.Text);
-                                    ekllle.Connection = baglanti;
+                                    SqlCommand monitorEkle = new SqlCommand();
+                                    monitorEkle.CommandText = "INSERT INTO Monitor(Monitor) Values('Vakum (' + @pKullanici + ') - ' + @pIsEmri + ' / ' + @pStokKodu + ' / Üretim ad. : ' + @pUretimAdedi + ' / Fire ad. : ' + @pFireAdedi)";
+                                    monitorEkle.Parameters.AddWithValue("@pKullanici", kullanici ?? "");
+                                    monitorEkle.Parameters.AddWithValue("@pIsEmri", isemrikodu);
+                                    monitorEkle.Parameters.AddWithValue("@pStokKodu", stokkoduT);
+                                    monitorEkle.Parameters.AddWithValue("@pUretimAdedi", uretimadedi.Text);
+                                    monitorEkle.Parameters.AddWithValue("@pFireAdedi", fireadedi.Text);
+                                    monitorEkle.Connection = baglanti;
 
-                                    ekllle.ExecuteNonQuery();
+                                    monitorEkle.ExecuteNonQuery();
                                     baglanti.Close();
                                 }
                                 catch
@@ -440,16 +440,16 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             // greater than 10.
                             try
                             {
-                                int fireee;
+                                int fireSayisi;
                                 if (String.IsNullOrEmpty(fireadedi.Text))
                                 {
-                                    fireee = 0;
+                                    fireSayisi = 0;
                                 }
                                 else
                                 {
                                     // Scrap is parsed as an integer here. Whitespace-only text is
                                     // treated as not empty and goes to Convert.
-                                    fireee = Convert.ToInt32(fireadedi.Text);
+                                    fireSayisi = Convert.ToInt32(fireadedi.Text);
                                 }
                                 SqlCommand items = new SqlCommand();
                                 // A row that reaches exactly 0 is deleted, either as it stood
@@ -491,7 +491,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                     "end";
                                 items.Parameters.AddWithValue("@pIsEmri", isemrikodu);
                                 items.Parameters.AddWithValue("@pUretimAdedi", uretimadedi.Text);
-                                items.Parameters.AddWithValue("@pFire", fireee);
+                                items.Parameters.AddWithValue("@pFire", fireSayisi);
                                 items.Connection = baglanti;
 
                                 items.ExecuteNonQuery();
@@ -622,41 +622,41 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                 }
                 conn.Close();
 
-                SqlConnection connn = new
+                SqlConnection yapilacakConn = new
                     SqlConnection();
-                connn.ConnectionString = "Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=" + "Mirotec Glass Factory" + ";Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'";
+                yapilacakConn.ConnectionString = "Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=" + "Mirotec Glass Factory" + ";Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'";
                 SqlCommand cmd = new SqlCommand();
 
                 cmd.CommandText = "SELECT * FROM Vakum_Yapilacaklar Where IsEmri=@pIsEmri";
                 cmd.Parameters.AddWithValue("@pIsEmri", isemri.Text);
-                cmd.Connection = connn;
+                cmd.Connection = yapilacakConn;
                 cmd.CommandType = CommandType.Text;
-                connn.Open();
+                yapilacakConn.Open();
                 SqlDataReader drr = cmd.ExecuteReader();
                 while (drr.Read())
                 {
                     uretimadediint = Convert.ToInt32(drr[6]);
 
                 }
-                connn.Close();
+                yapilacakConn.Close();
 
-                SqlConnection connnn = new
+                SqlConnection uretimConn = new
                     SqlConnection();
-                connnn.ConnectionString = "Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=" + "Mirotec Glass Factory" + ";Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'";
+                uretimConn.ConnectionString = "Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=" + "Mirotec Glass Factory" + ";Integrated Security=false;User ID='" + AnaForm.DATABASEPROSESID + "';Password='" + AnaForm.DATABASEPROSESPW + "'";
                 SqlCommand cmmd = new SqlCommand();
 
                 cmmd.CommandText = "SELECT * FROM Vakum_Uretim Where IsEmri=@pIsEmri";
                 cmmd.Parameters.AddWithValue("@pIsEmri", isemri.Text);
-                cmmd.Connection = connnn;
+                cmmd.Connection = uretimConn;
                 cmmd.CommandType = CommandType.Text;
-                connnn.Open();
-                SqlDataReader drrr = cmmd.ExecuteReader();
-                while (drrr.Read())
+                uretimConn.Open();
+                SqlDataReader uretimOkuyucu = cmmd.ExecuteReader();
+                while (uretimOkuyucu.Read())
                 {
-                    uretimadedii = uretimadedii + Convert.ToInt32(drrr[5]);
+                    uretimadedii = uretimadedii + Convert.ToInt32(uretimOkuyucu[5]);
 
                 }
-                connnn.Close();
+                uretimConn.Close();
 
 
 
@@ -678,19 +678,19 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             "\n\n Toplamda üretilen adet = " + uretimadedii,
                 "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
-                    SqlConnection baglantisidbdddd = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=" + "Yonerge" + ";Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");
-                    if (baglantisidbdddd.State == ConnectionState.Open)
+                    SqlConnection fazlaUretimLogBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=" + "Yonerge" + ";Integrated Security=false;User ID='" + AnaForm.DATABASEID + "';Password='" + AnaForm.DATABASEPW + "'");
+                    if (fazlaUretimLogBaglanti.State == ConnectionState.Open)
                     {
-                        baglantisidbdddd.Close();
+                        fazlaUretimLogBaglanti.Close();
                     }
-                    SqlCommand loggidbddd = new SqlCommand();
+                    SqlCommand fazlaUretimLog = new SqlCommand();
 
-                    loggidbddd.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@pKullanici,'Toplamda üretilmesi gerekenden fazla üretim yapıldı. İş Emri adedi =  " + isemriadediint + "  Toplamda üretilen adet = " + uretimadedii + "',convert(varchar, getdate(), 113))";
-                    loggidbddd.Parameters.AddWithValue("@pKullanici", kullanici ?? "");
-                    loggidbddd.Connection = baglantisidbdddd; if (baglantisidbdddd.State == ConnectionState.Closed)
-                    { baglantisidbdddd.Open(); }
-                    loggidbddd.ExecuteNonQuery();
-                    baglantisidbdddd.Close();
+                    fazlaUretimLog.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@pKullanici,'Toplamda üretilmesi gerekenden fazla üretim yapıldı. İş Emri adedi =  " + isemriadediint + "  Toplamda üretilen adet = " + uretimadedii + "',convert(varchar, getdate(), 113))";
+                    fazlaUretimLog.Parameters.AddWithValue("@pKullanici", kullanici ?? "");
+                    fazlaUretimLog.Connection = fazlaUretimLogBaglanti; if (fazlaUretimLogBaglanti.State == ConnectionState.Closed)
+                    { fazlaUretimLogBaglanti.Open(); }
+                    fazlaUretimLog.ExecuteNonQuery();
+                    fazlaUretimLogBaglanti.Close();
                 }
                 // The manual path repeats the same sequence of steps: production row, vacuum
                 // stock, PVB stock, autoclave queue, vacuum queue.
@@ -787,19 +787,19 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // A failed Monitor insert is ignored, as in the grid mode.
                         try
                         {
-                            SqlCommand ekllle = new SqlCommand();
-                            ekllle.CommandText = "INSERT INTO Monitor(Monitor) Values('Vakum (' + @pKullanici + ') - ' + @pIsEmri + ' / '+@urunkodu+' / Üretim ad. : ' + @pUretimAdedi + ' / Fire ad. : ' + @pFireAdedi)";
-                            ekllle.Parameters.AddWithValue("@pKullanici", kullanici ?? "");
-                            ekllle.Parameters.AddWithValue("@pIsEmri", isemri.Text);
-                            ekllle.Parameters.AddWithValue("@pUretimAdedi", uretimadedi.Text);
-                            ekllle.Parameters.AddWithValue("@pFireAdedi", fireadedi.Text);
-                            ekllle.Connection = baglanti;
+                            SqlCommand monitorEkle = new SqlCommand();
+                            monitorEkle.CommandText = "INSERT INTO Monitor(Monitor) Values('Vakum (' + @pKullanici + ') - ' + @pIsEmri + ' / '+@urunkodu+' / Üretim ad. : ' + @pUretimAdedi + ' / Fire ad. : ' + @pFireAdedi)";
+                            monitorEkle.Parameters.AddWithValue("@pKullanici", kullanici ?? "");
+                            monitorEkle.Parameters.AddWithValue("@pIsEmri", isemri.Text);
+                            monitorEkle.Parameters.AddWithValue("@pUretimAdedi", uretimadedi.Text);
+                            monitorEkle.Parameters.AddWithValue("@pFireAdedi", fireadedi.Text);
+                            monitorEkle.Connection = baglanti;
                             // The line names the product as @urunkodu, which this command must be given.
                             var komutUrunKodu = new SqlCommand("SELECT UrunKodu FROM IsEmri WHERE IsEmri=@pIsEmri", baglanti);
                             komutUrunKodu.Parameters.AddWithValue("@pIsEmri", isemri.Text);
-                            ekllle.Parameters.AddWithValue("@urunkodu", Convert.ToString(komutUrunKodu.ExecuteScalar()));
+                            monitorEkle.Parameters.AddWithValue("@urunkodu", Convert.ToString(komutUrunKodu.ExecuteScalar()));
 
-                            ekllle.ExecuteNonQuery();
+                            monitorEkle.ExecuteNonQuery();
                             baglanti.Close();
                         }
                         catch
@@ -982,14 +982,14 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     // the remaining count. A row at exactly 0 is then removed.
                     try
                     {
-                        int fireee;
+                        int fireSayisi;
                         if (String.IsNullOrEmpty(fireadedi.Text))
                         {
-                            fireee = 0;
+                            fireSayisi = 0;
                         }
                         else
                         {
-                            fireee = Convert.ToInt32(fireadedi.Text);
+                            fireSayisi = Convert.ToInt32(fireadedi.Text);
                         }
                         SqlCommand items = new SqlCommand();
                         items.CommandText = "" +
@@ -1027,7 +1027,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             "end";
                         items.Parameters.AddWithValue("@pIsEmri", isemri.Text);
                         items.Parameters.AddWithValue("@pUretimAdedi", uretimadedi.Text);
-                        items.Parameters.AddWithValue("@pFire", fireee);
+                        items.Parameters.AddWithValue("@pFire", fireSayisi);
                         items.Connection = baglanti;
 
                         items.ExecuteNonQuery();

@@ -75,23 +75,23 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // The log connection opens the Yonerge catalog, but the INSERT names
                         // [Mirotec Glass Factory].[dbo].[LOGGER] with three parts. The row
                         // therefore lands in the factory database whatever the catalog is.
-                        SqlConnection stokLogBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEID + ";Password=" + AnaForm.DATABASEPW);
-                        if (stokLogBaglanti.State == ConnectionState.Open)
+                        SqlConnection logBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEID + ";Password=" + AnaForm.DATABASEPW);
+                        if (logBaglanti.State == ConnectionState.Open)
                         {
-                            stokLogBaglanti.Close();
+                            logBaglanti.Close();
                         }
-                        SqlCommand stokLog = new SqlCommand();
+                        SqlCommand logKomut = new SqlCommand();
                         // The log time is stored as text in style 113, day mon year hh:mi:ss:mmm,
                         // not as a datetime value.
-                        stokLog.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Kesim_Stok - Kesim_Uretime göre silinme/güncellenme işlemi yapılırken sorun oluştu.',convert(varchar, getdate(), 113))";
-                        stokLog.Parameters.AddWithValue("@kullanici", kullanici ?? "");
-                        stokLog.Connection = stokLogBaglanti;
-                        if (stokLogBaglanti.State == ConnectionState.Closed)
+                        logKomut.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Kesim_Stok - Kesim_Uretime göre silinme/güncellenme işlemi yapılırken sorun oluştu.',convert(varchar, getdate(), 113))";
+                        logKomut.Parameters.AddWithValue("@kullanici", kullanici ?? "");
+                        logKomut.Connection = logBaglanti;
+                        if (logBaglanti.State == ConnectionState.Closed)
                         {
-                            stokLogBaglanti.Open();
+                            logBaglanti.Open();
                         }
-                        stokLog.ExecuteNonQuery();
-                        stokLogBaglanti.Close();
+                        logKomut.ExecuteNonQuery();
+                        logBaglanti.Close();
                     }
 
                     if (myConnection.State == System.Data.ConnectionState.Closed)
@@ -134,22 +134,22 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // One message box is shown per deleted row. Selecting many rows means
                         // clicking through that many boxes.
                         MessageBox.Show("Deleted with Admin Login", "Table", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        SqlConnection stokLogBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEID + ";Password=" + AnaForm.DATABASEPW);
-                        if (stokLogBaglanti.State == ConnectionState.Open)
+                        SqlConnection logBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEID + ";Password=" + AnaForm.DATABASEPW);
+                        if (logBaglanti.State == ConnectionState.Open)
                         {
-                            stokLogBaglanti.Close();
+                            logBaglanti.Close();
                         }
-                        SqlCommand stokLog = new SqlCommand();
-                        stokLog.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Admin girişiyle Kesim_Uretimden veri silindi. İşEmri=' + @isemribilgisi,convert(varchar, getdate(), 113))";
-                        stokLog.Parameters.AddWithValue("@kullanici", kullanici ?? "");
-                        stokLog.Parameters.AddWithValue("@isemribilgisi", isemribilgisi);
-                        stokLog.Connection = stokLogBaglanti;
-                        if (stokLogBaglanti.State == ConnectionState.Closed)
+                        SqlCommand logKomut = new SqlCommand();
+                        logKomut.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Admin girişiyle Kesim_Uretimden veri silindi. İşEmri=' + @isemribilgisi,convert(varchar, getdate(), 113))";
+                        logKomut.Parameters.AddWithValue("@kullanici", kullanici ?? "");
+                        logKomut.Parameters.AddWithValue("@isemribilgisi", isemribilgisi);
+                        logKomut.Connection = logBaglanti;
+                        if (logBaglanti.State == ConnectionState.Closed)
                         {
-                            stokLogBaglanti.Open();
+                            logBaglanti.Open();
                         }
-                        stokLog.ExecuteNonQuery();
-                        stokLogBaglanti.Close();
+                        logKomut.ExecuteNonQuery();
+                        logBaglanti.Close();
                     }
                     catch (Exception) when (silindi)
                     {
@@ -158,22 +158,22 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     catch (Exception ee)
                     {
                         MessageBox.Show("Veri silinirken sorun oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        SqlConnection stokLogBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEID + ";Password=" + AnaForm.DATABASEPW);
-                        if (stokLogBaglanti.State == ConnectionState.Open)
+                        SqlConnection logBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEID + ";Password=" + AnaForm.DATABASEPW);
+                        if (logBaglanti.State == ConnectionState.Open)
                         {
-                            stokLogBaglanti.Close();
+                            logBaglanti.Close();
                         }
-                        SqlCommand stokLog = new SqlCommand();
-                        stokLog.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Admin girişiyle Kesim_Uretimden veri silinirken sorun oluştu. Silinmeye çalışılan veri İşEmri=' + @isemribilgisi,convert(varchar, getdate(), 113))";
-                        stokLog.Parameters.AddWithValue("@kullanici", kullanici ?? "");
-                        stokLog.Parameters.AddWithValue("@isemribilgisi", isemribilgisi);
-                        stokLog.Connection = stokLogBaglanti;
-                        if (stokLogBaglanti.State == ConnectionState.Closed)
+                        SqlCommand logKomut = new SqlCommand();
+                        logKomut.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Admin girişiyle Kesim_Uretimden veri silinirken sorun oluştu. Silinmeye çalışılan veri İşEmri=' + @isemribilgisi,convert(varchar, getdate(), 113))";
+                        logKomut.Parameters.AddWithValue("@kullanici", kullanici ?? "");
+                        logKomut.Parameters.AddWithValue("@isemribilgisi", isemribilgisi);
+                        logKomut.Connection = logBaglanti;
+                        if (logBaglanti.State == ConnectionState.Closed)
                         {
-                            stokLogBaglanti.Open();
+                            logBaglanti.Open();
                         }
-                        stokLog.ExecuteNonQuery();
-                        stokLogBaglanti.Close();
+                        logKomut.ExecuteNonQuery();
+                        logBaglanti.Close();
                     }
                 }
                 //Refreshing datagridview1
@@ -260,21 +260,21 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         catch (Exception ee)
                         {
                             MessageBox.Show("Üretim formuna bağlı olarak, Kesim_Stok'tan silinmeye/güncellenmeye çalışılan veride hata meydana geldi.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            SqlConnection stokLogBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEPROSESID + ";Password=" + AnaForm.DATABASEPROSESPW);
-                            if (stokLogBaglanti.State == ConnectionState.Open)
+                            SqlConnection logBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEPROSESID + ";Password=" + AnaForm.DATABASEPROSESPW);
+                            if (logBaglanti.State == ConnectionState.Open)
                             {
-                                stokLogBaglanti.Close();
+                                logBaglanti.Close();
                             }
-                            SqlCommand stokLog = new SqlCommand();
-                            stokLog.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Kesim_Stok - Kesim_Uretime göre silinme/güncellenme işlemi yapılırken sorun oluştu.',convert(varchar, getdate(), 113))";
-                            stokLog.Parameters.AddWithValue("@kullanici", kullanici ?? "");
-                            stokLog.Connection = stokLogBaglanti;
-                            if (stokLogBaglanti.State == ConnectionState.Closed)
+                            SqlCommand logKomut = new SqlCommand();
+                            logKomut.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Kesim_Stok - Kesim_Uretime göre silinme/güncellenme işlemi yapılırken sorun oluştu.',convert(varchar, getdate(), 113))";
+                            logKomut.Parameters.AddWithValue("@kullanici", kullanici ?? "");
+                            logKomut.Connection = logBaglanti;
+                            if (logBaglanti.State == ConnectionState.Closed)
                             {
-                                stokLogBaglanti.Open();
+                                logBaglanti.Open();
                             }
-                            stokLog.ExecuteNonQuery();
-                            stokLogBaglanti.Close();
+                            logKomut.ExecuteNonQuery();
+                            logBaglanti.Close();
                         }
 
                         // On this path the record is deleted before the edging list is adjusted.
@@ -295,22 +295,22 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             // The message and the log text below say admin, since the action was
                             // approved through PermissionForm.
                             MessageBox.Show("Deleted with Admin Login", "Table", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                            SqlConnection stokLogBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEPROSESID + ";Password=" + AnaForm.DATABASEPROSESPW);
-                            if (stokLogBaglanti.State == ConnectionState.Open)
+                            SqlConnection logBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEPROSESID + ";Password=" + AnaForm.DATABASEPROSESPW);
+                            if (logBaglanti.State == ConnectionState.Open)
                             {
-                                stokLogBaglanti.Close();
+                                logBaglanti.Close();
                             }
-                            SqlCommand stokLog = new SqlCommand();
-                            stokLog.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Admin Authentication ile Kesim_Uretimden veri silindi. İşEmri=' + @isemribilgisi,convert(varchar, getdate(), 113))";
-                            stokLog.Parameters.AddWithValue("@kullanici", kullanici ?? "");
-                            stokLog.Parameters.AddWithValue("@isemribilgisi", isemribilgisi);
-                            stokLog.Connection = stokLogBaglanti;
-                            if (stokLogBaglanti.State == ConnectionState.Closed)
+                            SqlCommand logKomut = new SqlCommand();
+                            logKomut.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Admin Authentication ile Kesim_Uretimden veri silindi. İşEmri=' + @isemribilgisi,convert(varchar, getdate(), 113))";
+                            logKomut.Parameters.AddWithValue("@kullanici", kullanici ?? "");
+                            logKomut.Parameters.AddWithValue("@isemribilgisi", isemribilgisi);
+                            logKomut.Connection = logBaglanti;
+                            if (logBaglanti.State == ConnectionState.Closed)
                             {
-                                stokLogBaglanti.Open();
+                                logBaglanti.Open();
                             }
-                            stokLog.ExecuteNonQuery();
-                            stokLogBaglanti.Close();
+                            logKomut.ExecuteNonQuery();
+                            logBaglanti.Close();
                         }
                         catch (Exception) when (silindi)
                         {
@@ -319,22 +319,22 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         catch (Exception ee)
                         {
                             MessageBox.Show("Veri silinirken sorun oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            SqlConnection stokLogBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEPROSESID + ";Password=" + AnaForm.DATABASEPROSESPW);
-                            if (stokLogBaglanti.State == ConnectionState.Open)
+                            SqlConnection logBaglanti = new SqlConnection("Data Source=" + AnaForm.DATABASENAME + ";Initial Catalog=Yonerge;Integrated Security=false" + ";User ID=" + AnaForm.DATABASEPROSESID + ";Password=" + AnaForm.DATABASEPROSESPW);
+                            if (logBaglanti.State == ConnectionState.Open)
                             {
-                                stokLogBaglanti.Close();
+                                logBaglanti.Close();
                             }
-                            SqlCommand stokLog = new SqlCommand();
-                            stokLog.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Admin Authentication ile Kesim_Uretimden veri silinirken sorun oluştu. Silinmeye çalışılan veri İşEmri=' + @isemribilgisi,convert(varchar, getdate(), 113))";
-                            stokLog.Parameters.AddWithValue("@kullanici", kullanici ?? "");
-                            stokLog.Parameters.AddWithValue("@isemribilgisi", isemribilgisi);
-                            stokLog.Connection = stokLogBaglanti;
-                            if (stokLogBaglanti.State == ConnectionState.Closed)
+                            SqlCommand logKomut = new SqlCommand();
+                            logKomut.CommandText = "INSERT INTO [Mirotec Glass Factory].[dbo].[LOGGER](Kullanici,Aciklama,Tarih) VALUES(@kullanici,'Admin Authentication ile Kesim_Uretimden veri silinirken sorun oluştu. Silinmeye çalışılan veri İşEmri=' + @isemribilgisi,convert(varchar, getdate(), 113))";
+                            logKomut.Parameters.AddWithValue("@kullanici", kullanici ?? "");
+                            logKomut.Parameters.AddWithValue("@isemribilgisi", isemribilgisi);
+                            logKomut.Connection = logBaglanti;
+                            if (logBaglanti.State == ConnectionState.Closed)
                             {
-                                stokLogBaglanti.Open();
+                                logBaglanti.Open();
                             }
-                            stokLog.ExecuteNonQuery();
-                            stokLogBaglanti.Close();
+                            logKomut.ExecuteNonQuery();
+                            logBaglanti.Close();
                         }
                         if (!silindi) continue;
                         if (myConnection.State == System.Data.ConnectionState.Closed)

@@ -470,9 +470,6 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             }
                             loggu.ExecuteNonQuery();
                             logs.Close();
-                        }
-                        if (!silindi)
-                        {
                             continue;
                         }
                         string isemri = Convert.ToString(row.Cells[3].Value);

@@ -14,8 +14,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
         /// Records one oven load for the chosen shift. The steps run in a fixed order: read the
         /// limits, insert the production row, add to oven stock, reduce the Rodaj and Serigrafi
         /// stocks, queue PVB, reduce the oven to-do list, then reload the grids. Each database step
-        /// has its own try. In otomatik mode the steps after the insert run only when a production
-        /// row was saved; otherwise a failure in one step does not stop the steps after it.
+        /// has its own try. The steps after the insert run only when a production row was saved;
+        /// otherwise a failure in one step does not stop the steps after it.
         /// </summary>
         private void EkleButon_Click(object sender, System.EventArgs e)
         {

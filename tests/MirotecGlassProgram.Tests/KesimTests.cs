@@ -258,8 +258,9 @@ GO
                 f.Press("button3");
                 Assert.Equal(new[] { "Deleted with Admin Login", "Deleted with Admin Login" }, Ui.Messages);
                 Assert.Equal(2, db.Query(Factory, "SELECT * FROM Kesim_Uretim").Rows.Count);
-                Assert.Equal(new[] { "14", "17" }, db.Column("SELECT Adet FROM Kesim_Stok ORDER BY ID"));
-                Assert.Equal(new[] { "14", "17" }, db.Column("SELECT Adet FROM Rodaj_Yapilacaklar ORDER BY ID"));
+                // Only the produced counts (4 with 2 scrap, and 3) go back out, as only they were added.
+                Assert.Equal(new[] { "16", "17" }, db.Column("SELECT Adet FROM Kesim_Stok ORDER BY ID"));
+                Assert.Equal(new[] { "16", "17" }, db.Column("SELECT Adet FROM Rodaj_Yapilacaklar ORDER BY ID"));
                 Assert.Equal(0, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
             });
         }
@@ -280,7 +281,7 @@ GO
                 Assert.Equal(new[] { "Yetkili Kullanıcı Adı veya Şifre Yanlış!", "Deleted with Admin Login" }, Ui.Messages);
                 Assert.Equal(new[] { "3", "5", "6" }, db.Column("SELECT Uretim_Adedi FROM Kesim_Uretim ORDER BY ID"));
                 Assert.Equal(new[] { "16", "20" }, db.Column("SELECT Adet FROM Kesim_Stok ORDER BY ID"));
-                Assert.Equal(new[] { "14", "20" }, db.Column("SELECT Adet FROM Rodaj_Yapilacaklar ORDER BY ID"));
+                Assert.Equal(new[] { "16", "20" }, db.Column("SELECT Adet FROM Rodaj_Yapilacaklar ORDER BY ID"));
                 Assert.Equal("Fire Adedi", f.Get<Label>("label4").Text);
             });
         }

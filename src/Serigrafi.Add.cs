@@ -441,11 +441,12 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             DateTime now = DateTime.Now;
                             // Queues the produced pieces for the next process of the order's glass
                             // type. LAMİNE CAM goes to LFirin_Yapilacaklar on 'Küçük Cam (İç)'.
-                            // DÜZ LAMİNE CAM goes to Pvb_Yapilacaklar on 'Düz Cam'. Düz Temperli
-                            // Cam goes to Temper_Yapilacaklar on 'Düz Cam'. An existing row for
-                            // the order has the count added to it; with no row, one is inserted.
-                            // When rows exist but none belongs to this user, a row for this user
-                            // is inserted as well.
+                            // DÜZ LAMİNE CAM goes to Pvb_Yapilacaklar on 'Düz Cam'. Temperli Cam
+                            // and TEMPERLI LAMİNE CAM go to Temper_Yapilacaklar on 'Küçük Cam
+                            // (İç)'. Düz Temperli Cam goes to Temper_Yapilacaklar on 'Düz Cam'. An
+                            // existing row for the order has the count added to it; with no row,
+                            // one is inserted. When rows exist but none belongs to this user, a
+                            // row for this user is inserted as well.
                             var komut =
                                 new SqlCommand
                                 {
@@ -459,7 +460,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                         "declare @LFirinicinmi nvarchar(50) set @LFirinicinmi = (Select top 1 CamTipi From IsEmri Where IsEmri=@isemri and CamTipi='LAMİNE CAM') " +
                                         "declare @LFirinVarmi nvarchar(50) set @LFirinVarmi = (Select top 1 1IsEmri From LFirin_Yapilacaklar Where IsEmri=@isemri) " +
                                         "declare @LFirinkullanici nvarchar(50) set @LFirinkullanici = (Select top 1 Kullanici From LFirin_Yapilacaklar Where IsEmri = @isemri and Kullanici=@kullanici) " +
-                                        "declare @Tempericinmi nvarchar(50) set @Tempericinmi = (Select top 1 CamTipi From IsEmri Where IsEmri=@isemri and CamTipi='Temperli Cam' and CamTipi='TEMPERLI LAMİNE CAM') " +
+                                        "declare @Tempericinmi nvarchar(50) set @Tempericinmi = (Select top 1 CamTipi From IsEmri Where IsEmri=@isemri and (CamTipi='Temperli Cam' or CamTipi='TEMPERLI LAMİNE CAM')) " +
                                         "declare @TemperVarmi nvarchar(50) set @TemperVarmi = (Select top 1 1IsEmri From Temper_Yapilacaklar Where IsEmri=@isemri) " +
                                         "declare @Temperkullanici nvarchar(50) set @Temperkullanici = (Select top 1 Kullanici From Temper_Yapilacaklar Where IsEmri = @isemri and Kullanici=@kullanici) " +
                                         "declare @Pvbicinmi nvarchar(50) set @Pvbicinmi = (Select top 1 CamTipi From IsEmri Where IsEmri=@isemri and CamTipi='DÜZ LAMİNE CAM') " +

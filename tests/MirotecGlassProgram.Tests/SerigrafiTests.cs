@@ -129,6 +129,9 @@ GO";
             using var db = StandIn.Start(Rows);
             Ui.Run(() =>
             {
+                // IE-2 is tempered glass: its ground glass is on 'Temper Camı' and it goes on to Temper.
+                db.Execute(Factory, "UPDATE IsEmri SET CamTipi = N'Temperli Cam' WHERE IsEmri = N'IE-2'");
+                db.Execute(Factory, "UPDATE Rodaj_Stok SET CamTarafi = N'Temper Camı' WHERE IsEmri = N'IE-2'");
                 var f = Open("ayse", "1234");
                 var todo = f.Get<DataGridView>("dataGridView5");
                 foreach (DataGridViewRow r in todo.Rows) r.Selected = !r.IsNewRow;
@@ -145,7 +148,8 @@ GO";
                 Assert.Equal(new[] { "IE-1|4", "IE-2|4" }, db.Column("SELECT IsEmri, Adet FROM Serigrafi_Stok ORDER BY IsEmri"));
                 Assert.Equal(new[] { "IE-1|6", "IE-2|6" }, db.Column("SELECT IsEmri, Adet FROM Rodaj_Stok ORDER BY IsEmri"));
                 Assert.Equal(new[] { "IE-1|5", "IE-2|5" }, db.Column("SELECT IsEmri, Adet FROM Serigrafi_Yapilacaklar ORDER BY IsEmri"));
-                Assert.Equal(new[] { "IE-1|4|Küçük Cam (İç)", "IE-2|4|Küçük Cam (İç)" }, db.Column("SELECT IsEmri, Adet, CamTarafi FROM LFirin_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal(new[] { "IE-1|4|Küçük Cam (İç)" }, db.Column("SELECT IsEmri, Adet, CamTarafi FROM LFirin_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal(new[] { "IE-2|4|Küçük Cam (İç)" }, db.Column("SELECT IsEmri, Adet, CamTarafi FROM Temper_Yapilacaklar"));
                 Assert.Equal(2, db.Query(Factory, "SELECT * FROM Monitor").Rows.Count);
                 Assert.Equal(2, db.Query(Factory, "SELECT * FROM LOGGER WHERE Aciklama LIKE 'Serigrafi_Uretime veri girişi yapıldı.%'").Rows.Count);
                 Assert.Equal(2, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());

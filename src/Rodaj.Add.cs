@@ -754,9 +754,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     }
                     baglanti12.Close();
 
-                    // If either side has no remaining to-do quantity, the per-side limit is
-                    // skipped for both sides and the entry is allowed.
-                    if (varolanadedib2 == 0 || varolanadedik == 0)
+                    // If the typed side has no remaining to-do quantity, the per-side limit is
+                    // skipped and the entry is allowed.
+                    if ((Camtarafi.Text == "Küçük Cam (İç)" ? varolanadedik : varolanadedib2) == 0)
                     {
                         buyukmu = false;
                     }

@@ -192,8 +192,15 @@ INSERT INTO Kesim_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet, CamTarafi) VAL
                 f.Get<RadioButton>("elilegiris").Checked = true;
                 f.Get<TextBox>("isemri").Text = "IE";
                 f.ShowAndPress("EkleButon");
+                // A typed side is still checked when the order's other side has no to-do row.
+                db.Execute("Mirotec Glass Factory", "DELETE FROM Rodaj_Yapilacaklar WHERE IsEmri = N'IE-1' AND CamTarafi = N'Küçük Cam (İç)'");
+                f.Get<TextBox>("isemri").Text = "IE-1";
+                f.Get<ComboBox>("Camtarafi").Text = "Büyük Cam (Dış)";
+                f.Get<ComboBox>("RodajTipi").Text = "Düz Rodaj";
+                Fill(f, "50");
+                f.ShowAndPress("EkleButon");
                 Assert.Equal(new[] { "Büyük Cam (Dış) - Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 10", "Veri Tabloya Eklendi.",
-                    "Lütfen tabloya girilmesi gereken verileri boş bırakmayınız." }, Ui.Messages);
+                    "Lütfen tabloya girilmesi gereken verileri boş bırakmayınız.", "Büyük Cam (Dış) - Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 10" }, Ui.Messages);
                 Assert.Equal(new[] { "D-1|3" }, db.Column("SELECT IsEmri, Uretim_Adedi FROM Rodaj_Uretim"));
             });
         }

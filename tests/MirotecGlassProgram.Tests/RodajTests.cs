@@ -205,6 +205,25 @@ INSERT INTO Kesim_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet, CamTarafi) VAL
             });
         }
 
+        [Fact]
+        public void EachSideFeedsOnlyItsOwnScreenPrintQueueRow()
+        {
+            using var db = StandIn.Start(Rows + @"
+INSERT INTO IsEmri (IsEmri, UrunKodu, Siparis_Adedi, CamTipi, RodajTipi, Serigrafi) VALUES (N'IE-S', N'MRT-1001', 10, N'LAMİNE CAM', N'Düz Rodaj', N'Var')
+INSERT INTO Rodaj_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, CamTarafi, Adet) VALUES (N'kesim', GETDATE(), N'4', N'IE-S', N'MRT-1001', N'Küçük Cam (İç)', 10)
+INSERT INTO Serigrafi_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Adet, CamTarafi) VALUES (N'rodaj', GETDATE(), N'4', N'IE-S', N'MRT-1001', 3, N'Küçük Cam (İç)'), (N'rodaj', GETDATE(), N'4', N'IE-S', N'MRT-1001', 3, N'Temper Camı')");
+            Ui.Run(() =>
+            {
+                var f = Login();
+                f.ShowAndPress("button11");
+                Ui.Select(f.Show<DataGridView>("dataGridView5"), 3);
+                Fill(f, "4");
+                f.ShowAndPress("EkleButon");
+                Assert.Equal(new[] { "Veri Tabloya Eklendi." }, Ui.Messages);
+                Assert.Equal(new[] { "Küçük Cam (İç)|7", "Temper Camı|3" }, db.Column("SELECT CamTarafi, Adet FROM Serigrafi_Yapilacaklar ORDER BY ID"));
+            });
+        }
+
         private const string Produced = @"
 INSERT INTO Rodaj_Uretim (Kullanici, Tarih, IsEmri, UrunKodu, CamTarafi, RodajTipi, Uretim_Adedi, Fire_Adedi, Fire_Kodu) VALUES (N'rodaj', GETDATE(), N'IE-1', N'MRT-1001', N'Büyük Cam (Dış)', N'Düz Rodaj', 4, 0, N''), (N'rodaj', GETDATE(), N'IE-1', N'MRT-1001', N'Küçük Cam (İç)', N'Düz Rodaj', 3, 1, N'R01'), (N'rodaj', GETDATE()-1, N'IE-1', N'MRT-1001', N'Küçük Cam (İç)', N'Düz Rodaj', 2, 0, N'')
 INSERT INTO Rodaj_Stok (Kullanici, Tarih, IsEmri, UrunKodu, CamTarafi, Adet) VALUES (N'rodaj', GETDATE(), N'IE-1', N'MRT-1001', N'Büyük Cam (Dış)', 4), (N'rodaj', GETDATE(), N'IE-1', N'MRT-1001', N'Küçük Cam (İç)', 5)

@@ -206,21 +206,23 @@ INSERT INTO Kesim_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet, CamTarafi) VAL
         }
 
         [Fact]
-        public void EachSideFeedsOnlyItsOwnScreenPrintQueueRow()
+        public void EachSideFeedsOnlyItsOwnScreenPrintAndTemperQueueRow()
         {
             using var db = StandIn.Start(Rows + @"
-INSERT INTO IsEmri (IsEmri, UrunKodu, Siparis_Adedi, CamTipi, RodajTipi, Serigrafi) VALUES (N'IE-S', N'MRT-1001', 10, N'LAMİNE CAM', N'Düz Rodaj', N'Var')
-INSERT INTO Rodaj_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, CamTarafi, Adet) VALUES (N'kesim', GETDATE(), N'4', N'IE-S', N'MRT-1001', N'Küçük Cam (İç)', 10)
-INSERT INTO Serigrafi_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Adet, CamTarafi) VALUES (N'rodaj', GETDATE(), N'4', N'IE-S', N'MRT-1001', 3, N'Küçük Cam (İç)'), (N'rodaj', GETDATE(), N'4', N'IE-S', N'MRT-1001', 3, N'Temper Camı')");
+INSERT INTO IsEmri (IsEmri, UrunKodu, Siparis_Adedi, CamTipi, RodajTipi, Serigrafi) VALUES (N'IE-S', N'MRT-1001', 10, N'LAMİNE CAM', N'Düz Rodaj', N'Var'), (N'IE-T', N'MRT-1001', 10, N'Temperli Cam', N'Düz Rodaj', NULL)
+INSERT INTO Rodaj_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, CamTarafi, Adet) VALUES (N'kesim', GETDATE(), N'4', N'IE-S', N'MRT-1001', N'Küçük Cam (İç)', 10), (N'kesim', GETDATE(), N'5', N'IE-T', N'MRT-1001', N'Büyük Cam (Dış)', 10)
+INSERT INTO Serigrafi_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Adet, CamTarafi) VALUES (N'rodaj', GETDATE(), N'4', N'IE-S', N'MRT-1001', 3, N'Küçük Cam (İç)'), (N'rodaj', GETDATE(), N'4', N'IE-S', N'MRT-1001', 3, N'Temper Camı')
+INSERT INTO Temper_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Adet, CamTarafi) VALUES (N'rodaj', GETDATE(), N'5', N'IE-T', N'MRT-1001', 3, N'Küçük Cam (İç)')");
             Ui.Run(() =>
             {
                 var f = Login();
                 f.ShowAndPress("button11");
-                Ui.Select(f.Show<DataGridView>("dataGridView5"), 3);
+                Ui.Select(f.Show<DataGridView>("dataGridView5"), 3, 4);
                 Fill(f, "4");
                 f.ShowAndPress("EkleButon");
-                Assert.Equal(new[] { "Veri Tabloya Eklendi." }, Ui.Messages);
+                Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
                 Assert.Equal(new[] { "Küçük Cam (İç)|7", "Temper Camı|3" }, db.Column("SELECT CamTarafi, Adet FROM Serigrafi_Yapilacaklar ORDER BY ID"));
+                Assert.Equal(new[] { "Küçük Cam (İç)|3", "Büyük Cam (Dış)|4" }, db.Column("SELECT CamTarafi, Adet FROM Temper_Yapilacaklar ORDER BY ID"));
             });
         }
 

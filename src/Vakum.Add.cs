@@ -105,10 +105,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
 
                             // This is the only check that stops the save. It compares this entry's
-                            // produced count with the remaining vacuum queue quantity. For
-                            // example, with 10 waiting, an entry of 12 is rejected and 10 is
-                            // accepted.
-                            if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > uretimadediint)
+                            // produced plus scrap count (blank or non-numeric scrap as 0) with the
+                            // remaining vacuum queue quantity. For example, with 10 waiting, 6
+                            // produced with 5 scrap is rejected and 6 with 4 is accepted.
+                            if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) + (int.TryParse(fireadedi.Text, out int girilenFire) ? girilenFire : 0) > uretimadediint)
                             {
                                 mukerrer = true;
                                 MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + uretimadediint, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -662,7 +662,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                 // This is the same blocking check as in the grid mode, against the remaining
                 // quantity for the typed work order.
-                if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > uretimadediint)
+                if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) + (int.TryParse(fireadedi.Text, out int girilenFire) ? girilenFire : 0) > uretimadediint)
                 {
                     mukerrer = true;
                     MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + uretimadediint, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);

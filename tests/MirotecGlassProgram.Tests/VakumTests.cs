@@ -144,6 +144,14 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
                 Assert.Equal(3, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());
                 Assert.Equal(new object[] { 5, 3 }, Ui.DataRows(f.Get<DataGridView>("dataGridView4")).Select(r => r.Cells["Adet"].Value));
                 Assert.Equal(new object[] { 4, 1 }, Ui.DataRows(f.Get<DataGridView>("dataGridView5")).Select(r => r.Cells["Adet"].Value));
+                // Produced within the 4 waiting but produced plus scrap over it: refused, nothing written.
+                Ui.Messages.Clear();
+                Ui.Select(f.Get<DataGridView>("dataGridView5"), 0);
+                Ui.Fill(f, null, "3", "2");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 4" }, Ui.Messages);
+                Assert.Equal(3, db.Column("SELECT ID FROM vakum_Uretim").Length);
+                Assert.Equal(new[] { "4", "1" }, db.Column("SELECT Adet FROM Vakum_Yapilacaklar ORDER BY IsEmri"));
             });
         }
 
@@ -185,8 +193,10 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
                 f.Press("EkleButon");
                 Ui.Fill(f, "IE-1", "11");
                 f.Press("EkleButon");
+                Ui.Fill(f, "IE-1", "6", "5");
+                f.Press("EkleButon");
                 Assert.Equal(new[] { "Lütfen tabloya girilmesi gereken verileri boş bırakmayınız.", "Lütfen tabloya girilmesi gereken verileri boş bırakmayınız.",
-                    "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 10" }, Ui.Messages);
+                    "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 10", "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 10" }, Ui.Messages);
                 Assert.Empty(db.Column("SELECT ID FROM vakum_Uretim"));
                 Assert.Empty(db.Column("SELECT ID FROM Otoklav_Yapilacaklar"));
                 Assert.Equal(new[] { "10", "10" }, db.Column("SELECT Adet FROM Pvb_Stok"));

@@ -150,8 +150,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                         // This parse runs outside any try. A blank count is taken as 0 here; any
                         // other non-numeric count raises out of the click handler before anything
-                        // is written.
-                        if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > yapilacakisemriadedi)
+                        // is written. Scrap is added to the count, as the to-do step below takes
+                        // both off; a blank or non-numeric scrap counts 0 here.
+                        if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) + (int.TryParse(fireadedi.Text, out int girilenFire) ? girilenFire : 0) > yapilacakisemriadedi)
                         {
                             // diyalog blocks every write below for this row. Only the to-do limit
                             // sets it.
@@ -716,7 +717,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     }
                     baglan3.Close();
 
-                    if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > yapilacakisemriadedi)
+                    if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) + (int.TryParse(fireadedi.Text, out int girilenFire) ? girilenFire : 0) > yapilacakisemriadedi)
                     {
                         diyalog = true;
                         MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + yapilacakisemriadedi.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

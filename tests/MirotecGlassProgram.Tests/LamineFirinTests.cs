@@ -155,6 +155,16 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
                 Assert.Equal(3, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());
                 Assert.Equal(new object[] { 5, 3 }, Ui.DataRows(f.Get<DataGridView>("dataGridView4")).Select(r => r.Cells["Adet"].Value));
                 Assert.Equal(new object[] { 5, 1 }, Ui.DataRows(f.Get<DataGridView>("dataGridView5")).Select(r => r.Cells["Adet"].Value));
+                // Made within the 5 waiting but made plus scrap over it: refused, nothing written.
+                Ui.Messages.Clear();
+                Ui.Select(f.Get<DataGridView>("dataGridView5"), 0);
+                Fill(f, "Gündüz Vardiyası", "4");
+                f.Get<TextBox>("fireadedi").Text = "2";
+                f.Get<ComboBox>("firekodu").Text = "L01 - Kabarcık : Hava";
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 5" }, Ui.Messages);
+                Assert.Equal(3, db.Column("SELECT ID FROM LFirin_Uretim").Length);
+                Assert.Equal(new[] { "IE1|5", "IE2|1" }, db.Column("SELECT IsEmri,Adet FROM LFirin_Yapilacaklar ORDER BY IsEmri"));
             });
         }
 
@@ -216,7 +226,11 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
                 f.Get<TextBox>("isemri").Text = "IE2";
                 Fill(f, "Gündüz Vardiyası", "11");
                 f.Press("EkleButon");
-                Assert.Equal(new[] { "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 10" }, Ui.Messages);
+                Fill(f, "Gündüz Vardiyası", "6");
+                f.Get<TextBox>("fireadedi").Text = "5";
+                f.Get<ComboBox>("firekodu").Text = "L01 - Kabarcık : Hava";
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 10", "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 10" }, Ui.Messages);
                 Assert.Empty(db.Column("SELECT * FROM LFirin_Uretim").Concat(db.Column("SELECT * FROM LFirin_Stok")));
                 Assert.Equal(new[] { "10" }, db.Column("SELECT Adet FROM LFirin_Yapilacaklar WHERE IsEmri='IE2'"));
             });

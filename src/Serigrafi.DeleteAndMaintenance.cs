@@ -165,15 +165,15 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     try
                     {
                         SqlCommand cmdDBSSProses = new SqlCommand();
-                        // The queue is reduced by production plus scrap, e.g. 8 produced and 2
-                        // scrapped gives @adet = 10. The target table comes from the product's
+                        // The queue is reduced by the produced count, as only it was queued, e.g.
+                        // 8 produced and 2 scrapped gives @adet = 8. The target table comes from the product's
                         // CamTipi in CamOzellikleri, and only when its Serigrafi column is 'Var'.
                         // LAMİNE CAM goes to LFirin_Yapilacaklar and Temperli Cam to
                         // Temper_Yapilacaklar, both on the 'Küçük Cam (İç)' side only. Düz Cam
                         // goes to Pvb_Yapilacaklar on every row of the order. Any other type, or a
                         // missing product, changes nothing. If the queue has no row, @adetbul is
                         // NULL and neither branch runs.
-                        cmdDBSSProses.CommandText = "declare @isemri nvarchar(50) set @isemri = @prmIsEmri declare @adet int set @adet = " + uretim_adedi.ToString() + "+" + fire_adedi.ToString() + " declare @camtarafi nvarchar(50) set @camtarafi = 'Küçük Cam (İç)' declare @neresi nvarchar(50) set @neresi = (Select CamTarafi From Rodaj_Uretim Where IsEmri=@isemri and CamTarafi=@camtarafi) declare @urunkodu nvarchar(50) set @urunkodu=(Select UrunKodu From IsEmri Where IsEmri=@isemri) declare @serigrafi nvarchar(8) set @serigrafi = (Select Serigrafi From CamOzellikleri Where CamKodu=@urunkodu) declare @camtipi nvarchar(50) set @camtipi = (Select CamTipi From CamOzellikleri Where CamKodu=@urunkodu) declare @adetbul int declare @nowadet int " +
+                        cmdDBSSProses.CommandText = "declare @isemri nvarchar(50) set @isemri = @prmIsEmri declare @adet int set @adet = " + uretim_adedi.ToString() + " declare @camtarafi nvarchar(50) set @camtarafi = 'Küçük Cam (İç)' declare @neresi nvarchar(50) set @neresi = (Select CamTarafi From Rodaj_Uretim Where IsEmri=@isemri and CamTarafi=@camtarafi) declare @urunkodu nvarchar(50) set @urunkodu=(Select UrunKodu From IsEmri Where IsEmri=@isemri) declare @serigrafi nvarchar(8) set @serigrafi = (Select Serigrafi From CamOzellikleri Where CamKodu=@urunkodu) declare @camtipi nvarchar(50) set @camtipi = (Select CamTipi From CamOzellikleri Where CamKodu=@urunkodu) declare @adetbul int declare @nowadet int " +
                             " if(@camtipi='LAMİNE CAM' and @serigrafi='Var') begin " +
                             " set @adetbul = " +
                             " (Select Adet From LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi='Küçük Cam (İç)') " +
@@ -390,9 +390,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         try
                         {
                             SqlCommand cmdDBSSProses = new SqlCommand();
-                            // Same queue adjustment as the admin path, using production plus
-                            // scrap, with the table chosen by CamTipi and Serigrafi = 'Var'.
-                            cmdDBSSProses.CommandText = "declare @isemri nvarchar(50) set @isemri = @prmIsEmri declare @adet int set @adet = " + uretim_adedi.ToString() + "+" + fire_adedi.ToString() + " declare @camtarafi nvarchar(50) set @camtarafi = 'Küçük Cam (İç)' declare @neresi nvarchar(50) set @neresi = (Select CamTarafi From Rodaj_Uretim Where IsEmri=@isemri and CamTarafi=@camtarafi) declare @urunkodu nvarchar(50) set @urunkodu=(Select UrunKodu From IsEmri Where IsEmri=@isemri) declare @serigrafi nvarchar(8) set @serigrafi = (Select Serigrafi From CamOzellikleri Where CamKodu=@urunkodu) declare @camtipi nvarchar(50) set @camtipi = (Select CamTipi From CamOzellikleri Where CamKodu=@urunkodu) declare @adetbul int declare @nowadet int " +
+                            // Same queue adjustment as the admin path, using the produced count,
+                            // with the table chosen by CamTipi and Serigrafi = 'Var'.
+                            cmdDBSSProses.CommandText = "declare @isemri nvarchar(50) set @isemri = @prmIsEmri declare @adet int set @adet = " + uretim_adedi.ToString() + " declare @camtarafi nvarchar(50) set @camtarafi = 'Küçük Cam (İç)' declare @neresi nvarchar(50) set @neresi = (Select CamTarafi From Rodaj_Uretim Where IsEmri=@isemri and CamTarafi=@camtarafi) declare @urunkodu nvarchar(50) set @urunkodu=(Select UrunKodu From IsEmri Where IsEmri=@isemri) declare @serigrafi nvarchar(8) set @serigrafi = (Select Serigrafi From CamOzellikleri Where CamKodu=@urunkodu) declare @camtipi nvarchar(50) set @camtipi = (Select CamTipi From CamOzellikleri Where CamKodu=@urunkodu) declare @adetbul int declare @nowadet int " +
                                 " if(@camtipi='LAMİNE CAM' and @serigrafi='Var') begin " +
                                 " set @adetbul = " +
                                 " (Select Adet From LFirin_Yapilacaklar Where IsEmri=@isemri and CamTarafi='Küçük Cam (İç)') " +

@@ -248,6 +248,7 @@ GO";
             Ui.Run(() =>
             {
                 db.Execute(Factory, "INSERT INTO LFirin_Yapilacaklar (IsEmri, UrunKodu, Adet, CamTarafi) VALUES (N'IE-1', N'MRT-1', 20, N'Küçük Cam (İç)')");
+                db.Execute(Factory, "UPDATE Serigrafi_Uretim SET Fire_Adedi = 1 WHERE Uretim_Adedi = 3"); // scrap was never queued
                 var f = Open("sef", "9876", admin: true);
                 foreach (DataGridViewRow r in f.Get<DataGridView>("dataGridView1").Rows) r.Selected = !r.IsNewRow;
                 f.Press("button3");

@@ -391,21 +391,20 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 SqlCommand cmd6 = new SqlCommand();
                                 // Output plus scrap is taken off the remaining to-do amount. For
                                 // example, Adet 10 with 6 made and 1 scrapped leaves 3, and
-                                // exactly 0 deletes the row. The LIKE with a trailing % also
-                                // matches work orders that start with this one. If output plus
-                                // scrap is more than Adet, nothing is subtracted.
+                                // exactly 0 deletes the row. If output plus scrap is more than
+                                // Adet, nothing is subtracted.
                                 cmd6.CommandText = "declare @isemri nvarchar(50) set @isemri = @pIsEmri " +
                                     "declare @adet int set @adet = @pUretim + " + fireadedivarmim + " " +
-                                    "declare @varmi nvarchar(50) set @varmi = (Select top 1 IsEmri from Pvb_Yapilacaklar Where IsEmri LIKE '' + @isemri + '%') " +
-                                    "declare @adetvarmi int set @adetvarmi = (Select top 1 Adet From Pvb_Yapilacaklar Where IsEmri LIKE '' + @isemri + '%') " +
+                                    "declare @varmi nvarchar(50) set @varmi = (Select top 1 IsEmri from Pvb_Yapilacaklar Where IsEmri = @isemri) " +
+                                    "declare @adetvarmi int set @adetvarmi = (Select top 1 Adet From Pvb_Yapilacaklar Where IsEmri = @isemri) " +
                                     "declare @print nvarchar(50) set @print = 'Sipariş Miktarından fazla bir miktar girdiniz!' " +
                                     "if (@varmi is not null and @adetvarmi > 0 and @adet!> @adetvarmi) begin " +
-                                    "UPDATE Pvb_Yapilacaklar SET Adet = (Adet - @adet) WHERE IsEmri LIKE '' + @isemri + '%' end " +
+                                    "UPDATE Pvb_Yapilacaklar SET Adet = (Adet - @adet) WHERE IsEmri = @isemri end " +
                                     "if (@varmi is not null and @adetvarmi < 1 and @adetvarmi> -1) begin " +
                                     "DELETE FROM Pvb_Yapilacaklar Where IsEmri = @isemri end " +
                                     "if (@varmi is not null and @adetvarmi < 0) begin print @print end " +
-                                    "declare @sondurumadetvarmi int set @sondurumadetvarmi = (Select top 1 Adet From Pvb_Yapilacaklar Where IsEmri LIKE '' + @isemri + '%') " +
-                                    "if (@varmi is not null and @sondurumadetvarmi = 0) begin DELETE FROM Pvb_Yapilacaklar Where IsEmri LIKE '' + @isemri + '%' end";
+                                    "declare @sondurumadetvarmi int set @sondurumadetvarmi = (Select top 1 Adet From Pvb_Yapilacaklar Where IsEmri = @isemri) " +
+                                    "if (@varmi is not null and @sondurumadetvarmi = 0) begin DELETE FROM Pvb_Yapilacaklar Where IsEmri = @isemri end";
                                 cmd6.Parameters.AddWithValue("@pIsEmri", selectisemri);
                                 cmd6.Parameters.AddWithValue("@pUretim", uretimadedi.Text);
                                 cmd6.Connection = connection2;
@@ -837,20 +836,20 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 fireadedivarmim = Convert.ToInt32(fireadedi.Text);
                             }
                             SqlCommand cmd6 = new SqlCommand();
-                            // Same to-do reduction as the grid path: output plus scrap, prefix
-                            // LIKE match, and delete at zero.
+                            // Same to-do reduction as the grid path: output plus scrap, and
+                            // delete at zero.
                             cmd6.CommandText = "declare @isemri nvarchar(50) set @isemri = @pIsEmri " +
                                 "declare @adet int set @adet = @pUretim + " + fireadedivarmim + " " +
-                                "declare @varmi nvarchar(50) set @varmi = (Select top 1 IsEmri from Pvb_Yapilacaklar Where IsEmri LIKE '' + @isemri + '%') " +
-                                "declare @adetvarmi int set @adetvarmi = (Select top 1 Adet From Pvb_Yapilacaklar Where IsEmri LIKE '' + @isemri + '%') " +
+                                "declare @varmi nvarchar(50) set @varmi = (Select top 1 IsEmri from Pvb_Yapilacaklar Where IsEmri = @isemri) " +
+                                "declare @adetvarmi int set @adetvarmi = (Select top 1 Adet From Pvb_Yapilacaklar Where IsEmri = @isemri) " +
                                 "declare @print nvarchar(50) set @print = 'Sipariş Miktarından fazla bir miktar girdiniz!' " +
                                 "if (@varmi is not null and @adetvarmi > 0 and @adet!> @adetvarmi) begin " +
-                                "UPDATE Pvb_Yapilacaklar SET Adet = (Adet - @adet) WHERE IsEmri LIKE '' + @isemri + '%' end " +
+                                "UPDATE Pvb_Yapilacaklar SET Adet = (Adet - @adet) WHERE IsEmri = @isemri end " +
                                 "if (@varmi is not null and @adetvarmi < 1 and @adetvarmi> -1) begin " +
                                 "DELETE FROM Pvb_Yapilacaklar Where IsEmri = @isemri end " +
                                 "if (@varmi is not null and @adetvarmi < 0) begin print @print end " +
-                                "declare @sondurumadetvarmi int set @sondurumadetvarmi = (Select top 1 Adet From Pvb_Yapilacaklar Where IsEmri LIKE '' + @isemri + '%') " +
-                                "if (@varmi is not null and @sondurumadetvarmi = 0) begin DELETE FROM Pvb_Yapilacaklar Where IsEmri LIKE '' + @isemri + '%' end";
+                                "declare @sondurumadetvarmi int set @sondurumadetvarmi = (Select top 1 Adet From Pvb_Yapilacaklar Where IsEmri = @isemri) " +
+                                "if (@varmi is not null and @sondurumadetvarmi = 0) begin DELETE FROM Pvb_Yapilacaklar Where IsEmri = @isemri end";
                             cmd6.Parameters.AddWithValue("@pIsEmri", isemri.Text);
                             cmd6.Parameters.AddWithValue("@pUretim", uretimadedi.Text);
                             cmd6.Connection = connection2;

@@ -175,7 +175,8 @@ namespace MirotecGlassProgram.Tests
         [Fact]
         public void AddFromTheSelectedToDoRowsRecordsEachAndMovesTheCounts()
         {
-            using var db = StandIn.Start(Rows);
+            // IE-10 waits too and starts with IE-1's characters; entries for IE-1 leave it alone.
+            using var db = StandIn.Start(Rows + "INSERT INTO Pvb_Yapilacaklar (Oncelik, IsEmri, UrunKodu, Adet) VALUES (N'3', N'IE-10', N'MRT-1', 10)\n");
             Ui.Run(() =>
             {
                 var f = LogIn();
@@ -190,7 +191,7 @@ namespace MirotecGlassProgram.Tests
                 Assert.Equal(new[] { "3", "3" }, db.Column("SELECT Adet FROM Pvb_Stok"));
                 Assert.Equal(new[] { "7", "7" }, db.Column("SELECT Adet FROM LFirin_Stok"));
                 Assert.Equal(new[] { "3", "3" }, db.Column("SELECT Adet FROM Vakum_Yapilacaklar"));
-                Assert.Equal(new[] { "6", "6" }, db.Column("SELECT Adet FROM Pvb_Yapilacaklar"));
+                Assert.Equal(new[] { "6", "6", "10" }, db.Column("SELECT Adet FROM Pvb_Yapilacaklar ORDER BY Oncelik"));
                 Assert.Equal(new[] { "Pvb (sef) - IE-1 / MRT-1 / Üretim ad. : 3 / Fire ad. : 1", "Pvb (sef) - IE-2 / MRT-1 / Üretim ad. : 3 / Fire ad. : 1" },
                              db.Column("SELECT Monitor FROM Monitor ORDER BY Monitor"));
                 Assert.Contains("Pvb_Uretime veri girişi yapıldı. İş Emri=IE-2", db.Column("SELECT Aciklama FROM LOGGER"));
@@ -206,7 +207,7 @@ namespace MirotecGlassProgram.Tests
                 Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
                 Assert.Equal(3, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());
                 Assert.Equal(new object[] { 5, 3 }, Ui.DataRows(f.Get<DataGridView>("dataGridView4")).Select(r => r.Cells["Adet"].Value));
-                Assert.Equal(new object[] { 4, 1 }, Ui.DataRows(f.Get<DataGridView>("dataGridView5")).Select(r => r.Cells["Adet"].Value));
+                Assert.Equal(new object[] { 4, 1, 10 }, Ui.DataRows(f.Get<DataGridView>("dataGridView5")).Select(r => r.Cells["Adet"].Value));
                 // A scrap count that is not a number saves no record, so no stock or queue moves either.
                 Ui.Messages.Clear();
                 Ui.Select(f.Get<DataGridView>("dataGridView5"), 0);
@@ -221,7 +222,7 @@ namespace MirotecGlassProgram.Tests
         [Fact]
         public void AddByHandRecordsTwoEntriesOneAfterTheOther()
         {
-            using var db = StandIn.Start(Rows);
+            using var db = StandIn.Start(Rows + "INSERT INTO Pvb_Yapilacaklar (Oncelik, IsEmri, UrunKodu, Adet) VALUES (N'3', N'IE-10', N'MRT-1', 10)\n");
             Ui.Run(() =>
             {
                 var f = LogIn();
@@ -235,7 +236,7 @@ namespace MirotecGlassProgram.Tests
                 var made = db.Query("Mirotec Glass Factory", "SELECT IsEmri, Cam_Tipi, Uretim_Adedi FROM Pvb_Uretim ORDER BY ID");
                 Assert.Equal(new object[] { "IE-1", "Temperli Cam", 2 }, made.Rows[0].ItemArray);
                 Assert.Equal(new object[] { "IE-2", "Temperli Cam", 2 }, made.Rows[1].ItemArray);
-                Assert.Equal(new[] { "8", "8" }, db.Column("SELECT Adet FROM Pvb_Yapilacaklar ORDER BY IsEmri"));
+                Assert.Equal(new[] { "8", "8", "10" }, db.Column("SELECT Adet FROM Pvb_Yapilacaklar ORDER BY Oncelik")); // IE-10 untouched
                 Assert.Equal(new[] { "2", "2" }, db.Column("SELECT Adet FROM Pvb_Stok ORDER BY IsEmri"));
                 Assert.Equal(new[] { "8", "8" }, db.Column("SELECT Adet FROM LFirin_Stok ORDER BY IsEmri"));
                 Assert.Equal(new[] { "2", "2" }, db.Column("SELECT Adet FROM Vakum_Yapilacaklar ORDER BY IsEmri"));

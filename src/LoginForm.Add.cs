@@ -91,11 +91,13 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         DbConnection3.Close();
 
                         //Yapılmak İstenilenden Fazla Üretim Yapmaya Çalıştığında Uyarı Ver
-                        if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > yapilacaksiparisadedi)
+                        if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) + (int.TryParse(fireadedi.Text, out int girilenFire) ? girilenFire : 0) > yapilacaksiparisadedi)
                         {
                             // This is the only check that stops the save; a blank count skips it.
-                            // Other non-numeric text throws in Convert.ToInt32 above, with no
-                            // catch at that point, so the handler ends before anything is written.
+                            // Output plus scrap is compared, as the to-do step takes off both;
+                            // blank or non-numeric scrap counts 0 here. Other non-numeric output
+                            // throws in Convert.ToInt32 above, with no catch at that point, so the
+                            // handler ends before anything is written.
                             problemvarmi = true;
                             MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + yapilacaksiparisadedi, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
@@ -551,7 +553,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     DbConnection3.Close();
 
                     //Yapılmak İstenilenden Fazla Üretim Yapmaya Çalıştığında Uyarı Ver
-                    if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > yapilacaksiparisadedi)
+                    // Output plus scrap, as on the grid path.
+                    if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) + (int.TryParse(fireadedi.Text, out int girilenFire) ? girilenFire : 0) > yapilacaksiparisadedi)
                     {
                         problemvarmi = true;
                         MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + yapilacaksiparisadedi, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -96,8 +96,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         SqlCon3.Close();
                         // Runs before the blank handling further down. A blank text skips the
                         // check; any other production text must already parse as an integer
-                        // here.
-                        if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > adet2)
+                        // here. Produced plus scrap is compared, as the to-do step takes off
+                        // both; blank or non-numeric scrap counts 0 here.
+                        if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) + (int.TryParse(fireadedi.Text, out int girilenFire) ? girilenFire : 0) > adet2)
                         {
                             a = true;
                             MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + adet2.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -593,8 +594,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     toplamuretilenadet += Convert.ToInt32(reader3[6]);
                 }
                 SqlCon3.Close();
-                // Same integer parse as in automatic mode, skipped for a blank text.
-                if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > adet2)
+                // Same produced-plus-scrap check as in automatic mode, skipped for a blank
+                // production text.
+                if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) + (int.TryParse(fireadedi.Text, out int girilenFire) ? girilenFire : 0) > adet2)
                 {
                     a = true;
                     MessageBox.Show("Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = " + adet2.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -216,6 +216,14 @@ namespace MirotecGlassProgram.Tests
                 Assert.Equal(new[] { "Veri eklenirken sorun oluştu." }, Ui.Messages);
                 Assert.Equal(new[] { "5", "3" }, db.Column("SELECT Adet FROM Pvb_Stok ORDER BY IsEmri"));
                 Assert.Equal(new[] { "5", "3" }, db.Column("SELECT Adet FROM Vakum_Yapilacaklar ORDER BY IsEmri"));
+                // Made within what is left but made plus scrap over it: refused, nothing written.
+                Ui.Messages.Clear();
+                Ui.Select(f.Get<DataGridView>("dataGridView5"), 0);
+                Fill(f, "uretimadedi", "3", "fireadedi", "2", "firekodu", "P01 - PVB Kayması : Kenarda");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 4" }, Ui.Messages);
+                Assert.Equal(3, db.Column("SELECT ID FROM Pvb_Uretim").Length);
+                Assert.Equal(new[] { "5", "3" }, db.Column("SELECT Adet FROM Pvb_Stok ORDER BY IsEmri"));
             });
         }
 

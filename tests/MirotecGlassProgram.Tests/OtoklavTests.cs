@@ -149,6 +149,14 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
                 Assert.Equal(3, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());
                 Assert.Equal(new object[] { 5, 3 }, Ui.DataRows(f.Get<DataGridView>("dataGridView4")).Select(r => r.Cells["Adet"].Value));
                 Assert.Equal(new object[] { 4, 1 }, Ui.DataRows(f.Get<DataGridView>("dataGridView5")).Select(r => r.Cells["Adet"].Value));
+                // Made within what is left but made plus scrap over it: refused, nothing written.
+                Ui.Messages.Clear();
+                Ui.Select(todo, 0);
+                Ui.Fill(f, null, "3", "2");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 4" }, Ui.Messages);
+                Assert.Equal(3, db.Column("SELECT ID FROM otoklav_Uretim").Length);
+                Assert.Equal(new[] { "5", "3" }, db.Column("SELECT Adet FROM otoklav_Stok ORDER BY IsEmri"));
             });
         }
 

@@ -435,6 +435,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             catch (Exception)
                             {
                                 MessageBox.Show("Proses_Yapilacaklar dan Veri Silinirken hata oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                objCon.Close();
                             }
 
                             #endregion
@@ -930,6 +931,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     catch (Exception)
                     {
                         MessageBox.Show("Proses_Yapilacaklar dan Veri Silinirken hata oluştu.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        objCon.Close();
                     }
 
                     #endregion

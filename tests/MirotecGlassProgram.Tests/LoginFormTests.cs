@@ -264,8 +264,13 @@ namespace MirotecGlassProgram.Tests
                 f.Press("EkleButon");
                 Fill(f, "fireadedi", "", "uretimadedi", "11");
                 f.Press("EkleButon");
-                Assert.Equal(new[] { "Lütfen tabloya girilmesi gereken verileri boş bırakmayınız.", "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 10" }, Ui.Messages);
+                // A scrap count that is not a number saves no record, so no stock moves either.
+                Fill(f, "isemri", "IE-1", "uretimadedi", "2", "fireadedi", "x", "firekodu", "P01 - PVB Kayması : Kenarda");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Lütfen tabloya girilmesi gereken verileri boş bırakmayınız.", "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 10",
+                                     "Veri eklenirken sorun oluştu." }, Ui.Messages);
                 Assert.Empty(db.Column("SELECT ID FROM Pvb_Uretim"));
+                Assert.Empty(db.Column("SELECT ID FROM Pvb_Stok"));
             });
         }
 

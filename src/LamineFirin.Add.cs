@@ -519,9 +519,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             try
                             {
                                 int firekapatma;
-                                // Scrap is parsed as int here. A fractional or space-only value
-                                // throws and is caught, so the to-do list is not reduced.
-                                if (string.IsNullOrEmpty(fireadedi.Text))
+                                // Scrap is parsed as int here. A fractional value throws and is
+                                // caught, so the to-do list is not reduced.
+                                if (string.IsNullOrWhiteSpace(fireadedi.Text))
                                 {
                                     firekapatma = 0;
                                 }
@@ -1129,7 +1129,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         try
                         {
                             int firekapatma;
-                            if (string.IsNullOrEmpty(fireadedi.Text))
+                            if (string.IsNullOrWhiteSpace(fireadedi.Text))
                             {
                                 firekapatma = 0;
                             }

@@ -378,11 +378,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                             try
                             {
-                                // Unlike the double parse above, whitespace-only scrap text is not
-                                // treated as empty here. Convert.ToInt32 would throw and land in
-                                // this step's catch.
+                                // As in the double parse above, whitespace-only scrap text counts
+                                // as zero here.
                                 int fireadedivarmim;
-                                if (string.IsNullOrEmpty(fireadedi.Text))
+                                if (string.IsNullOrWhiteSpace(fireadedi.Text))
                                 {
                                     fireadedivarmim = 0;
                                 }
@@ -830,7 +829,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         try
                         {
                             int fireadedivarmim;
-                            if (string.IsNullOrEmpty(fireadedi.Text))
+                            if (string.IsNullOrWhiteSpace(fireadedi.Text))
                             {
                                 fireadedivarmim = 0;
                             }

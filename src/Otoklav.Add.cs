@@ -403,11 +403,10 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             }
                             try
                             {
-                                // Only null or empty maps to zero here. A single space, which
-                                // counted as zero at the first step, reaches Convert.ToInt32 and
-                                // lands in the catch.
+                                // Blank or whitespace-only scrap maps to zero here, as at the
+                                // first step.
                                 int firecount;
-                                if (string.IsNullOrEmpty(fireadedi.Text))
+                                if (string.IsNullOrWhiteSpace(fireadedi.Text))
                                 {
                                     firecount = 0;
                                 }
@@ -908,7 +907,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     try
                     {
                         int firecount;
-                        if (string.IsNullOrEmpty(fireadedi.Text))
+                        if (string.IsNullOrWhiteSpace(fireadedi.Text))
                         {
                             firecount = 0;
                         }

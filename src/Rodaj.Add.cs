@@ -545,7 +545,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 // Parsing the scrap count here throws on non-numeric text. The
                                 // catch below then shows its message and skips the to-do
                                 // decrement.
-                                if (!string.IsNullOrEmpty(fireadedi.Text))
+                                if (!string.IsNullOrWhiteSpace(fireadedi.Text))
                                 {
                                     int firedegeri = Convert.ToInt32(fireadedi.Text);
                                 }
@@ -1133,7 +1133,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         try
                         {
                             SqlCommand komut3 = new SqlCommand();
-                            if (!string.IsNullOrEmpty(fireadedi.Text))
+                            if (!string.IsNullOrWhiteSpace(fireadedi.Text))
                             {
                                 int firedegeri = Convert.ToInt32(fireadedi.Text);
                             }

@@ -508,7 +508,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             // The scrap count is built into the SQL text as a whole number, and an
                             // empty box counts as zero.
                             int firegelen;
-                            if (string.IsNullOrEmpty(fireadedi.Text)) firegelen = 0;
+                            if (string.IsNullOrWhiteSpace(fireadedi.Text)) firegelen = 0;
                             else firegelen = Convert.ToInt32(fireadedi.Text);
                             DateTime now1 = DateTime.Now;
                             // Lowers the pending amount by produced plus scrapped pieces, since
@@ -1102,7 +1102,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         // An empty scrap box counts as zero, and the number is built into the SQL
                         // text.
                         int firegelen;
-                        if (string.IsNullOrEmpty(fireadedi.Text)) firegelen = 0;
+                        if (string.IsNullOrWhiteSpace(fireadedi.Text)) firegelen = 0;
                         else firegelen = Convert.ToInt32(fireadedi.Text);
                         DateTime now1 = DateTime.Now;
                         // Pending amount minus produced and scrapped pieces, only when that total

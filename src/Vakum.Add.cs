@@ -441,14 +441,14 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             try
                             {
                                 int fireSayisi;
-                                if (String.IsNullOrEmpty(fireadedi.Text))
+                                if (String.IsNullOrWhiteSpace(fireadedi.Text))
                                 {
                                     fireSayisi = 0;
                                 }
                                 else
                                 {
-                                    // Scrap is parsed as an integer here. Whitespace-only text is
-                                    // treated as not empty and goes to Convert.
+                                    // Scrap is parsed as an integer here; blank or whitespace-only
+                                    // text counts as zero above.
                                     fireSayisi = Convert.ToInt32(fireadedi.Text);
                                 }
                                 SqlCommand items = new SqlCommand();
@@ -983,7 +983,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     try
                     {
                         int fireSayisi;
-                        if (String.IsNullOrEmpty(fireadedi.Text))
+                        if (String.IsNullOrWhiteSpace(fireadedi.Text))
                         {
                             fireSayisi = 0;
                         }

@@ -157,12 +157,13 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
                 Assert.Equal(new[] { "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 4" }, Ui.Messages);
                 Assert.Equal(3, db.Column("SELECT ID FROM otoklav_Uretim").Length);
                 Assert.Equal(new[] { "5", "3" }, db.Column("SELECT Adet FROM otoklav_Stok ORDER BY IsEmri"));
-                // A scrap of a space is saved as 0 but fails the to-do step; today's list still refreshes.
+                // A scrap of a space counts as 0 at the to-do step too, and today's list refreshes.
                 Ui.Messages.Clear();
                 Ui.Select(todo, 0);
                 Ui.Fill(f, null, "1", " ");
                 f.Press("EkleButon");
-                Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Proses_Yapilacaklar dan Veri Silinirken hata oluştu." }, Ui.Messages);
+                Assert.Equal(new[] { "Veri Tabloya Eklendi." }, Ui.Messages);
+                Assert.Equal(new[] { "3", "1" }, db.Column("SELECT Adet FROM Otoklav_Yapilacaklar ORDER BY IsEmri"));
                 Assert.Equal(4, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());
             });
         }
@@ -186,11 +187,12 @@ INSERT INTO otoklav_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet) VALUES (N'ot
                 Assert.Equal(new[] { "5", "10" }, db.Column("SELECT Adet FROM vakum_Stok ORDER BY IsEmri"));
                 Assert.Equal(new[] { "4", "10" }, db.Column("SELECT Adet FROM Otoklav_Yapilacaklar ORDER BY IsEmri"));
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
-                // A scrap of a space fails the to-do step; today's list still refreshes.
+                // A scrap of a space counts as 0 at the to-do step too, and today's list refreshes.
                 Ui.Messages.Clear();
                 Ui.Fill(f, "IE-1", "1", " ");
                 f.Press("EkleButon");
-                Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Proses_Yapilacaklar dan Veri Silinirken hata oluştu." }, Ui.Messages);
+                Assert.Equal(new[] { "Veri Tabloya Eklendi." }, Ui.Messages);
+                Assert.Equal(new[] { "3", "10" }, db.Column("SELECT Adet FROM Otoklav_Yapilacaklar ORDER BY IsEmri"));
                 Assert.Equal(3, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
             });
         }

@@ -165,6 +165,14 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
                 Assert.Equal(new[] { "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 5" }, Ui.Messages);
                 Assert.Equal(3, db.Column("SELECT ID FROM LFirin_Uretim").Length);
                 Assert.Equal(new[] { "IE1|5", "IE2|1" }, db.Column("SELECT IsEmri,Adet FROM LFirin_Yapilacaklar ORDER BY IsEmri"));
+                // A scrap of a space counts as 0 at the to-do step too: saved, and the to-do row reduced.
+                Ui.Messages.Clear();
+                Ui.Select(f.Get<DataGridView>("dataGridView5"), 0);
+                Fill(f, "Gündüz Vardiyası", "2");
+                f.Get<TextBox>("fireadedi").Text = " ";
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Veri Tabloya Eklendi." }, Ui.Messages);
+                Assert.Equal(new[] { "IE1|3", "IE2|1" }, db.Column("SELECT IsEmri,Adet FROM LFirin_Yapilacaklar ORDER BY IsEmri"));
             });
         }
 

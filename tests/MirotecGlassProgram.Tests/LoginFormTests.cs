@@ -224,6 +224,13 @@ namespace MirotecGlassProgram.Tests
                 Assert.Equal(new[] { "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 4" }, Ui.Messages);
                 Assert.Equal(3, db.Column("SELECT ID FROM Pvb_Uretim").Length);
                 Assert.Equal(new[] { "5", "3" }, db.Column("SELECT Adet FROM Pvb_Stok ORDER BY IsEmri"));
+                // A scrap of a space counts as 0 at the to-do step too: saved, and the to-do row reduced.
+                Ui.Messages.Clear();
+                Ui.Select(f.Get<DataGridView>("dataGridView5"), 0);
+                Fill(f, "uretimadedi", "2", "fireadedi", " ");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Veri Tabloya Eklendi." }, Ui.Messages);
+                Assert.Equal(new[] { "2", "1", "10" }, db.Column("SELECT Adet FROM Pvb_Yapilacaklar ORDER BY Oncelik"));
             });
         }
 

@@ -146,6 +146,13 @@ INSERT INTO Kesim_Stok (Kullanici, Tarih, IsEmri, UrunKodu, Adet, CamTarafi) VAL
                 Assert.Equal(3, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());
                 Assert.Equal(new object[] { 4, 6 }, Ui.DataRows(f.Get<DataGridView>("dataGridView4")).Select(r => r.Cells["Adet"].Value));
                 Assert.Equal(new object[] { 4, 1, 2 }, Ui.DataRows(f.Get<DataGridView>("dataGridView5")).Select(r => r.Cells["Adet"].Value));
+                // A scrap of a space counts as 0 at the to-do step too: saved, and the to-do row reduced.
+                Ui.Messages.Clear();
+                Ui.Select(f.Show<DataGridView>("dataGridView5"), 0);
+                Fill(f, "2", " ");
+                f.ShowAndPress("EkleButon");
+                Assert.Equal(new[] { "Veri Tabloya Eklendi." }, Ui.Messages);
+                Assert.Equal(new[] { "IE-1|Büyük Cam (Dış)|2", "IE-1|Küçük Cam (İç)|1", "D-1|Büyük Cam (Dış)|2" }, db.Column("SELECT IsEmri, CamTarafi, Adet FROM Rodaj_Yapilacaklar ORDER BY ID"));
             });
         }
 

@@ -166,6 +166,14 @@ GO";
                 Assert.Equal(3, Ui.DataRows(f.Get<DataGridView>("dataGridView1")).Count());
                 Assert.Equal(new object[] { 6, 4 }, Ui.DataRows(f.Get<DataGridView>("dataGridView4")).Select(r => r.Cells["Adet"].Value));
                 Assert.Equal(new object[] { 3, 1 }, Ui.DataRows(f.Get<DataGridView>("dataGridView5")).Select(r => r.Cells["Adet"].Value));
+                // A scrap of a space counts as 0 at the to-do step too: saved, and the to-do row reduced.
+                Ui.Messages.Clear();
+                Ui.Select(todo, 0);
+                f.Get<TextBox>("uretimadedi").Text = "2";
+                f.Get<TextBox>("fireadedi").Text = " ";
+                f.Press("EkleButon");
+                Assert.StartsWith("Veri Tabloya Eklendi.", Ui.Messages.Single());
+                Assert.Equal(new[] { "IE-1|1", "IE-2|1" }, db.Column("SELECT IsEmri, Adet FROM Serigrafi_Yapilacaklar ORDER BY IsEmri"));
             });
         }
 

@@ -152,6 +152,13 @@ INSERT INTO Otoklav_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, A
                 Assert.Equal(new[] { "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 4" }, Ui.Messages);
                 Assert.Equal(3, db.Column("SELECT ID FROM vakum_Uretim").Length);
                 Assert.Equal(new[] { "4", "1" }, db.Column("SELECT Adet FROM Vakum_Yapilacaklar ORDER BY IsEmri"));
+                // A scrap of a space counts as 0 at the to-do step too: saved, and the to-do row reduced.
+                Ui.Messages.Clear();
+                Ui.Select(f.Get<DataGridView>("dataGridView5"), 0);
+                Ui.Fill(f, null, "2", " ");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Veri Tabloya Eklendi." }, Ui.Messages);
+                Assert.Equal(new[] { "2", "1" }, db.Column("SELECT Adet FROM Vakum_Yapilacaklar ORDER BY IsEmri"));
             });
         }
 

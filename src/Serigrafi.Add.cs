@@ -127,10 +127,11 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                     //Miktar Sınır Kontrol
 
-                    if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > miktar2)
+                    if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) + (int.TryParse(fireadedi.Text, out int girilenFire) ? girilenFire : 0) > miktar2)
                     {
-                        // Only the per-entry check blocks the entry. Work orders starting with "D"
-                        // are blocked too, just without a message.
+                        // Only the per-entry check blocks the entry; scrap is added, as the to-do
+                        // step takes off both. Work orders starting with "D" are blocked too, just
+                        // without a message.
                         hatali = true;
                         if (!isemribul.StartsWith("D"))
                         {
@@ -741,7 +742,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
 
                 //Miktar Sınır Kontrol
 
-                if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) > miktar2)
+                if (!String.IsNullOrWhiteSpace(uretimadedi.Text) && Convert.ToInt32(uretimadedi.Text) + (int.TryParse(fireadedi.Text, out int girilenFire) ? girilenFire : 0) > miktar2)
                 {
                     // Blocks the entry; only the message is suppressed for "D" orders.
                     hatali = true;

@@ -174,6 +174,14 @@ GO";
                 f.Press("EkleButon");
                 Assert.StartsWith("Veri Tabloya Eklendi.", Ui.Messages.Single());
                 Assert.Equal(new[] { "IE-1|1", "IE-2|1" }, db.Column("SELECT IsEmri, Adet FROM Serigrafi_Yapilacaklar ORDER BY IsEmri"));
+                // Made within what is left but made plus scrap over it: refused, nothing written.
+                Ui.Messages.Clear();
+                Ui.Select(todo, 0);
+                f.Get<TextBox>("uretimadedi").Text = "1";
+                f.Get<TextBox>("fireadedi").Text = "1";
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "Yapılması gerekenden fazla adet ekleyemezsiniz. Yapılması gereken adet = 1" }, Ui.Messages);
+                Assert.Equal(4, db.Column("SELECT ID FROM Serigrafi_Uretim").Length);
             });
         }
 

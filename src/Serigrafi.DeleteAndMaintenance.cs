@@ -166,8 +166,9 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                     {
                         SqlCommand cmdDBSSProses = new SqlCommand();
                         // The queue is reduced by the produced count, as only it was queued, e.g.
-                        // 8 produced and 2 scrapped gives @adet = 8. The target table comes from the product's
-                        // CamTipi in CamOzellikleri, and only when its Serigrafi column is 'Var'.
+                        // 8 produced and 2 scrapped gives @adet = 8. The target table comes from
+                        // the product's CamTipi in CamOzellikleri, and only when its Serigrafi
+                        // column is 'Var'.
                         // LAMİNE CAM goes to LFirin_Yapilacaklar and Temperli Cam to
                         // Temper_Yapilacaklar, both on the 'Küçük Cam (İç)' side only. Düz Cam
                         // goes to Pvb_Yapilacaklar on every row of the order. Any other type, or a

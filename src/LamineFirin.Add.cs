@@ -397,9 +397,8 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                 SqlCommand deger = new SqlCommand();
                                 // Adds the entered count to the oven stock. The existing row is
                                 // increased, or a new one is created with the product code from
-                                // IsEmri. @egervarsa is nchar(10), so the match relies on order
-                                // numbers fitting in ten characters.
-                                deger.CommandText = "declare @urunkodu nvarchar(MAX) set @urunkodu = (Select UrunKodu From IsEmri Where Isemri = @pIsEmri) declare @isemri nvarchar(30) set @isemri=@pIsEmri declare @adett int set @adett=@pUretim declare @egervarsa nchar(10) set @egervarsa=(Select IsEmri from LFirin_Stok WHERE IsEmri=@isemri) IF(@egervarsa=@isemri) begin UPDATE LFirin_Stok SET Adet=(Adet+@adett) where IsEmri=@isemri end IF(@egervarsa is null) begin INSERT INTO LFirin_Stok (Kullanici,Tarih, IsEmri, UrunKodu, Adet) VALUES (@pKullanici,convert(varchar, getdate(), 113),@isemri,@urunkodu,@adett) end";
+                                // IsEmri.
+                                deger.CommandText = "declare @urunkodu nvarchar(MAX) set @urunkodu = (Select UrunKodu From IsEmri Where Isemri = @pIsEmri) declare @isemri nvarchar(30) set @isemri=@pIsEmri declare @adett int set @adett=@pUretim declare @egervarsa nvarchar(30) set @egervarsa=(Select IsEmri from LFirin_Stok WHERE IsEmri=@isemri) IF(@egervarsa=@isemri) begin UPDATE LFirin_Stok SET Adet=(Adet+@adett) where IsEmri=@isemri end IF(@egervarsa is null) begin INSERT INTO LFirin_Stok (Kullanici,Tarih, IsEmri, UrunKodu, Adet) VALUES (@pKullanici,convert(varchar, getdate(), 113),@isemri,@urunkodu,@adett) end";
                                 deger.Parameters.AddWithValue("@pIsEmri", secilenisemri);
                                 deger.Parameters.AddWithValue("@pUretim", uretimadedi.Text);
                                 deger.Parameters.AddWithValue("@pKullanici", kullanici ?? "");
@@ -1021,7 +1020,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         {
                             DateTime time2 = DateTime.Now;
                             SqlCommand deger = new SqlCommand();
-                            deger.CommandText = "declare @urunkodu nvarchar(MAX) set @urunkodu = (Select UrunKodu From IsEmri Where IsEmri = @pIsEmri) declare @isemri nvarchar(30) set @isemri=@pIsEmri declare @adett int set @adett=@pUretim declare @egervarsa nchar(10) set @egervarsa=(Select IsEmri from LFirin_Stok WHERE IsEmri=@isemri) IF(@egervarsa=@isemri) begin UPDATE LFirin_Stok SET Adet=(Adet+@adett) where IsEmri=@isemri end IF(@egervarsa is null) begin INSERT INTO LFirin_Stok (Kullanici,Tarih, IsEmri, UrunKodu, Adet) VALUES (@pKullanici,convert(varchar, getdate(), 113),@isemri,@urunkodu,@adett) end";
+                            deger.CommandText = "declare @urunkodu nvarchar(MAX) set @urunkodu = (Select UrunKodu From IsEmri Where IsEmri = @pIsEmri) declare @isemri nvarchar(30) set @isemri=@pIsEmri declare @adett int set @adett=@pUretim declare @egervarsa nvarchar(30) set @egervarsa=(Select IsEmri from LFirin_Stok WHERE IsEmri=@isemri) IF(@egervarsa=@isemri) begin UPDATE LFirin_Stok SET Adet=(Adet+@adett) where IsEmri=@isemri end IF(@egervarsa is null) begin INSERT INTO LFirin_Stok (Kullanici,Tarih, IsEmri, UrunKodu, Adet) VALUES (@pKullanici,convert(varchar, getdate(), 113),@isemri,@urunkodu,@adett) end";
                             deger.Parameters.AddWithValue("@pIsEmri", isemri.Text);
                             deger.Parameters.AddWithValue("@pUretim", uretimadedi.Text);
                             deger.Parameters.AddWithValue("@pKullanici", kullanici ?? "");

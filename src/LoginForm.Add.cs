@@ -244,14 +244,11 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             {
                                 SqlCommand cmd4 = new SqlCommand();
                                 // This is an upsert keyed on IsEmri. It adds the output to an
-                                // existing Pvb_Stok row or creates one. @egervarsa is nchar(10),
-                                // so the padded value compared against a longer work order only
-                                // matches when the order fits in 10 characters. Otherwise neither
-                                // branch fires.
+                                // existing Pvb_Stok row or creates one.
                                 cmd4.CommandText = "declare @urunkodu nvarchar(MAX) set @urunkodu = (Select UrunKodu From IsEmri Where IsEmri = @pIsEmri) " +
                                     "declare @isemri nvarchar(30) set @isemri=@pIsEmri " +
                                     "declare @adett int set @adett=@pUretim " +
-                                    "declare @egervarsa nchar(10) set @egervarsa=(Select IsEmri from Pvb_Stok WHERE IsEmri=@isemri) IF(@egervarsa=@isemri) " +
+                                    "declare @egervarsa nvarchar(30) set @egervarsa=(Select IsEmri from Pvb_Stok WHERE IsEmri=@isemri) IF(@egervarsa=@isemri) " +
                                     "begin UPDATE Pvb_Stok SET Adet=(Adet+@adett) where IsEmri=@isemri end " +
                                     "IF(@egervarsa is null) begin INSERT INTO Pvb_Stok (Kullanici,Tarih, IsEmri,UrunKodu, Adet) VALUES (@pKullanici" +
                                     ",convert(varchar, getdate(), 113)" +
@@ -705,12 +702,11 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                         try
                         {
                             SqlCommand cmd4 = new SqlCommand();
-                            // Same Pvb_Stok upsert as the grid path, with the same 10-character
-                            // limit on @egervarsa.
+                            // Same Pvb_Stok upsert as the grid path.
                             cmd4.CommandText = "declare @urunkodu nvarchar(MAX) set @urunkodu = (Select Urunkodu From IsEmri Where IsEmri = @pIsEmri) " +
                                 "declare @isemri nvarchar(30) set @isemri=@pIsEmri " +
                                 "declare @adett int set @adett=@pUretim " +
-                                "declare @egervarsa nchar(10) set @egervarsa=(Select IsEmri from Pvb_Stok WHERE IsEmri=@isemri) IF(@egervarsa=@isemri) " +
+                                "declare @egervarsa nvarchar(30) set @egervarsa=(Select IsEmri from Pvb_Stok WHERE IsEmri=@isemri) IF(@egervarsa=@isemri) " +
                                 "begin UPDATE Pvb_Stok SET Adet=(Adet+@adett) where IsEmri=@isemri end " +
                                 "IF(@egervarsa is null) begin INSERT INTO Pvb_Stok (Kullanici,Tarih, IsEmri,UrunKodu, Adet) VALUES (@pKullanici" +
                                 ",convert(varchar, getdate(), 113)" +

@@ -321,9 +321,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                             DateTime now = DateTime.Now;
                             // Upsert of finished stock, one row per work order: the first entry
                             // inserts the count and later entries add to it. Example: stock 12
-                            // plus 5 produced gives 17. @egervarsa is nchar(10); SQL Server
-                            // ignores trailing spaces when comparing, so the padded value still
-                            // equals @isemri.
+                            // plus 5 produced gives 17.
                             var komut =
                                 new SqlCommand
                                 {
@@ -333,7 +331,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                          "declare @isemri nvarchar(30) set @isemri=@pIsEmri " +
                                             "declare @adett int " +
                                             "set @adett=@pUretimAdedi " +
-                                            "declare @egervarsa nchar(10) set @egervarsa=(Select IsEmri from Serigrafi_Stok WHERE IsEmri=@isemri) " +
+                                            "declare @egervarsa nvarchar(30) set @egervarsa=(Select IsEmri from Serigrafi_Stok WHERE IsEmri=@isemri) " +
                                             "IF(@egervarsa is null) begin " +
                                             "INSERT INTO Serigrafi_Stok (Kullanici,Tarih, IsEmri, UrunKodu, Adet) VALUES (@pKullanici" +
                                             ",convert(varchar, getdate(), 113),@isemri,@urunkodu,@adett) " + "end " +
@@ -938,7 +936,7 @@ namespace VeltaFen._2_MirotecGlassProgram.Forms
                                          "declare @isemri nvarchar(30) set @isemri=@pIsEmri " +
                                             "declare @adett int " +
                                             "set @adett=@pUretimAdedi " +
-                                            "declare @egervarsa nchar(10) set @egervarsa=(Select IsEmri from Serigrafi_Stok WHERE IsEmri=@isemri) " +
+                                            "declare @egervarsa nvarchar(30) set @egervarsa=(Select IsEmri from Serigrafi_Stok WHERE IsEmri=@isemri) " +
                                             "IF(@egervarsa is null) begin " +
                                             "INSERT INTO Serigrafi_Stok (Kullanici,Tarih, IsEmri,UrunKodu, Adet) VALUES (@pKullanici" +
                                             ",convert(varchar, getdate(), 113),@isemri,@urunkodu,@adett) " + "end " +

@@ -141,6 +141,11 @@ GO
                              db.Column("SELECT Monitor FROM Monitor ORDER BY ID"));
                 Assert.Equal(2, f.Get<DataGridView>("dataGridView1").Rows.Count - 1);
                 Assert.Equal("", f.Get<TextBox>("uretimadedi").Text);
+                // A work order longer than ten characters is added to its side's existing stock row.
+                db.Execute(Factory, "INSERT INTO Kesim_Stok (Kullanici, IsEmri, Adet, CamTarafi) VALUES (N'kesim', N'IE-2026-00001', 3, N'Büyük Cam (Dış)')");
+                Entry(f, "IE-2026-00001", "Büyük Cam (Dış)", "2");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "5" }, db.Column("SELECT Adet FROM Kesim_Stok WHERE IsEmri = N'IE-2026-00001'"));
             });
         }
 

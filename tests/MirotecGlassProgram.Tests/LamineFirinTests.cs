@@ -202,6 +202,12 @@ INSERT INTO Pvb_Yapilacaklar (IsEmri,Adet) VALUES (N'IE1',9)";
                 Assert.Equal(new[] { "6" }, db.Column("SELECT Adet FROM Pvb_Yapilacaklar WHERE IsEmri='IE1'"));
                 var grid = f.Get<DataGridView>("dataGridView1");
                 Assert.Equal(System.Drawing.Color.Red, grid.Rows[1].DefaultCellStyle.BackColor);
+                // A work order longer than ten characters is added to its existing stock row.
+                db.Execute("Mirotec Glass Factory", "INSERT INTO LFirin_Stok (IsEmri,Adet) VALUES (N'IE-2026-00001',5)");
+                f.Get<TextBox>("isemri").Text = "IE-2026-00001";
+                Fill(f, "Gece Vardiyası", "4");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "9" }, db.Column("SELECT Adet FROM LFirin_Stok WHERE IsEmri='IE-2026-00001'"));
             });
         }
 

@@ -256,6 +256,11 @@ namespace MirotecGlassProgram.Tests
                 Assert.Equal(new[] { "8", "8" }, db.Column("SELECT Adet FROM LFirin_Stok ORDER BY IsEmri"));
                 Assert.Equal(new[] { "2", "2" }, db.Column("SELECT Adet FROM Vakum_Yapilacaklar ORDER BY IsEmri"));
                 Assert.Equal("Pvb (sef) - IE-2 / MRT-1 / Üretim ad. : 2 / Fire ad. : ", db.Column("SELECT Monitor FROM Monitor ORDER BY ID")[1]);
+                // A work order longer than ten characters is added to its existing stock row.
+                db.Execute("Mirotec Glass Factory", "INSERT INTO IsEmri (IsEmri, UrunKodu, Siparis_Adedi, CamTipi) VALUES (N'IE-2026-00001', N'MRT-1', 10, N'LAMİNE CAM') INSERT INTO Pvb_Stok (IsEmri, Adet) VALUES (N'IE-2026-00001', 5)");
+                Fill(f, "isemri", "IE-2026-00001", "pvben", "1000", "renkbandi", "Yeşil", "pvbpartino", "LOT-1", "duzlamine", "Temperli Cam", "uretimadedi", "2");
+                f.Press("EkleButon");
+                Assert.Equal(new[] { "7" }, db.Column("SELECT Adet FROM Pvb_Stok WHERE IsEmri = N'IE-2026-00001'"));
             });
         }
 

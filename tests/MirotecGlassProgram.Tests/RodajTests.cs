@@ -230,6 +230,14 @@ INSERT INTO Temper_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Ad
                 Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
                 Assert.Equal(new[] { "Küçük Cam (İç)|7", "Temper Camı|3" }, db.Column("SELECT CamTarafi, Adet FROM Serigrafi_Yapilacaklar ORDER BY ID"));
                 Assert.Equal(new[] { "Küçük Cam (İç)|3", "Büyük Cam (Dış)|4" }, db.Column("SELECT CamTarafi, Adet FROM Temper_Yapilacaklar ORDER BY ID"));
+                // A typed posting of the tempered order's side feeds the tempering queue as well.
+                f.Get<RadioButton>("elilegiris").Checked = true;
+                f.Get<TextBox>("isemri").Text = "IE-T";
+                f.Get<ComboBox>("Camtarafi").Text = "Büyük Cam (Dış)";
+                f.Get<ComboBox>("RodajTipi").Text = "Düz Rodaj";
+                Fill(f, "2");
+                f.ShowAndPress("EkleButon");
+                Assert.Equal(new[] { "Küçük Cam (İç)|3", "Büyük Cam (Dış)|6" }, db.Column("SELECT CamTarafi, Adet FROM Temper_Yapilacaklar ORDER BY ID"));
             });
         }
 

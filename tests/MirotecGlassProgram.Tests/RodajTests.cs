@@ -230,14 +230,24 @@ INSERT INTO Temper_Yapilacaklar (Kullanici, Tarih, Oncelik, IsEmri, UrunKodu, Ad
                 Assert.Equal(new[] { "Veri Tabloya Eklendi.", "Veri Tabloya Eklendi." }, Ui.Messages);
                 Assert.Equal(new[] { "Küçük Cam (İç)|7", "Temper Camı|3" }, db.Column("SELECT CamTarafi, Adet FROM Serigrafi_Yapilacaklar ORDER BY ID"));
                 Assert.Equal(new[] { "Küçük Cam (İç)|3", "Büyük Cam (Dış)|4" }, db.Column("SELECT CamTarafi, Adet FROM Temper_Yapilacaklar ORDER BY ID"));
-                // A typed posting of the tempered order's side feeds the tempering queue as well.
+                // A typed posting of the tempered order's side feeds the tempering queue too, on a row
+                // of its own when another operator holds the side's row.
+                db.Execute("Mirotec Glass Factory", "UPDATE Temper_Yapilacaklar SET Kullanici = N'ali'");
                 f.Get<RadioButton>("elilegiris").Checked = true;
                 f.Get<TextBox>("isemri").Text = "IE-T";
                 f.Get<ComboBox>("Camtarafi").Text = "Büyük Cam (Dış)";
                 f.Get<ComboBox>("RodajTipi").Text = "Düz Rodaj";
                 Fill(f, "2");
                 f.ShowAndPress("EkleButon");
-                Assert.Equal(new[] { "Küçük Cam (İç)|3", "Büyük Cam (Dış)|6" }, db.Column("SELECT CamTarafi, Adet FROM Temper_Yapilacaklar ORDER BY ID"));
+                Assert.Equal(new[] { "ali|Küçük Cam (İç)|3", "ali|Büyük Cam (Dış)|4", "rodaj|Büyük Cam (Dış)|2" }, db.Column("SELECT Kullanici, CamTarafi, Adet FROM Temper_Yapilacaklar ORDER BY ID"));
+                // So does an automatic posting of the outer side once the order has a print.
+                db.Execute("Mirotec Glass Factory", "UPDATE Temper_Yapilacaklar SET Kullanici = N'ali' UPDATE IsEmri SET Serigrafi = N'Var' WHERE IsEmri = N'IE-T'");
+                f.Get<RadioButton>("otomatik").Checked = true;
+                f.ShowAndPress("button11");
+                Ui.Select(f.Show<DataGridView>("dataGridView5"), 4);
+                Fill(f, "1");
+                f.ShowAndPress("EkleButon");
+                Assert.Equal("rodaj|Büyük Cam (Dış)|1", db.Column("SELECT Kullanici, CamTarafi, Adet FROM Temper_Yapilacaklar ORDER BY ID").Last());
             });
         }
 

@@ -222,10 +222,7 @@ GO";
                 Assert.Equal(new[] { "IE-1|4", "IE-2|10" }, db.Column("SELECT IsEmri, Adet FROM Serigrafi_Yapilacaklar ORDER BY IsEmri"));
                 // A work order longer than ten characters is added to its existing stock row.
                 db.Execute(Factory, "INSERT INTO IsEmri (IsEmri, UrunKodu, Siparis_Adedi, CamTipi, Serigrafi) VALUES (N'IE-2026-00001', N'MRT-1', 50, N'LAMİNE CAM', N'Var') INSERT INTO Serigrafi_Stok (Kullanici, IsEmri, Adet) VALUES (N'ayse', N'IE-2026-00001', 4)");
-                f.Get<TextBox>("isemri").Text = "IE-2026-00001";
-                f.Get<TextBox>("uretimadedi").Text = "3";
-                f.Get<TextBox>("fireadedi").Text = "";
-                f.Get<ComboBox>("firekodu").Text = "";
+                Ui.Fill(f, "IE-2026-00001", "3");
                 f.Press("EkleButon");
                 Assert.Equal(new[] { "7" }, db.Column("SELECT Adet FROM Serigrafi_Stok WHERE IsEmri = N'IE-2026-00001'"));
             });
